@@ -1,0 +1,128 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using CommunicationElsterDeclarations;
+
+namespace CommunicationService
+{
+	#region Delegates
+
+	#region Bestehende Datentypen
+	public delegate void CommunicationParamsEventHandler(object sender, CommunicationParamsEventArgs e);				
+	#endregion Bestehende Datentypen
+
+	#region Telegramm
+	public delegate void SendTelegrammsEventHandler(object sender, SendEventArgsTelegramm e);
+	#endregion Telegramm
+	#endregion Delegates
+
+	#region MDA spezifische Serviceinterna
+	interface INativeTelegrammService 
+	{
+		ServiceStatus SendTelegramms(List<Telegramm> requests);
+		bool IsConnected();
+	}
+	#endregion
+
+	/// <summary>
+	/// Process-wide singleton that does no transfer itself; it hands everything to event
+	/// subscribers.
+	/// </summary>
+	public class NativeTelegrammServiceImpl: INativeTelegrammService
+	{
+      #region Eigene Delegates
+		#region Bestehende Datentypen
+		private CommunicationParamsEventHandler communicationParamsHandler;
+		#endregion Bestehende Datentypen
+
+      #region Telegramm
+		private SendTelegrammsEventHandler sendTelegrammsHandler;  //MDA --Serviceklasse   -- > Senddale.Telegramm
+      #endregion Telegramm
+      #endregion Eigene Delegates
+
+      #region Eventhandler
+		#region Bestehende Datentypen
+		public event CommunicationParamsEventHandler SendEventCommunicationParams
+		{
+			// Synchronized accessors lock on the instance, so adding and removing handlers from
+			// several threads does not lose a subscription.
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add {communicationParamsHandler += value;}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove { communicationParamsHandler -= value; }
+		}
+		#endregion Bestehende Datentypen
+
+		#region Telegramm
+		public event SendTelegrammsEventHandler SendEventTelegramms
+		{
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add { sendTelegrammsHandler += value; }
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove { sendTelegrammsHandler -= value; }
+		}
+		#endregion Telegramm
+		#endregion Eventhandler
+      
+      #region Singleton
+		/// <summary>
+		/// Created once by the static constructor; the public setter lets callers replace it.
+		/// </summary>
+		private static NativeTelegrammServiceImpl instance;
+
+		static NativeTelegrammServiceImpl()
+		{
+			//create the singleton
+			instance = new NativeTelegrammServiceImpl();
+		}
+
+		//constructor
+		private NativeTelegrammServiceImpl() { }
+
+		//set and get. just a get would be enough
+		public static NativeTelegrammServiceImpl Instance
+		{
+			get { return instance; }
+			set { instance = value; }
+		}
+		#endregion Singleton
+
+		#region  INativeTelegrammService - Interface-Impl
+		/// <summary>
+		/// Clears the answer and error flags on every request before raising the event, so a
+		/// handler sees only results from this send.
+		/// </summary>
+		public ServiceStatus SendTelegramms(List<Telegramm> requests)
+		{
+			// clear
+			foreach (Telegramm r in requests)
+			{
+				r.IsAnswer = false;				
+				r.IsError = false;
+			}
+			SendEventArgsTelegramm args = new SendEventArgsTelegramm(requests);			
+			
+			//Event null  erst im BDE-Adapter
+			if (sendTelegrammsHandler != null)
+				sendTelegrammsHandler(this, args);
+
+			// Always reports success; handlers give their results through the telegram flags, not
+			// through this status.
+			return new ServiceStatus();
+		}								
+
+      public bool IsConnected()
+      {
+			CommunicationParamsEventArgs args = new CommunicationParamsEventArgs();
+			// Without a subscriber this returns false.
+			if (communicationParamsHandler != null)
+				communicationParamsHandler(this, args);
+
+			return args.IsConnected;
+      }
+		#endregion INativeTelegrammService - Interface-Impl
+		
+		
+	}
+
+	
+}
