@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using CoCoDTOObjects;
 using CommonDTO;
-using CommunicationMidafenDeclarations;
+using CommunicationElsterDeclarations;
 using CommunicationService;
 using CoCoDTOService;
 using DeviceTemplate;

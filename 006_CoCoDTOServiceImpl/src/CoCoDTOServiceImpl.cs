@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using CoCoDTOService;
 using CommunicationService;
-using CommunicationMidafenDeclarations;
+using CommunicationElsterDeclarations;
 using ConverterTemplate;
 using Declarations;
 using ParameterDescriptors;

@@ -11,7 +11,15 @@ namespace CommonDTO
     {
         ConverterNotFound,
         OK,
-        Error
+        Error,
+        // A value from an earlier reading: stale, but still plotted.
+        Old,
+        // The names the converters, the CoCo service and the protocol use.
+        NotFound = ConverterNotFound,
+        Valid = OK,
+        VALUE_STATE_OK = OK,
+        Update = OK,
+        Invalid = Error
     }
 
     public class ParameterValueDTO

@@ -14,6 +14,8 @@ namespace CommunicationService
 		cSYSTEM = 6,
 		cRESPONDSYSTEM = 7,
 		cWRITE_LARGE = 32,
-		cREAD_LARGE = 33
+		cREAD_LARGE = 33,
+		Read = cREAD,
+		Write = cWRITE
 	}
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Utilities;
-using Utilities.Encryption;
+using static Utilities.Encryption;
 using CommunicationElsterDeclarations;
 
 using System.Text;

@@ -12,7 +12,11 @@ namespace Declarations
         LORNETO,
         WOLF,
         MIDAFEN,
-        ALLGEMEIN
+        ALLGEMEIN,
+        CUST_STANDARD,
+        IXDALIN,
+        Switzerland,
+        COMPACT_SOFTWARE
     };
 
     public class CustomerIdUtil
@@ -25,6 +29,10 @@ namespace Declarations
             customerIdTextTable.Add(CustomerId.WOLF, "WOLF");
             customerIdTextTable.Add(CustomerId.MIDAFEN, "MIDAFEN");
             customerIdTextTable.Add(CustomerId.ALLGEMEIN, "ALLGEMEIN");
+            customerIdTextTable.Add(CustomerId.CUST_STANDARD, "CUST_STANDARD");
+            customerIdTextTable.Add(CustomerId.IXDALIN, "IXDALIN");
+            customerIdTextTable.Add(CustomerId.Switzerland, "Switzerland");
+            customerIdTextTable.Add(CustomerId.COMPACT_SOFTWARE, "COMPACT_SOFTWARE");
         }
 
         /// <summary>

@@ -11,7 +11,8 @@ namespace Declarations
         Err,           // 0b
         Warn,          // 1b
         Info,          // 2b
-        P              // 3b
+        P,             // 3b
+        Error = Err
     };
 
     public class EventTypeUtil

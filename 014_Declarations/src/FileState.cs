@@ -8,6 +8,13 @@ namespace Declarations
     {
         FileNew,
         FileOpened,
-        File4Communication
+        File4Communication,
+        // The names the dialogs use: a page not yet read, read from or sent to the device, loaded
+        // from a file, and a tab page without a configuration control.
+        UNMODIFIED,
+        ONLINE,
+        OFFLINE,
+        OK,
+        FILE_NEW = FileNew
     };
 }

@@ -45,7 +45,13 @@ namespace Declarations
         kTd,
         V,
         W_m2,
-        bar
+        bar,
+        // Unit systems: the base unit of each conversion pair (C->F, K->R).
+        METRIC = C,
+        IMPERIAL = F,
+        SI = K,
+        KELVIN = R,
+        CELSIUS = C
     };
 
     public class UnitUtil

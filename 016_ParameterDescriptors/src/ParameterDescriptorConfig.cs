@@ -8,7 +8,7 @@ namespace ParameterDescriptors
 
     using Declarations;
     using log4net;
-    using Utilities.Encryption;
+    using static Utilities.Encryption;
 
     /// <summary>
     /// The same namespace is passed to the serializer in CreateXmlSerializer, so read and written

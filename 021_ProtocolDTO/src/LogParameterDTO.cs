@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using CommunicationMidafenDeclarations;
+using CommunicationElsterDeclarations;
 using Declarations;
 
 namespace ProtocolDTO

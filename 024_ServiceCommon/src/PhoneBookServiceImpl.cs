@@ -10,7 +10,7 @@ namespace ServiceCommon
     /// <summary>
     /// Die Spaltennamen als Enums
     /// </summary>
-    public enum ColumnNames{Name,Address,Zip,City,PhoneNumber,Codenumber,Desc,Email};
+    public enum ColumnNames{Name,Address,Zip,City,PhoneNumber,CodeNumber,Description,Email};
 
     public interface IPhoneBookService {
         PhoneBookDTO getPhoneBookDTO();
@@ -83,8 +83,8 @@ namespace ServiceCommon
                 case ColumnNames.Zip: return book.GetDictionaryText("Postleitzahl");
                 case ColumnNames.City: return book.GetDictionaryText("Stadt");
                 case ColumnNames.PhoneNumber: return book.GetDictionaryText("Telefonnummer");
-                case ColumnNames.Codenumber: return book.GetDictionaryText("Codenummer");
-                case ColumnNames.Desc: return book.GetDictionaryText("Beschreibung");
+                case ColumnNames.CodeNumber: return book.GetDictionaryText("Codenummer");
+                case ColumnNames.Description: return book.GetDictionaryText("Beschreibung");
                 case ColumnNames.Email: return book.GetDictionaryText("E-Mail");
             }
             // Reached only for values outside the enum, such as a cast integer.

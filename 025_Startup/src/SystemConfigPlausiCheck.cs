@@ -59,7 +59,7 @@ namespace Startup
 				}
 
 				// prüfen ob bei mehreren Geräten eine Softwarenummer doppelt verwendet wird
-				int[] swnr_list = deviceTemplate.SoftwareNumberList;
+				int[] swnr_list = deviceTemplate.SoftwareNumberList.ToArray();
 				foreach (int swnr in swnr_list)
 				{
 					// Numbers are collected across all devices, so a number repeated within one

@@ -9,7 +9,7 @@ namespace Utilities
     {
         private static ILog logger = LogManager.GetLogger(typeof(CompilerUtil));
 
-        public static object CompileClassAndCreateInstance(string classname, string source, string[] referencedAssemblies)
+        public static object CompileClassAndCreateInstance(string classname, string source, params string[] referencedAssemblies)
         {
             CodeDomProvider provider = CodeDomProvider.CreateProvider("CSharp");
 

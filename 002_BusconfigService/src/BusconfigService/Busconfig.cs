@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
 using Converter;
-using CommunicationMidafenDeclarations;
+using CommunicationElsterDeclarations;
 using log4net;
 
 namespace BusconfigService

@@ -1,8 +1,6 @@
-using Events;
 using ParameterDescriptors;
 using Utilities;
 using ConverterTemplate;
-using ModuleService;
 using CommunicationElsterDeclarations;
 using Declarations;
 using DeviceTemplate;

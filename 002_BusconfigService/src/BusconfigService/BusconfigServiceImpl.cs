@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using log4net;
 using Converter;
-using CommunicationMidafenDeclarations;
+using CommunicationElsterDeclarations;
 using DeviceTemplate;
 
 namespace BusconfigService
@@ -182,7 +182,7 @@ namespace BusconfigService
 		{
 			IConverterService converterService = ConverterServiceFactory.ConverterServiceInstance;
 
-			List<AbstractMidafenValueConverter> converterList = new List<AbstractMidafenValueConverter>();
+			List<AbstractElsterValueConverter> converterList = new List<AbstractElsterValueConverter>();
 			foreach (Device device in deviceList)
 			{
 				converterList.AddRange(device.ConverterList);
@@ -202,7 +202,7 @@ namespace BusconfigService
 			{
 				string converterId = Util.CreateUniqueConverterId(paramDesc.Id, converterTemplate.Id, hc, busId);
 
-				AbstractMidafenValueConverter converter = null;
+				AbstractElsterValueConverter converter = null;
 				if (typeof(ConverterTemplate.NumericConverter16Template).IsInstanceOfType(converterTemplate))
 				{
 					converter = new NumericConverter16(converterId, (ParameterDescriptors.NumericParameterDescriptor)paramDesc, (ConverterTemplate.NumericConverter16Template)converterTemplate, hc, busId);

@@ -3,7 +3,7 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using DeviceTemplate;
-using CommunicationMidafenDeclarations;
+using CommunicationElsterDeclarations;
 using Converter;
 using log4net;
 
@@ -37,7 +37,7 @@ namespace BusconfigService
             set { id = value; }
         }
 
-        public List<AbstractMidafenValueConverter> ConverterList
+        public List<AbstractElsterValueConverter> ConverterList
         {
             get { return converterList; }
             set { converterList = value; }
@@ -107,7 +107,7 @@ namespace BusconfigService
             get { return busAddressInfoList; }
         }
 
-        public BusAddressInfo GetBusAddressInfo(CommunicationMidafenDeclarations.ModuleType modulType, int busId)
+        public BusAddressInfo GetBusAddressInfo(CommunicationElsterDeclarations.ModuleType modulType, int busId)
         {
             foreach (BusAddressInfo ad in busAddressInfoList)
             {
@@ -119,7 +119,7 @@ namespace BusconfigService
             return null;
         }
 
-        public bool HasModuleOfType(CommunicationMidafenDeclarations.ModuleType modulType)
+        public bool HasModuleOfType(CommunicationElsterDeclarations.ModuleType modulType)
         {
             foreach (BusAddressInfo ad in busAddressInfoList)
             {
@@ -159,25 +159,25 @@ namespace BusconfigService
         /// back to bus id 0 when neither exists. HC2 needs at least two remote controls and takes
         /// the last one; otherwise the result is null, and so is any other circuit.
         /// </summary>
-        public int? GetBusId(CommunicationMidafenDeclarations.HeatingCircuit heatingCircuit)
+        public int? GetBusId(CommunicationElsterDeclarations.HeatingCircuit heatingCircuit)
         {
             List<BusAddressInfo> remoteControList = new List<BusAddressInfo>();
             List<BusAddressInfo> heatingGearList = new List<BusAddressInfo>();
             foreach (BusAddressInfo ai in busAddressInfoList)
             {
-                if (ai.ModulType == CommunicationMidafenDeclarations.ModuleType.TYPE_REMOTE_CONTROL)
+                if (ai.ModulType == CommunicationElsterDeclarations.ModuleType.TYPE_REMOTE_CONTROL)
                 {
                     remoteControList.Add(ai);
                 }
-                if (ai.ModulType == CommunicationMidafenDeclarations.ModuleType.TYPE_SWITCH_MODULE
-                    || ai.ModulType == CommunicationMidafenDeclarations.ModuleType.TYPE_MISCHER_MODULE)
+                if (ai.ModulType == CommunicationElsterDeclarations.ModuleType.TYPE_SWITCH_MODULE
+                    || ai.ModulType == CommunicationElsterDeclarations.ModuleType.TYPE_MISCHER_MODULE)
                 {
                     heatingGearList.Add(ai);
                 }
             }
 
             int? result = null;
-            if (heatingCircuit == CommunicationMidafenDeclarations.HeatingCircuit.HC1)
+            if (heatingCircuit == CommunicationElsterDeclarations.HeatingCircuit.HC1)
             {
                 if (remoteControList.Count > 0)
                 {
@@ -192,7 +192,7 @@ namespace BusconfigService
                     result = 0;
                 }
             }
-            else if (heatingCircuit == CommunicationMidafenDeclarations.HeatingCircuit.HC2)
+            else if (heatingCircuit == CommunicationElsterDeclarations.HeatingCircuit.HC2)
             {
                 if (remoteControList.Count > 1)
                 {
@@ -255,9 +255,9 @@ namespace BusconfigService
         #endregion
         #region methods
 
-        public AbstractMidafenValueConverter FindConverter(string converterId)
+        public AbstractElsterValueConverter FindConverter(string converterId)
         {
-            foreach (AbstractMidafenValueConverter converter in converterList)
+            foreach (AbstractElsterValueConverter converter in converterList)
             {
                 if (converter.Id == converterId)
                 {
@@ -270,9 +270,9 @@ namespace BusconfigService
         /// <summary>
         /// Throws ArgumentException instead of returning null when no converter has this id.
         /// </summary>
-        public AbstractMidafenValueConverter GetConverter(string converterId)
+        public AbstractElsterValueConverter GetConverter(string converterId)
         {
-            AbstractMidafenValueConverter converter = FindConverter(converterId);
+            AbstractElsterValueConverter converter = FindConverter(converterId);
             if (converter == null)
             {
                 throw new ArgumentException(
@@ -281,7 +281,7 @@ namespace BusconfigService
             return converter;
         }
 
-        internal List<BusAddressInfo> GetBusAddressInfoList(CommunicationMidafenDeclarations.ModuleType moduleType)
+        internal List<BusAddressInfo> GetBusAddressInfoList(CommunicationElsterDeclarations.ModuleType moduleType)
         {
             List<BusAddressInfo> result = new List<BusAddressInfo>();
             foreach (BusAddressInfo info in busAddressInfoList)
@@ -306,7 +306,7 @@ namespace BusconfigService
         /// Starts empty, so FindConverter returns null rather than failing before any converters
         /// are added.
         /// </summary>
-        private List<AbstractMidafenValueConverter> converterList = new List<AbstractMidafenValueConverter>();
+        private List<AbstractElsterValueConverter> converterList = new List<AbstractElsterValueConverter>();
         private List<BusAddressInfo> busAddressInfoList = new List<BusAddressInfo>();
         private DeviceTemplate.DeviceTemplate deviceTemplate;
 

@@ -5,7 +5,7 @@ using DeviceTemplate;
 
 namespace BusconfigService
 {
-    using CommunicationMidafenDeclarations;
+    using CommunicationElsterDeclarations;
     using System.Xml.Serialization;
 
 	/// <summary>

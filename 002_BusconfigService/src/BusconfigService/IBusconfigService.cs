@@ -4,7 +4,7 @@ using Converter;
 
 namespace BusconfigService
 {
-    using CommunicationMidafenDeclarations;
+    using CommunicationElsterDeclarations;
     using DeviceTemplate;
 
     /// <summary>
