@@ -126,13 +126,12 @@ namespace TextMapping
 
 		public void ReadConfig(string path)
 		{
-			TextReader textReader = new StreamReader(path);
 			XmlSerializer deserializer = new XmlSerializer(typeof(ErrorTextMapping));
-			// A failed parse throws here, and then the reader is never closed and the old mapping
-			// is kept.
-			ErrorTextMapping result = (ErrorTextMapping)deserializer.Deserialize(textReader);
-			textReader.Close();
-			this.errorTextMapping = result;
+			// A failed parse throws here, and the old mapping is kept.
+			using (TextReader textReader = new StreamReader(path))
+			{
+				this.errorTextMapping = (ErrorTextMapping)deserializer.Deserialize(textReader);
+			}
 		}
 		
 		public void WriteConfig(string path)
