@@ -16,7 +16,7 @@ namespace CoCoDialogs
     /// <summary>
     /// Dialog zur Eingabe der Zugangsparameter
     /// </summary>
-    public partial class CommunicationResetControl : CSGUIControls.CSBaseUserControl, CSGUIControls.IExpertEnable
+    public partial class CommunicationResetControl : CSBaseUserControl, CSGUIControls.IExpertEnable
     {
         /// <summary>
         /// Constructor

@@ -52,14 +52,15 @@ namespace CoCoDialogs
             // A BindingList lets the row adds and clears in Clear and setEWIListDTO show in the
             // grid immediately.
             this.ewiDataGridView.DataSource = new BindingList<CoCoDTOObjects.EwiDTO>();
+            // Fills the grid with MAX_ENTRIES empty rows before any data arrives from the service
+            // or a file.
+            Clear();
 
             this.ewiDataGridView.CellValidating += new DataGridViewCellValidatingEventHandler(ewiDataGridView_CellValidating);
         }
 
         private void EWIFilterControl_Load(object sender, EventArgs e)
         {
-            // Fills the grid with MAX_ENTRIES empty rows before any data arrives from the service.
-            Clear();
         }
 
         private void ewiDataGridView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -183,7 +184,7 @@ namespace CoCoDialogs
             if (data == null)
             {
                 CoCoDTOObjects.EWIListDTO ewiData = null;
-                CoCoDTOService.ServiceStatus ret = proxy.getEWIListDTO(ref ewiData);
+                CoCoDTOService.ServiceStatus ret = proxy.getEWIListDTO(out ewiData);
                 // A service error is thrown so the worker completes with an error instead of
                 // passing a null or stale result on.
                 if (ret.Error) { throw new Exception(ret.ErrorMsg); }

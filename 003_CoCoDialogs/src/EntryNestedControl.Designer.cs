@@ -232,7 +232,7 @@ namespace CoCoDialogs
             this.csNumericTextBoxAllDays.ControlModified = true;
             this.csNumericTextBoxAllDays.IntValue = 0;
             this.csNumericTextBoxAllDays.Location = new System.Drawing.Point(100, 124);
-            this.csNumericTextBoxAllDays.MaxValue = 0;
+            this.csNumericTextBoxAllDays.MaxValue = 255;
             this.csNumericTextBoxAllDays.MinValue = 0;
             this.csNumericTextBoxAllDays.Name = "csNumericTextBoxAllDays";
             this.csNumericTextBoxAllDays.Size = new System.Drawing.Size(40, 20);
@@ -286,7 +286,7 @@ namespace CoCoDialogs
             this.csNumericTextBoxEntryTimesClosed.ControlModified = true;
             this.csNumericTextBoxEntryTimesClosed.IntValue = 0;
             this.csNumericTextBoxEntryTimesClosed.Location = new System.Drawing.Point(100, 98);
-            this.csNumericTextBoxEntryTimesClosed.MaxValue = 0;
+            this.csNumericTextBoxEntryTimesClosed.MaxValue = 255;
             this.csNumericTextBoxEntryTimesClosed.MinValue = 0;
             this.csNumericTextBoxEntryTimesClosed.Name = "csNumericTextBoxEntryTimesClosed";
             this.csNumericTextBoxEntryTimesClosed.Size = new System.Drawing.Size(40, 20);
@@ -320,7 +320,7 @@ namespace CoCoDialogs
             this.csNumericTextBoxEntryOpenMinutes.ControlModified = true;
             this.csNumericTextBoxEntryOpenMinutes.IntValue = 0;
             this.csNumericTextBoxEntryOpenMinutes.Location = new System.Drawing.Point(100, 69);
-            this.csNumericTextBoxEntryOpenMinutes.MaxValue = 0;
+            this.csNumericTextBoxEntryOpenMinutes.MaxValue = 255;
             this.csNumericTextBoxEntryOpenMinutes.MinValue = 0;
             this.csNumericTextBoxEntryOpenMinutes.Name = "csNumericTextBoxEntryOpenMinutes";
             this.csNumericTextBoxEntryOpenMinutes.Size = new System.Drawing.Size(40, 20);
@@ -354,7 +354,7 @@ namespace CoCoDialogs
             this.csNumericTextBoxEntryClosedMinutes.ControlModified = true;
             this.csNumericTextBoxEntryClosedMinutes.IntValue = 0;
             this.csNumericTextBoxEntryClosedMinutes.Location = new System.Drawing.Point(100, 43);
-            this.csNumericTextBoxEntryClosedMinutes.MaxValue = 0;
+            this.csNumericTextBoxEntryClosedMinutes.MaxValue = 255;
             this.csNumericTextBoxEntryClosedMinutes.MinValue = 0;
             this.csNumericTextBoxEntryClosedMinutes.Name = "csNumericTextBoxEntryClosedMinutes";
             this.csNumericTextBoxEntryClosedMinutes.Size = new System.Drawing.Size(40, 20);

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Declarations.Forms;
 using CoCoDTOService;
 using CoCoDTOObjects;
 using CSGUIControls;
 using CSDictionary;
 using Declarations;
-using Declarations.Busproperty.Elements;
 
 namespace CoCoDialogs
 {
@@ -154,6 +152,8 @@ namespace CoCoDialogs
 
             csCheckBoxReset.Checked = dto.Reset;
 
+            csComboBoxDimension.SelectedValue = (Unit) dto.Dimension;
+
             eFactor factor = eFactor.ONE;
             // Any stored factor other than 10 or 100 falls back to ONE. For example, 0 or 5
             // display and save back as 1.
@@ -207,6 +207,8 @@ namespace CoCoDialogs
             dto.Status = csCheckBoxStatus.Checked;
 
             dto.Reset = csCheckBoxReset.Checked;
+
+            dto.Dimension = (int) (Unit) csComboBoxDimension.SelectedValue;
 
             int factor = (int)csComboBoxFactor.SelectedItem;
 

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CoCoDialogs.Properties;
 using CoCoDTOObjects;
-using CoCoDTOObjects.CoCoDTOObjectsExtensions;
 using CoCoDTOService;
 using CoCoDTOServiceImpl;
 using log4net;
@@ -169,9 +167,12 @@ namespace CoCoDialogs {
 
     #endregion
 
-    public override void WriteConfig() {}
+    public override void WriteConfig() {
+      WriteConfig(eventStorageDTO);
+    }
 
     public void setEventStorageDTO(EventStorageDTO crDTO) {
+      eventStorageDTO = crDTO;
       eventListView.Items.Clear();
 
       List<ListViewItem> items = new List<ListViewItem>();

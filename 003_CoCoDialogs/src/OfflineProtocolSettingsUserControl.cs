@@ -1,5 +1,5 @@
 using System;
-
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,6 +9,8 @@ using CoCoDTOService;
 using CoCoDTOServiceImpl;
 using CSGUIControls;
 using ProtocolDTO;
+using ProtocolCommon;
+using ProtocolServiceInterface;
 
 namespace CoCoDialogs
 {
@@ -170,8 +172,29 @@ namespace CoCoDialogs
         {
         }
 
+        /// <summary>
+        /// Takes the parameters and the interval of a saved protocol configuration into the
+        /// protocol settings of the host page; the settings of this page stay as they are.
+        /// </summary>
         private void csButtonImportProtocolSettings_Click(object sender, EventArgs e)
         {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "cslog files (*.cslog)|*.cslog";
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            LogDTO log = ProtocolServiceFactory.ProtocolServiceInstance.ReadLog(dialog.FileName, true);
+            OfflineLogParameterDTO offLogPara = getOfflineLogParameterDTO();
+            offLogPara.ParameterList = new List<LogParameterDTO>(log.ParameterList);
+            offLogPara.SampleRateSec = IntervalTimeBaseUtil.GetMilliSeconds(log.TimeInterval, log.IntervalTimeBase) / 1000;
+            Control host = Parent;
+            while (!(host is ProtocolSettingsPageHost))
+            {
+                host = host.Parent;
+            }
+            ((ProtocolSettingsPageHost)host).setOfflineLogParameterDTO(offLogPara);
+            ControlModified = true;
         }
 
         #endregion EventHandler

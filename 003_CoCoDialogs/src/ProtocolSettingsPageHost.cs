@@ -144,6 +144,8 @@ namespace CoCoDialogs
             // Edits on the values page must mark the whole host modified, or WriteConfig would not
             // see a change.
             protocolSettingsPage.SettingsModified += protocolSettingsPage_SettingsModified;
+            // The parameter choices of the values page come from the devices on the bus.
+            protocolSettingsPage.ParameterGroups = ProtocolServiceInterface.ProtocolServiceFactory.ProtocolServiceInstance.GetParameterGroupList();
         }
 
         private void protocolSettingsPage_SettingsModified(object sender, EventArgs args)

@@ -8,7 +8,6 @@ using CommunicationService;
 using CoCoDTOService;
 using DeviceTemplate;
 using ParameterDescriptors;
-using ParameterService;
 using ProtocolDTO;
 using Declarations;
 using TextMapping;

@@ -294,12 +294,19 @@ namespace CoCoDTOServiceImpl
 			offlDto.Wait4StartMinutes = headerData.Wait4StartMinutes;
 			offlDto.SyncTime = headerData.SyncTime;
 			// The device stores a two-digit year, so 2000 is added; a zero month or day from an
-			// unset header makes this constructor throw.
-			DateTime dt = new DateTime(headerData.StartYear + 2000, headerData.StartMonth, headerData.StartDay,
-				headerData.StartHour, headerData.StartMin, headerData.StartSec);
+			// unset header is reported as an error.
+			DateTime dt;
+			try
+			{
+				dt = new DateTime(headerData.StartYear + 2000, headerData.StartMonth, headerData.StartDay,
+					headerData.StartHour, headerData.StartMin, headerData.StartSec);
+			}
+			catch (ArgumentOutOfRangeException e)
+			{
+				return new CoCoDTOService.ServiceStatus(e.Message);
+			}
 			offlDto.CoCoSystemTime = dt;
 
-			int j = 0;
 			var deviceTemplateService = DeviceTemplateServiceFactory.DeviceTemplateServiceInstance;
 			// The header holds at most 14 data point descriptors; the first null descriptor ends
 			// the list, matching the 14-entry limit in setOfflineLogParameterDTO.
@@ -317,8 +324,8 @@ namespace CoCoDTOServiceImpl
 				} else if (cl.Count == 0)
 				{
 					log.Error($"Kein Konverter gefunden: Modultyp={pd.ModuleType}, Infonummer={pd.InfoNumber}, BusId={pd.BusId}");
-					// Skipping here leaves j unchanged, so the next parameter gets this slot's
-					// index and the list ends up shorter than the header's descriptor count.
+					// Skipping here leaves the list shorter than the header's descriptor count;
+					// each parameter keeps its header slot as Index.
 					continue;
 				}
 
@@ -341,13 +348,12 @@ namespace CoCoDTOServiceImpl
 
 
 				var pd2 = parameterService.GetParameterDescriptorById(pr.ParameterDescriptorId);
-				// template and heatingCircuit are always null here; j is the running position in
-				// ParameterList, not the header slot i.
+				// template and heatingCircuit are always null here; the index is the header slot i,
+				// which the data points name.
 				LogParameterDTO logParameterDTO = LogParameterAssembler.CreateDTO(template, pd2, converter,
-					pd.BusId, heatingCircuit, j);
+					pd.BusId, heatingCircuit, i);
 
 				offlDto.ParameterList.Add(logParameterDTO);
-				++j;
 			}
 			countOfflineLogPages = headerData.LastPage;
 			offlineLogParameterDTO = offlDto;
@@ -446,8 +452,6 @@ namespace CoCoDTOServiceImpl
 				return new CoCoDTOService.ServiceStatus(errmsg);
 			}
 
-			IList<LogParameterDTO> parameterList = offlineLogParameterDTO.ParameterList;
-
 			// A data page holds at most 28 points; the first null point ends the page, so values
 			// after a gap are never read.
 			for (int i = 0; i < 28; i++)
@@ -457,13 +461,19 @@ namespace CoCoDTOServiceImpl
 				{
 					break;
 				}
-				// dp.Id indexes the parameter list built by getOfflineLogParameterDTO; header
-				// slots skipped there for a missing converter or parameter shift later ids, and an
-				// id past the list end throws.
-				LogParameterDTO logParameterDTO = parameterList[dp.Id];
+				// dp.Id is the header slot of the parameter; a point of a slot skipped by
+				// getOfflineLogParameterDTO, or of no slot, is left out.
+				LogParameterDTO logParameterDTO = offlineLogParameterDTO.ParameterList.Find(p => p.Index == dp.Id);
+				if (logParameterDTO == null)
+				{
+					log.Error($"Kein Parameter zum Datenpunkt mit der Id {dp.Id}");
+					continue;
+				}
 				var pd = parameterService.GetParameterDescriptorById(logParameterDTO.ParameterDescriptorId);
-				DateTime dt = new DateTime(dp.Year, dp.Month, dp.Day, dp.Hour, dp.Minute, dp.Second);
-				ParameterValueDTO parameterValueDTO = ServiceCommon.ServiceCommon.CreateParameterValueDTO(dp.Value.ToString(),
+				DateTime dt = new DateTime(dp.Year + 2000, dp.Month, dp.Day, dp.Hour, dp.Minute, dp.Second);
+				// An on/off channel holds 0 for off; its text must be True or False.
+				string valueStr = pd.ValueType == typeof(bool) ? (dp.Value != 0).ToString() : dp.Value.ToString();
+				ParameterValueDTO parameterValueDTO = ServiceCommon.ServiceCommon.CreateParameterValueDTO(valueStr,
 					ValueState.VALUE_STATE_OK, pd.ValueType, dt, pd.Unit);
 				LogItemDTO logItemDTO = new LogItemDTO(parameterValueDTO, logParameterDTO);
 				logItemDTOs.Add(logItemDTO);

@@ -89,12 +89,12 @@ namespace CoCoDTOServiceImpl {
 		 */
 	  public string DeviceName {
       get {
-        // The buffer is 18 bytes but only 17 are copied, so the decoded string always ends with a
-        // zero character.
+        // The buffer is 18 bytes but only 17 are copied; the zero characters that pad the name
+        // are cut off.
         byte[] tmp = new byte[(int) eDataStruct.eeDEVICE_NAME16 - (int) eDataStruct.eeDEVICE_NAME + 2];
         System.Array.Copy(Buffer, (int) eDataStruct.eeDEVICE_NAME, tmp, 0, tmp.Length-1);
         string deviceName = Encoding.GetEncoding("ISO-8859-1").GetString(tmp);
-        return deviceName;
+        return deviceName.TrimEnd('\0');
       }
       set {
         // sonst werden auch 0x0 übertragen

@@ -22,7 +22,9 @@ namespace CommunicationService
 			eStartAdrHighByte=8,
 			eStartAdrLowByte=9,
 			eStartData=10,
-			eHeaderLength=11
+			// The header ends where the data starts (it read 11: one byte more than the layout, so
+			// GetData gave len+1 bytes and SetData(GetData()) threw).
+			eHeaderLength=10
 		}
 		#endregion Protokoll
 
@@ -60,8 +62,7 @@ namespace CommunicationService
 
 		public override byte[] GetData()
 		{
-			// Data length is computed as Length - 10 - 4, while the header space uses 11 bytes, so
-			// GetData returns one byte more than SetData accepts.
+			// Data length is Length - 10 - 4: exactly the len bytes SetData accepts.
 			if (Buffer.Length <= (int)eLargeTelegr.eStartData)
 			{
 				throw new InvalidOperationException();

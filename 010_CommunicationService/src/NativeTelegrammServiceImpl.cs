@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using CommunicationElsterDeclarations;
@@ -105,8 +106,23 @@ namespace CommunicationService
 			if (sendTelegrammsHandler != null)
 				sendTelegrammsHandler(this, args);
 
-			// Always reports success; handlers give their results through the telegram flags, not
-			// through this status.
+			// Handlers give their results through the telegram flags; the status sums them up, so
+			// a caller that checks only the status does not take an unanswered telegram's buffer
+			// for data (it reported success always, a slip).
+			int unanswered = 0;
+			int failed = 0;
+			foreach (Telegramm r in requests)
+			{
+				if (!r.IsAnswer)
+					unanswered++;
+				else if (r.IsError)
+					failed++;
+			}
+			if (unanswered > 0 || failed > 0)
+			{
+				return new ServiceStatus(String.Format("{0} von {1} Telegrammen unbeantwortet, {2} fehlerhaft",
+					unanswered, requests.Count, failed));
+			}
 			return new ServiceStatus();
 		}								
 

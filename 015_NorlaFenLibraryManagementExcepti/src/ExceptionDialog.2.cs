@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using NorlaFen.Library.Management.Dialogs;
 
 namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 {
@@ -16,6 +15,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
     public enum FindStatus
     {
         Unloaded,
+        Off = Unloaded,
         Loading,
         Loaded,
         Canceled

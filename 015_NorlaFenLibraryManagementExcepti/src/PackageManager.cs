@@ -12,7 +12,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using NorlaFen.Library.Management.Paths;
 
 
 namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog

@@ -36,6 +36,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
     public enum SavedTabTypeCommonPath
     {
         SystemCommonAndSuffix,
+        COMMONAPPLICATIONDATA = SystemCommonAndSuffix,
         UserDefinied
     }
     public enum TitleIcons

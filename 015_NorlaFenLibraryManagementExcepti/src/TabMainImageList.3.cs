@@ -19,6 +19,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
     public enum PackageState
     {
         Loaded,
+        Stored = Loaded,
         Live
     }
 }

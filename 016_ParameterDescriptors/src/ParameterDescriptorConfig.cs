@@ -17,7 +17,8 @@ namespace ParameterDescriptors
     [XmlRoot(Namespace = xmlns)]
     public class ParameterDescriptorConfig
     {
-        private const string xmlns = "http://vendor.example/cs/ParameterDescriptors";
+        // The namespace of the family, as device.xml and converter.xml have it (it read vendor.example, a slip).
+        private const string xmlns = "http://jalnetec.biz/cs/ParameterDescriptors";
         private Dictionary<string, AbstractParameterDescriptor> parameterDict = new Dictionary<string, AbstractParameterDescriptor>();
         private int version = 1;
         private CustomerId?  customerId = null;

@@ -11,7 +11,12 @@ namespace ProtocolCommon
     {
         Second,
         Minute,
-        Hour
+        Hour,
+        // The names the protocol window and the CoCo pages use; .cslog files store the names above.
+        [System.Xml.Serialization.XmlIgnore] s = Second,
+        [System.Xml.Serialization.XmlIgnore] Sekunden = Second,
+        [System.Xml.Serialization.XmlIgnore] Minuten = Minute,
+        [System.Xml.Serialization.XmlIgnore] Stunden = Hour
     }
 
     /// <summary>

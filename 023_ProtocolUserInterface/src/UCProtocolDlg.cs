@@ -149,18 +149,34 @@ namespace ProtocolUserInterface
 
         public void InitCocoMode()
         {
-            // Replaying controller data cannot be started by hand; the interval is always taken as
-            // seconds from SampleRateSec.
+            // Replaying controller data cannot be started by hand; the interval comes from
+            // SampleRateSec.
             ucProtocolSettings.toolStartRecording.Enabled = false;
 
             CoCoDTOService.CoCoDTOService cocoService = CoCoDTOServiceFactory.getInstance();
             OfflineLogParameterDTO config = null;
 
-            // config is used without a null check after this call.
-            cocoService.getOfflineLogParameterDTO(out config);
+            CoCoDTOService.ServiceStatus status = cocoService.getOfflineLogParameterDTO(out config);
+            if (status.Error)
+            {
+                MessageBox.Show(status.ErrorMsg, CSDictionary.Wordbook.getInstance().GetDictionaryText("Protokoll"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
+            // The interval field takes 1..120: longer rates are shown in minutes or hours.
             int interval = config.SampleRateSec;
             IntervalTimeBase intervalBase = IntervalTimeBase.s;
+            if (interval > 120)
+            {
+                interval /= 60;
+                intervalBase = IntervalTimeBase.Minute;
+            }
+            if (interval > 120)
+            {
+                interval /= 60;
+                intervalBase = IntervalTimeBase.Hour;
+            }
+            interval = Math.Max(interval, 1);
 
             ucProtocolSettings.Interval = interval;
             ucProtocolSettings.IntervalTimeBase = intervalBase;
@@ -253,9 +269,11 @@ namespace ProtocolUserInterface
         /// </summary>
         private void logworker_MaxLogItemsReached()
         {
-            string path = GetPath();
-            // Assumes the path has a dot; without one LastIndexOf gives -1 and Insert throws.
-            int indexOfDotsBeforeExtension = path.LastIndexOf('.');
+            // Without a document path (no host answer, or a recording not saved yet) the save goes
+            // to Protokoll.cslog in the user's documents.
+            string path = GetPath() ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Protokoll.cslog");
+            // A path without an extension gets the timestamp at its end.
+            int indexOfDotsBeforeExtension = path.Length - Path.GetExtension(path).Length;
 
             path = path.Insert(indexOfDotsBeforeExtension, DateTime.Now.ToString("_yyyy-MM-dd--HH-mm-ss"));
 

@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CSDictionary;
+using CoCoDialogs;
+using CoCoDTOServiceImpl;
 
 namespace Startup
 {
@@ -13,6 +15,8 @@ namespace Startup
 		private Wordbook book = Wordbook.getInstance();
 		protected MenuStrip menu = new MenuStrip();
 		protected ToolStripMenuItem fileMenu;
+		protected CoCoDialogUserControl cocoView = new CoCoDialogUserControl();
+		private string cocoPath;
 
 		public MainForm()
 		{
@@ -21,11 +25,67 @@ namespace Startup
 			KeyPreview = true;
 
 			fileMenu = new ToolStripMenuItem(book.GetDictionaryText("Datei"));
+			fileMenu.DropDownItems.Add(book.GetDictionaryText("Neu"), null, delegate { cocoPath = null; cocoView.InitFileNew(); });
+			fileMenu.DropDownItems.Add(book.GetDictionaryText("Öffnen..."), null, delegate { OpenCoCoFile(); });
+			fileMenu.DropDownItems.Add(book.GetDictionaryText("Speichern"), null, delegate { SaveCoCoFile(cocoPath); });
+			fileMenu.DropDownItems.Add(book.GetDictionaryText("Speichern unter..."), null, delegate { SaveCoCoFile(null); });
+			fileMenu.DropDownItems.Add(book.GetDictionaryText("Parameter exportieren..."), null, delegate { ParameterExportCommand.Export(this); });
 			fileMenu.DropDownItems.Add(new ToolStripSeparator());
 			fileMenu.DropDownItems.Add(book.GetDictionaryText("Beenden"), null, delegate { Close(); });
 			menu.Items.Add(fileMenu);
+			ProtocolMenu protocolMenu = new ProtocolMenu();
+			menu.Items.Add(protocolMenu);
 			MainMenuStrip = menu;
+			// the CoCo settings view fills the window under the menu; Ctrl+P goes to its keydown
+			cocoView.Dock = DockStyle.Fill;
+			Controls.Add(cocoView);
+			KeyDown += cocoView.keydown;
+			cocoView.protocolSettingsPageHost.offlineProtocolSettingsUserControl.csButtonLoadProtocol.Click += delegate { protocolMenu.Open().InitCocoMode(); };
+			if (CoCoDTOServiceFactory.getInstance().IsConnected())
+			{
+				cocoView.Init4Communication();
+			}
+			Shown += delegate { cocoView.OnInitialUpdate(); };
 			Controls.Add(menu);
+		}
+
+		/// <summary>
+		/// Datei / Öffnen: a CoCo configuration file into every page of the CoCo view.
+		/// </summary>
+		public void OpenCoCoFile()
+		{
+			using (OpenFileDialog fileDialog = new OpenFileDialog())
+			{
+				fileDialog.Filter = "CoCo files (*.xml)|*.xml";
+				if (fileDialog.ShowDialog() == DialogResult.OK && cocoView.ReadFromFile(fileDialog.FileName))
+				{
+					cocoPath = fileDialog.FileName;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Datei / Speichern: every page of the CoCo view into the given file; null asks for one.
+		/// </summary>
+		public void SaveCoCoFile(string file)
+		{
+			if (file == null)
+			{
+				using (SaveFileDialog fileDialog = new SaveFileDialog())
+				{
+					fileDialog.Filter = "CoCo files (*.xml)|*.xml";
+					fileDialog.DefaultExt = "xml";
+					if (fileDialog.ShowDialog() != DialogResult.OK)
+					{
+						return;
+					}
+					file = fileDialog.FileName;
+				}
+			}
+			if (cocoView.WriteToFile(file))
+			{
+				cocoPath = file;
+			}
 		}
 	}
 }

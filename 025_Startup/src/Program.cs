@@ -38,6 +38,12 @@ namespace Startup
 				return 1;
 			}
 
+			// 3. the device stand-in answers the telegrams; the bus read from it makes the devices
+			BusScan.AttachStandInAndCreateDevices();
+
+			// 4. application data (appSettings) for the protocol
+			ApplicationData.SubscribeAppSettings();
+
 			Application.Run(new MainForm());
 			return 0;
 		}

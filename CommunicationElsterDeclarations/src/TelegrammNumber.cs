@@ -8,6 +8,18 @@ namespace CommunicationElsterDeclarations
 	{
 		INVALID_TELEGRAMMNUMMER = 0,
 		TELEGR_ID = 10,
-		cTgrTelegrammerweiterungen = 250
+		// Werte der Module (Standardtelegramme)
+		AUSSENTEMP = 12,
+		VORLAUFISTTEMP = 13,
+		SPEICHERISTTEMP = 14,
+		RAUMISTTEMP = 17,
+		RAUMSOLLTEMP = 20,
+		KESSELSOLLTEMP = 21,
+		PUMPENSTATUS = 30,
+		WAERMEMENGE_KWH = 40,
+		WAERMEMENGE_MWH = 41,
+		cTgrTelegrammerweiterungen = 250,
+		// Werte der Module (nur über erweiterte Telegramme erreichbar)
+		BETRIEBSSTUNDEN = 512
 	}
 }

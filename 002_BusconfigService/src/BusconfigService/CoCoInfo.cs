@@ -7,7 +7,8 @@ namespace BusconfigService
 	{
 		eNoCoCo = 0,
 		eCoCoCan = 1,
-		eCoCoEbus = 2
+		eCoCoEbus = 2,
+		ServiceCoCoConfig = 3
 	};
 
 	public class CoCoInfo
