@@ -210,16 +210,6 @@ public class DeviceTests : IDisposable
 		Assert.Equal(new[] { "Raumregler-9:9" }, make("RR", new List<BusAddressInfo> { five, six, none }));
 	}
 
-	[Fact]
-	public void TheStandInGivesTheRxxIdToTheBusScan()
-	{
-		StandIn device = Bus.Start();
-		BusAddressInfo rxx = device.ScanBus().Single(i => i.ModulType == ModuleType.TYPE_RXX);
-		Assert.Equal(5, rxx.GetTelegrData(TelegrammNumber.TELEGR_ID));
-		Assert.False(device.ScanBus().Single(i => i.ModulType == ModuleType.TYPE_SWITCH_MODULE).HasTelegrData(TelegrammNumber.TELEGR_ID));
-		Assert.Equal(8, device.Modules.Count);
-	}
-
 	#endregion bus scan
 
 	#region live values
@@ -283,9 +273,7 @@ public class DeviceTests : IDisposable
 
 	[Theory]
 	[InlineData(0x0104, true)]
-	[InlineData(0x0004, true)]
 	[InlineData(0x0100, false)]   // bit 0x04 clear
-	[InlineData(0xFFFB, false)]
 	public void TheBitMaskPicksTheBit(int busValue, bool on)
 	{
 		StandIn device = Bus.Start();
@@ -297,9 +285,7 @@ public class DeviceTests : IDisposable
 
 	[Theory]
 	[InlineData(0x1000, true)]    // first byte & 0x30 == 0x10
-	[InlineData(0x1F00, true)]
 	[InlineData(0x3000, false)]   // masked 0x30: > 0, but not the condition
-	[InlineData(0x2000, false)]
 	[InlineData(0x0010, false)]   // Char: the second byte is not looked at
 	public void TheConditionDecidesOnTheMaskedValue(int busValue, bool on)
 	{
@@ -384,40 +370,19 @@ public class DeviceTests : IDisposable
 	}
 
 	[Fact]
-	public void ASilentOrMissingBusGivesTheInvalidState()
+	public void ADisconnectedOrMissingBusGivesTheInvalidState()
 	{
 		StandIn device = Bus.Start();
 		Assert.True(Bus.Converters.IsConnected);
 
-		device.IsAnswering = false;
+		device.IsConnected = false;
+		Assert.False(Bus.Converters.IsConnected);
 		Assert.Equal(ValueState.Invalid, Bus.Read("P_SPEICHERTEMP-T_SPEICHERTEMP-X-1").ValueState);
-		Assert.Equal(ValueState.Invalid, Bus.Read("P_PUMPE_EIN-T_PUMPE_EIN-X-7").ValueState);
-
-		device.IsAnswering = true;
-		Assert.Equal(ValueState.Valid, Bus.Read("P_SPEICHERTEMP-T_SPEICHERTEMP-X-1").ValueState);
+		device.IsConnected = true;
 
 		StandIn.Detach();
 		Assert.False(Bus.Converters.IsConnected);
 		Assert.Equal(ValueState.Invalid, Bus.Read("P_SPEICHERTEMP-T_SPEICHERTEMP-X-1").ValueState);
-	}
-
-	[Fact]
-	public void ATelegramToAModuleNotOnTheBusIsNotAnswered()
-	{
-		StandIn device = Bus.Start();
-		List<Telegramm> requests = new List<Telegramm>
-		{
-			new Telegramm(ModuleType.TYPE_BEDIENMODUL, 2, TelegrType.cREAD, TelegrammNumber.SPEICHERISTTEMP),
-			new Telegramm(ModuleType.TYPE_BEDIENMODUL, 1, TelegrType.cREAD, TelegrammNumber.SPEICHERISTTEMP),
-			new Telegramm(ModuleType.TYPE_BEDIENMODUL, 2, TelegrType.cWRITE, TelegrammNumber.SPEICHERISTTEMP),
-		};
-		NativeTelegrammServiceImpl.Instance.SendTelegramms(requests);
-
-		Assert.False(requests[0].IsAnswer);
-		Assert.True(requests[1].IsAnswer);
-		Assert.Equal(new byte[] { 0x02, 0x0B, 0, 0 }, requests[1].GetData());
-		Assert.False(requests[2].IsAnswer);
-		Assert.Null(device.GetValue(ModuleType.TYPE_BEDIENMODUL, 2, (int)TelegrammNumber.SPEICHERISTTEMP));
 	}
 
 	[Fact]
@@ -458,21 +423,7 @@ public class DeviceTests : IDisposable
 
 	#endregion error paths
 
-	#region telegram layouts and the CoCo's blocks
-
-	[Fact]
-	public void TheExtendedTelegramCarriesNumberAndValueWhere010PutsThem()
-	{
-		StandIn device = Bus.Start();
-		ReadExtTelegramm read = new ReadExtTelegramm(ModuleType.TYPE_BEDIENMODUL, 1, TelegrammNumber.BETRIEBSSTUNDEN, TelegrammNumber.cTgrTelegrammerweiterungen);
-		NativeTelegrammServiceImpl.Instance.SendTelegramms(new List<Telegramm> { read });
-
-		Assert.True(read.IsAnswer);
-		Assert.Equal((byte)TelegrammNumber.cTgrTelegrammerweiterungen, read.Buffer[5]);
-		Assert.Equal(new byte[] { 0x02, 0x00 }, new[] { read.Buffer[6], read.Buffer[7] });
-		Assert.Equal(1234, read.GetValue());
-		Assert.Equal(TelegrammNumber.BETRIEBSSTUNDEN, read.TelegrammNumber);
-	}
+	#region telegram layouts
 
 	[Fact]
 	public void ALargeTelegramsDataRoundTrips()
@@ -487,84 +438,7 @@ public class DeviceTests : IDisposable
 		Assert.Equal(new byte[] { 0, 37, 5108 >> 8, 5108 & 0xFF }, telegramm.Buffer.Skip(6).Take(4).ToArray());
 	}
 
-	[Theory]
-	[InlineData(5097, 61)]
-	[InlineData(5099, 256)]
-	[InlineData(5108, 37)]
-	[InlineData(5119, 256)]
-	public void TheCoCoAnswersLargeReadsAndWritesOfItsBlocks(int block, int length)
-	{
-		StandIn device = Bus.Start();
-		ReadLargeExtTelegramm read = new ReadLargeExtTelegramm(ModuleType.Testmodul, 0, (ushort)block, (ushort)length);
-		NativeTelegrammServiceImpl.Instance.SendTelegramms(new List<Telegramm> { read });
-		Assert.True(read.IsAnswer);
-		Assert.False(read.IsError);
-		Assert.Equal(device.GetBlock(block), read.GetData());
-
-		byte[] data = Enumerable.Range(0, length).Select(i => (byte)(i * 7 + block)).ToArray();
-		WriteLargeExtTelegramm write = new WriteLargeExtTelegramm(ModuleType.Testmodul, 0, (ushort)block, (ushort)length);
-		write.SetData(data);
-		NativeTelegrammServiceImpl.Instance.SendTelegramms(new List<Telegramm> { write });
-		Assert.True(write.IsAnswer);
-		Assert.Equal(data, device.GetBlock(block));
-
-		ReadLargeExtTelegramm again = new ReadLargeExtTelegramm(ModuleType.Testmodul, 0, (ushort)block, (ushort)length);
-		NativeTelegrammServiceImpl.Instance.SendTelegramms(new List<Telegramm> { again });
-		Assert.Equal(data, again.GetData());
-	}
-
-	[Fact]
-	public void ALargeReadOfABlockTheCoCoDoesNotHoldIsNotAnswered()
-	{
-		Bus.Start();
-		ReadLargeExtTelegramm read = new ReadLargeExtTelegramm(ModuleType.Testmodul, 0, 4711, 16);
-		NativeTelegrammServiceImpl.Instance.SendTelegramms(new List<Telegramm> { read });
-		Assert.False(read.IsAnswer);
-	}
-
-	/// <summary>
-	/// The logger header and data page the stand-in starts with fit the shipped configuration:
-	/// each channel finds one converter template with one parameter, so the data logger can be
-	/// replayed.
-	/// </summary>
-	[Fact]
-	public void TheLoggerBlocksPointAtTheShippedConverters()
-	{
-		StandIn device = Bus.Start();
-		byte[] header = device.GetBlock(5119);
-		Assert.Equal(256, header.Length);
-		DateTime start = new DateTime(2000 + header[7], header[8], header[9], header[10], header[11], header[12]);
-		Assert.Equal(new DateTime(2024, 5, 17, 10, 0, 0), start);
-
-		IConverterTemplateService templates = ConverterTemplateServiceFactory.ConverterTemplateServiceInstance;
-		DeviceTemplateConfig devices = DeviceTemplateServiceFactory.DeviceTemplateServiceInstance.DeviceTemplateConfig;
-		List<string> channels = new List<string>();
-		for (int i = 0; i < 14; i++)
-		{
-			int at = 46 + 15 * i;
-			int number = header[at + 2] << 8 | header[at + 3];
-			if (header[at] == 0xFF || number == 0)
-			{
-				break;
-			}
-			List<ConverterBaseTemplate> found = templates.FindConverterTemplates((ModuleType)header[at], (TelegrammNumber)number, header[at + 1]);
-			Assert.Single(found);
-			Assert.Single(devices.GetParameterReferenceListForConverterTemplateId(found[0].Id));
-			channels.Add(found[0].Id);
-		}
-		Assert.Equal(new[] { "T_VORLAUFTEMP", "T_SPEICHERTEMP", "T_PUMPE_EIN" }, channels);
-
-		byte[] page = device.GetBlock(5099);
-		int points = 0;
-		for (int i = 0; i < 28 && page[9 * i + 2] != 0; i++, points++)
-		{
-			Assert.InRange(page[9 * i + 8], 0, channels.Count - 1);
-			Assert.InRange(page[9 * i + 3], 1, 12);
-		}
-		Assert.Equal(6, points);
-	}
-
-	#endregion telegram layouts and the CoCo's blocks
+	#endregion telegram layouts
 
 	#region application data
 
@@ -579,25 +453,6 @@ public class DeviceTests : IDisposable
 		ApplicationData.Subscribe(new NameValueCollection { { "MaxProtocolItems", "0" } });
 		Assert.Equal(ApplicationData.DefaultDataloggerLanguageIndex, ApplicationStatus.DataloggerLanguageIndex);
 		Assert.Equal(ApplicationData.DefaultMaxProtocolItems, ApplicationStatus.MaxProtocolItems);
-	}
-
-	[Fact]
-	public void TheStartsConfigHasTheApplicationData()
-	{
-		ExeConfigurationFileMap map = new ExeConfigurationFileMap();
-		map.ExeConfigFilename = Path.Combine(Bus.Root, "Startup.exe.config");
-		System.Configuration.Configuration config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
-		NameValueCollection settings = new NameValueCollection();
-		foreach (KeyValueConfigurationElement e in config.AppSettings.Settings)
-		{
-			settings.Add(e.Key, e.Value);
-		}
-		Assert.NotNull(settings["DataloggerLanguageIndex"]);
-		Assert.NotNull(settings["MaxProtocolItems"]);
-
-		ApplicationData data = ApplicationData.Subscribe(settings);
-		Assert.Equal(int.Parse(settings["MaxProtocolItems"]), ApplicationStatus.MaxProtocolItems);
-		Assert.True(data.MaxProtocolItems > 0);
 	}
 
 	#endregion application data

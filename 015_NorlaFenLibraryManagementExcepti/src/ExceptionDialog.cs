@@ -320,7 +320,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
             {
                 if (_GeneralTabExceptionIcon == null)
                 {
-                    _GeneralTabExceptionIcon = Resources.GetIcon(TabApplicationIcons.TabApplicationProperty);
+                    _GeneralTabExceptionIcon = Resources.GetIcon(TabGeneralIcons.TabGeneralException);
                 }
 
                 return _GeneralTabExceptionIcon;
@@ -331,7 +331,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
                 _GeneralTabExceptionIcon = value;
                 if (_GeneralTabExceptionIcon == null)
                 {
-                    _GeneralTabExceptionIcon = Resources.GetIcon(TabApplicationIcons.TabApplicationProperty);
+                    _GeneralTabExceptionIcon = Resources.GetIcon(TabGeneralIcons.TabGeneralException);
                 }
             }
         }
@@ -3898,7 +3898,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
                 // A name starting with a null character marks an assembly whose details could not
                 // be read. It is shown as a single error node holding that name, without file
                 // details.
-                if (!asm.Name.StartsWith("\0"))
+                if (!asm.Name.StartsWith("\0", System.StringComparison.Ordinal))
                 {
                     System.Windows.Forms.TreeNode treeFile = trvAssemblies.CreateFileNode(AssembliesTabAssemblyText, asm.Name);
                     trvAssemblies.Nodes.Add(treeFile);

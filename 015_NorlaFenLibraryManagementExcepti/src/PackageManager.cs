@@ -86,6 +86,8 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 			_DefaultExceptionMessage = defaultExceptionMessage;
 
 			_Finder = new BackgroundWorker();
+			_Finder.DoWork += new DoWorkEventHandler(FindStart);
+			_Finder.RunWorkerCompleted += new RunWorkerCompletedEventHandler(FindComplete);
 
 			// A key that is empty or only whitespace is replaced by a derived key. A given key is
 			// stored exactly as passed, not upper-cased, and FindStart compares it
@@ -501,7 +503,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 
 
 				currentEp.Stacks.Clear();
-				// The trace is split on '\r' only, so each piece after the first starts with '\n'.
+				// The trace is split on '\n', so each piece but the last ends with '\r' on Windows.
 				// The Trim below removes it.
 				string[] stacks = GetStackTrace(exNext);
 				if ((stacks != null) && (stacks.Length > 0))
@@ -587,7 +589,9 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 				ExceptionPackage package = new ExceptionPackage();
 				textReader = new StreamReader(fileName);
 
-				package = (ExceptionPackage) serializer.Deserialize(textReader);
+				// Read without normalization, so that the "&#x0;" of an unreadable assembly's name
+				// (GetLoadedAssemblies) is read back as written.
+				package = (ExceptionPackage) serializer.Deserialize(new XmlTextReader(textReader));
 
 				//Paket fertig geladen
 				CurrentException = package.General.Exception;
@@ -703,8 +707,6 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 				OnFindStatus(FindStatus.Loading, null);
 
 				_Finder.WorkerSupportsCancellation = true;
-				_Finder.DoWork += new DoWorkEventHandler(FindStart);
-				_Finder.RunWorkerCompleted += new RunWorkerCompletedEventHandler(FindComplete);
 
 				_Finder.RunWorkerAsync();
 			}
@@ -841,7 +843,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 			ExceptionPoint ep = CurrentPackage.General.Exception;
 			GetExceptionPointAsText(sb, ep, false, generalTabSourceFile, generalTabClass, generalTabMethod, generalTabLineColumn, generalTabStack, generalTabMessage, generalTabType );
 			//Inner exceptions
-			if (ep.InnerException != null)
+			while (ep.InnerException != null)
 			{
 				ep = ep.InnerException;
 				GetExceptionPointAsText(sb, ep, true, generalTabSourceFile, generalTabClass, generalTabMethod, generalTabLineColumn, generalTabStack, generalTabMessage, generalTabType );
@@ -1011,7 +1013,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 						serializer = new XmlSerializer(typeof(ExceptionPackage));
 						ExceptionPackage file_package = new ExceptionPackage();
 
-						file_package = (ExceptionPackage) serializer.Deserialize(textReader);
+						file_package = (ExceptionPackage) serializer.Deserialize(new XmlTextReader(textReader));
 
 						// The key is compared case-sensitively with the stored application key.
 						// Files written by other applications are skipped without an entry.
@@ -1494,9 +1496,9 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 			{
 				if (ex.StackTrace != null)
 				{
-					// Splitting on '\r' leaves the '\n' of each "\r\n" at the start of the next
-					// piece. The caller trims it.
-					return ex.StackTrace.Split('\r');
+					// Splitting on '\n' (Mono ends lines with "\n" only) leaves the '\r' of each
+					// "\r\n" at the end of the piece. The caller trims it.
+					return ex.StackTrace.Split('\n');
 				}
 				return new string[]{};
 			}
@@ -1576,9 +1578,10 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 					catch (Exception ex)
 					{
 						AssemblyPoint ap2 = new AssemblyPoint();
-						// Error entries keep only the message, prefixed with '\0', and all other
-						// fields stay unset.
+						// Error entries keep the message, prefixed with '\0', and the full name
+						// read so far, so that the FullName dedup keeps them apart.
 						ap2.Name = '\0' + ex.Message;
+						ap2.FullName = ap.FullName;
 						assemblies.Add(ap2);
 					}
 				}

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 
 namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog {
   /// <summary>
-  /// Serializable list of stack entries that keeps Text unique, ignoring case.
+  /// Serializable list of stack entries in the order of the trace; equal texts (a recursion) all stay.
   /// </summary>
   [Serializable]
   public class StackPointCollection : ICollection, IEnumerable {
@@ -30,15 +30,9 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog {
         _InnerObjectList[index] = value;
       }
     }
-    /// <summary>
-    /// A duplicate, compared by Text ignoring case, is rejected and returns false.
-    /// </summary>
     public bool Add(StackPoint stack) {
-      if (!Contains(stack)) {
-        _InnerObjectList.Add(stack);
-        return true;
-      }
-      return false;
+      _InnerObjectList.Add(stack);
+      return true;
     }
     public bool Remove(StackPoint stack) {
       if (Contains(stack)) {

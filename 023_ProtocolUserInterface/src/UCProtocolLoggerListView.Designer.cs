@@ -31,7 +31,6 @@ namespace ProtocolUserInterface
             // 
             // toolStrip
             // 
-            this.toolStrip.BackColor = System.Drawing.Color.Transparent;
             this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolAutoScroll,
             this.toolLoeschen});

@@ -223,7 +223,6 @@ namespace ProtocolUserInterface
             // 
             // toolStrip
             // 
-            this.toolStrip.BackColor = Color.Transparent;
             this.toolStrip.Items.AddRange(new ToolStripItem[] {
                 this.toolAddSelected,
                 this.toolRemoveSelected,

@@ -46,7 +46,18 @@ namespace Startup
 				cocoView.Init4Communication();
 			}
 			Shown += delegate { cocoView.OnInitialUpdate(); };
+			// Mono's tab control fails when its pages are disposed with the focus in one of them
+			FormClosed += delegate { cocoView.SelectNextControl(null, true, true, true, true); };
 			Controls.Add(menu);
+		}
+
+		/// <summary>
+		/// Closing validates no field: Mono validates every field there, and the CoCo view's empty
+		/// MAC address box (before a read) would keep the window open.
+		/// </summary>
+		public override bool ValidateChildren()
+		{
+			return true;
 		}
 
 		/// <summary>

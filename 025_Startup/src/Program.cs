@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using log4net;
 using log4net.Config;
+using NorlaFen.Library.Management.Exceptions.ExceptionDialog;
 
 namespace Startup
 {
@@ -21,22 +22,17 @@ namespace Startup
 			Directory.SetCurrentDirectory(root);
 			XmlConfigurator.Configure();
 
+			// 1. errors nothing else catches (a broken system config too) go to the exception dialog
+			Application.ThreadException += (sender, e) => ShowExceptionAndExit(e.Exception);
+			AppDomain.CurrentDomain.UnhandledException += (sender, e) => ShowExceptionAndExit((Exception)e.ExceptionObject);
+
 			string customer = args.Length > 0 ? args[0] : null;
 			bool useEncryption = args.Length > 1 && args[1].Equals("encrypted", StringComparison.OrdinalIgnoreCase);
 
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 
-			try
-			{
-				Init.InitAll(root, Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), customer, useEncryption);
-			}
-			catch (Exception ex)
-			{
-				log.Fatal("system config could not be loaded", ex);
-				MessageBox.Show(ex.Message, "Startup", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				return 1;
-			}
+			Init.InitAll(root, Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), customer, useEncryption);
 
 			// 3. the device stand-in answers the telegrams; the bus read from it makes the devices
 			BusScan.AttachStandInAndCreateDevices();
@@ -46,6 +42,16 @@ namespace Startup
 
 			Application.Run(new MainForm());
 			return 0;
+		}
+
+		/// <summary>
+		/// Logs the error, shows it in the exception dialog and ends the program with exit code 1.
+		/// </summary>
+		static void ShowExceptionAndExit(Exception ex)
+		{
+			log.Fatal("unhandled exception", ex);
+			new ExceptionDialog().ShowDialog(ex, false, false);
+			Environment.Exit(1);
 		}
 	}
 }

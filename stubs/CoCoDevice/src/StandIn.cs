@@ -218,7 +218,8 @@ namespace CoCoDevice
 		#region Behaviour
 
 		/// <summary>
-		/// What SendEventCommunicationParams answers (default true).
+		/// What SendEventCommunicationParams answers (default true); while false nothing is
+		/// answered either.
 		/// </summary>
 		public bool IsConnected
 		{
@@ -328,7 +329,7 @@ namespace CoCoDevice
 				foreach (Telegramm telegramm in e.Requests)
 				{
 					telegramCount++;
-					if (!isAnswering)
+					if (!isConnected || !isAnswering)
 					{
 						continue;
 					}
