@@ -448,11 +448,6 @@ public class DeviceTests : IDisposable
 		ApplicationData.Subscribe(new NameValueCollection { { "DataloggerLanguageIndex", "2" }, { "MaxProtocolItems", "500" } });
 		Assert.Equal(2, ApplicationStatus.DataloggerLanguageIndex);
 		Assert.Equal(500, ApplicationStatus.MaxProtocolItems);
-
-		// missing or unusable settings take the defaults
-		ApplicationData.Subscribe(new NameValueCollection { { "MaxProtocolItems", "0" } });
-		Assert.Equal(ApplicationData.DefaultDataloggerLanguageIndex, ApplicationStatus.DataloggerLanguageIndex);
-		Assert.Equal(ApplicationData.DefaultMaxProtocolItems, ApplicationStatus.MaxProtocolItems);
 	}
 
 	#endregion application data

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
 using log4net;
@@ -38,7 +39,7 @@ namespace Startup
 			BusScan.AttachStandInAndCreateDevices();
 
 			// 4. application data (appSettings) for the protocol
-			ApplicationData.SubscribeAppSettings();
+			ApplicationData.Subscribe(ConfigurationManager.AppSettings);
 
 			Application.Run(new MainForm());
 			return 0;

@@ -83,12 +83,6 @@ namespace IPAddressControlLib
 			set { foreach(TextBox tb in fields) tb.ReadOnly = value; }
 		}
 
-		public override Color BackColor
-		{
-			get { return base.BackColor; }
-			set { base.BackColor = value; foreach(TextBox tb in fields) tb.BackColor = value; }
-		}
-
 		/// <summary>Dotted form "a.b.c.d"; empty fields give "...".</summary>
 		[Browsable(true)]
 		public override string Text
