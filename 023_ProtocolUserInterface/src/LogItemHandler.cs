@@ -185,13 +185,15 @@ namespace ProtocolUserInterface
                     }
                     owner.BeginInvoke(new MethodInvoker(delegate { AddLogItems(pageItems); }));
                 }
+                // Queued behind the pages, so all of them are added before the logger counts as stopped.
+                owner.BeginInvoke(new MethodInvoker(StopLogger));
             }
             catch (Exception ex)
             {
+                // also when the window was closed during the read
                 logger.Error("Reading the data logger failed", ex);
+                StopLogger();
             }
-            // Queued behind the pages, so all of them are added before the logger counts as stopped.
-            owner.BeginInvoke(new MethodInvoker(StopLogger));
         }
 
         /// <summary>
