@@ -1,29 +1,15 @@
+using Declarations;
+
 namespace CommonDTO
 {
     /// <summary>
-    /// Text/value pair for list binding (DisplayMember "Text", ValueMember "Value").
+    /// Text/value pair for list binding (DisplayMember "Text", ValueMember "Value"): the same as
+    /// UnitUtil.Selector.
     /// </summary>
-    public class SelectorDTO<T>
+    public class SelectorDTO<T> : UnitUtil.Selector<T>
     {
-        string text;
-        T value;
-
-        public SelectorDTO(string text, T value)
+        public SelectorDTO(string text, T value) : base(text, value)
         {
-            this.text = text;
-            this.value = value;
-        }
-
-        public string Text
-        {
-            get { return this.text; }
-            set { this.text = value; }
-        }
-
-        public T Value
-        {
-            get { return this.value; }
-            set { this.value = value; }
         }
     }
 }
