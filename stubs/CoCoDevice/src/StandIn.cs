@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using System.Xml.Linq;
 using BusconfigService;
 using CommunicationElsterDeclarations;
@@ -67,57 +66,14 @@ namespace CoCoDevice
 		#region Attach
 
 		/// <summary>
-		/// The data file beside CoCoDevice.dll (where the build copies it).
-		/// </summary>
-		public static string DefaultDataFile
-		{
-			get
-			{
-				List<string> folders = new List<string>();
-				Assembly assembly = typeof(StandIn).Assembly;
-				// A shadow-copying runner loads the assembly from elsewhere; CodeBase keeps the
-				// folder it came from.
-				try
-				{
-					folders.Add(Path.GetDirectoryName(new Uri(assembly.CodeBase).LocalPath));
-				}
-				catch (Exception)
-				{
-				}
-				folders.Add(AppDomain.CurrentDomain.BaseDirectory);
-				folders.Add(Path.GetDirectoryName(assembly.Location));
-				foreach (string folder in folders)
-				{
-					string path = Path.Combine(folder, DataFileName);
-					if (File.Exists(path))
-					{
-						return path;
-					}
-				}
-				return Path.Combine(folders[0], DataFileName);
-			}
-		}
-
-		/// <summary>
-		/// The stand-in answering NativeTelegrammServiceImpl.Instance, or null.
-		/// </summary>
-		public static StandIn Attached
-		{
-			get { return attached; }
-		}
-
-		/// <summary>
-		/// Loads the data file beside the assembly and attaches a fresh stand-in to both events of
-		/// NativeTelegrammServiceImpl.Instance, in place of one attached before.
+		/// Loads the data file beside the program (CoCoDevice.xml) and attaches a fresh stand-in to
+		/// both events of NativeTelegrammServiceImpl.Instance, in place of one attached before.
 		/// </summary>
 		public static StandIn Attach()
 		{
-			return Attach(DefaultDataFile);
-		}
-
-		public static StandIn Attach(string dataFile)
-		{
-			StandIn device = Load(dataFile);
+			string dataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DataFileName);
+			StandIn device = new StandIn();
+			device.ReadDataFile(XDocument.Load(dataFile));
 			lock (attachLock)
 			{
 				Detach();
@@ -143,17 +99,7 @@ namespace CoCoDevice
 			}
 		}
 
-		/// <summary>
-		/// A stand-in with the memory of the data file, attached to nothing.
-		/// </summary>
-		public static StandIn Load(string dataFile)
-		{
-			StandIn device = new StandIn();
-			device.ReadDataFile(XDocument.Load(dataFile));
-			return device;
-		}
-
-		public void Subscribe(NativeTelegrammServiceImpl telegrammService)
+		private void Subscribe(NativeTelegrammServiceImpl telegrammService)
 		{
 			Unsubscribe();
 			service = telegrammService;
@@ -161,7 +107,7 @@ namespace CoCoDevice
 			service.SendEventTelegramms += OnTelegramms;
 		}
 
-		public void Unsubscribe()
+		private void Unsubscribe()
 		{
 			if (service != null)
 			{
@@ -206,11 +152,6 @@ namespace CoCoDevice
 		public CoCoInfo CoCoInfo
 		{
 			get { return new CoCoInfo(cocoType, cocoSoftwareNumber, cocoSoftwareVersion, cocoConfiguration); }
-		}
-
-		public IList<BusModule> Modules
-		{
-			get { return modules.AsReadOnly(); }
 		}
 
 		#endregion Bus scan
