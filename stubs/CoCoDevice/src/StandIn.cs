@@ -43,7 +43,7 @@ namespace CoCoDevice
 		private static StandIn attached;
 
 		private readonly object memoryLock = new object();
-		private readonly List<BusModule> modules = new List<BusModule>();
+		private readonly List<BusAddressInfo> modules = new List<BusAddressInfo>();
 		private readonly Dictionary<long, ushort> values = new Dictionary<long, ushort>();
 		private readonly Dictionary<long, byte[]> blocks = new Dictionary<long, byte[]>();
 
@@ -130,12 +130,12 @@ namespace CoCoDevice
 			List<BusAddressInfo> result = new List<BusAddressInfo>();
 			lock (memoryLock)
 			{
-				foreach (BusModule m in modules)
+				foreach (BusAddressInfo m in modules)
 				{
-					BusAddressInfo info = new BusAddressInfo(m.ModuleType, m.BusId, m.Identification,
+					BusAddressInfo info = new BusAddressInfo(m.ModulType, m.BusId, m.ModulIdentification,
 						m.Configuration, m.SoftwareNumber, m.SoftwareVersion);
 					ushort id;
-					if (values.TryGetValue(Key(m.ModuleType, m.BusId, (int)TelegrammNumber.TELEGR_ID), out id))
+					if (values.TryGetValue(Key(m.ModulType, m.BusId, (int)TelegrammNumber.TELEGR_ID), out id))
 					{
 						info.AddTelegrData(TelegrammNumber.TELEGR_ID, id);
 					}
@@ -375,9 +375,9 @@ namespace CoCoDevice
 			{
 				return true;
 			}
-			foreach (BusModule m in modules)
+			foreach (BusAddressInfo m in modules)
 			{
-				if (m.ModuleType == moduleType && m.BusId == busId)
+				if (m.ModulType == moduleType && m.BusId == busId)
 				{
 					return true;
 				}
@@ -432,7 +432,7 @@ namespace CoCoDevice
 
 			foreach (XElement m in root.Elements("Module"))
 			{
-				BusModule module = new BusModule(
+				BusAddressInfo module = new BusAddressInfo(
 					ParseModuleType(m.Attribute("ModuleType").Value),
 					ParseInt(m.Attribute("BusId").Value),
 					ParseInt((string)m.Attribute("Identification") ?? "-1"),
@@ -452,7 +452,7 @@ namespace CoCoDevice
 					{
 						number = ParseInt(v.Attribute("Address").Value);
 					}
-					values[Key(module.ModuleType, module.BusId, number)] = (ushort)(ParseInt(v.Value.Trim()) & 0xFFFF);
+					values[Key(module.ModulType, module.BusId, number)] = (ushort)(ParseInt(v.Value.Trim()) & 0xFFFF);
 				}
 			}
 		}
