@@ -218,18 +218,22 @@ public class CoCoDialogTests : IDisposable
 	}
 
 	[Fact]
-	public void LoadProtocolReadsTheDataLoggerInTheProtocolWindow()
+	public void LoadProtocolReadsTheDataLoggerInANewProtocolWindow()
 	{
 		Show("protocolSettingsTabPage");
 		Show("offlineProtocolTabPage");
-		Find<Button>(form, "csButtonLoadProtocol").PerformClick();
-
-		UCProtocolDlg protocol = Application.OpenForms.OfType<DlgProtocol>().Single().GetProtocolCtrl();
-		Assert.Equal(3, protocol.ProtocolSettingsPage.LogParameterList.Count);
-		for (DateTime end = DateTime.Now.AddSeconds(10); protocol.LogItemHandler.IsRunning && DateTime.Now < end; )
+		UCProtocolDlg protocol = null;
+		for (int load = 0; load < 2; load++)
 		{
-			Application.DoEvents();
+			Find<Button>(form, "csButtonLoadProtocol").PerformClick();
+
+			protocol = Application.OpenForms.OfType<DlgProtocol>().Single().GetProtocolCtrl();
+			for (DateTime end = DateTime.Now.AddSeconds(10); protocol.LogItemHandler.IsRunning && DateTime.Now < end; )
+			{
+				Application.DoEvents();
+			}
 		}
+		Assert.Equal(3, protocol.ProtocolSettingsPage.LogParameterList.Count);
 		Assert.Equal(6, protocol.LogItemHandler.LogItems.Count);
 	}
 

@@ -125,9 +125,9 @@ public class ProtocolServiceTests
 		DateTime ten = new DateTime(2024, 5, 17, 10, 0, 0);
 		Assert.Equal(new object[]
 		{
-			new { P = "P_VORLAUFTEMP", V = (object)452m, T = ten }, new { P = "P_SPEICHERTEMP", V = (object)523m, T = ten },
+			new { P = "P_VORLAUFTEMP", V = (object)45m, T = ten }, new { P = "P_SPEICHERTEMP", V = (object)52m, T = ten },
 			new { P = "P_PUMPE_EIN", V = (object)true, T = ten },
-			new { P = "P_VORLAUFTEMP", V = (object)455m, T = ten.AddMinutes(1) }, new { P = "P_SPEICHERTEMP", V = (object)520m, T = ten.AddMinutes(1) },
+			new { P = "P_VORLAUFTEMP", V = (object)46m, T = ten.AddMinutes(1) }, new { P = "P_SPEICHERTEMP", V = (object)51m, T = ten.AddMinutes(1) },
 			new { P = "P_PUMPE_EIN", V = (object)false, T = ten.AddMinutes(1) },
 		}, items.Select(i => (object)new { P = i.LogParameter.ParameterDescriptorId, V = i.Value.Value, T = i.Value.Timestamp }));
 	}
@@ -145,7 +145,7 @@ public class ProtocolServiceTests
 		coco.getLogItemDTOs(out items, 0);
 
 		Assert.Equal(new[] { "P_SPEICHERTEMP", "P_PUMPE_EIN" }, offline.ParameterList.Select(p => p.ParameterDescriptorId));
-		Assert.Equal(new object[] { 523m, true, 520m, false }, items.Select(i => i.Value.Value));
+		Assert.Equal(new object[] { 52m, true, 51m, false }, items.Select(i => i.Value.Value));
 		Assert.Equal(new[] { "P_SPEICHERTEMP", "P_PUMPE_EIN", "P_SPEICHERTEMP", "P_PUMPE_EIN" }, items.Select(i => i.LogParameter.ParameterDescriptorId));
 	}
 

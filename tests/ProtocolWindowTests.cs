@@ -82,6 +82,43 @@ public class ProtocolWindowTests : IDisposable
 		}
 	}
 
+	[Fact]
+	public void AGraphBoxTickedJustBeforeStartIsRecordedWithItsCurve()
+	{
+		UCProtocolSettings settings = OpenWithFirstDevice(10000);
+		DataGridView grid = (DataGridView)Field(settings, "dgAusgewaehlteParameter");
+		grid.CurrentCell = grid.Rows[0].Cells["colGraph"];
+		grid.BeginEdit(false);
+		((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = !settings.LogParameterList[0].IsGraphEnabled;
+		grid.NotifyCurrentCellDirty(true);
+		bool ticked = (bool)grid.CurrentCell.EditedFormattedValue;
+
+		settings.toolStartRecording.PerformClick();
+		settings.toolStopRecording.PerformClick();
+
+		Assert.Equal(ticked, settings.LogParameterList[0].IsGraphEnabled);
+	}
+
+	[Fact]
+	public void RemovedParametersAreNoLongerRecorded()
+	{
+		UCProtocolSettings settings = OpenWithFirstDevice(10000);
+		DataGridView grid = (DataGridView)Field(settings, "dgAusgewaehlteParameter");
+		LogParameterDTO removed = settings.LogParameterList[1];
+		grid.ClearSelection();
+		grid.Rows[1].Selected = true;
+		int count = settings.LogParameterList.Count;
+
+		((ToolStripButton)Field(settings, "toolRemoveSelected")).PerformClick();
+		settings.toolStartRecording.PerformClick();
+		WaitFor(() => protocol.LogItemHandler.LogItems.Count >= count - 1);
+		settings.toolStopRecording.PerformClick();
+
+		Assert.Equal(count - 1, settings.LogParameterList.Count);
+		Assert.DoesNotContain(removed, settings.LogParameterList);
+		Assert.DoesNotContain(protocol.LogItemHandler.LogItems, item => item.LogParameter == removed);
+	}
+
 	[Theory]
 	[InlineData("aufzeichnung.cslog", "aufzeichnung_*.cslog")]
 	[InlineData("aufzeichnung", "aufzeichnung_*")]
@@ -98,6 +135,24 @@ public class ProtocolWindowTests : IDisposable
 		LogDTO log = ProtocolServiceFactory.ProtocolServiceInstance.ReadLog(Directory.GetFiles(folder, saved)[0], false);
 		Assert.True(log.LogItems.Count >= 4);
 		Assert.True(protocol.LogItemHandler.LogItems.Count < 4);
+	}
+
+	[Fact]
+	public void TheDataloggerIsReadBesideAWindowWithTheFocusInItsSettings()
+	{
+		UCProtocolSettings settings = OpenWithFirstDevice(10000);
+		((Control)Field(settings, "nudIntervallzeit")).Select();
+		Exception thrown = null;
+		System.Threading.ThreadExceptionEventHandler onError = (sender, e) => thrown = e.Exception;
+		Application.ThreadException += onError;
+
+		protocol = menu.ReadDatalogger();
+
+		Application.ThreadException -= onError;
+		Assert.Null(thrown);
+		Assert.NotSame(settings, protocol.ProtocolSettingsPage);
+		WaitFor(() => !protocol.LogItemHandler.IsRunning);
+		Assert.NotEmpty(protocol.LogItemHandler.LogItems);
 	}
 
 	[Fact]

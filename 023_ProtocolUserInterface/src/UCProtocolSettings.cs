@@ -664,12 +664,12 @@ namespace ProtocolUserInterface
         {
             List<LogParameterDTO> removedParameterList = new List<LogParameterDTO>();
             // Capture the count once and always take row 0. Each Remove shrinks SelectedRows, so
-            // indexing by i would skip rows or go out of range. The bound item is read before its
-            // row is removed.
+            // indexing by i would skip rows or go out of range. The bound item is removed from the
+            // bound list, which removes its row.
             for (int i = dgAusgewaehlteParameter.SelectedRows.Count; i > 0; i--)
             {
                 removedParameterList.Add((LogParameterDTO)dgAusgewaehlteParameter.SelectedRows[0].DataBoundItem);
-                dgAusgewaehlteParameter.Rows.Remove(dgAusgewaehlteParameter.SelectedRows[0]);
+                LogParameterBindingList.Remove(removedParameterList[removedParameterList.Count - 1]);
             }
             // This path always passes allRemoved = false, even when the grid ends up empty.
             if (ConfigurationItemsRemoved != null) { ConfigurationItemsRemoved(false, removedParameterList); }

@@ -40,7 +40,7 @@ namespace Startup
 			cocoView.Dock = DockStyle.Fill;
 			Controls.Add(cocoView);
 			KeyDown += cocoView.keydown;
-			cocoView.protocolSettingsPageHost.offlineProtocolSettingsUserControl.csButtonLoadProtocol.Click += delegate { protocolMenu.Open().InitCocoMode(); };
+			cocoView.protocolSettingsPageHost.offlineProtocolSettingsUserControl.csButtonLoadProtocol.Click += delegate { protocolMenu.ReadDatalogger(); };
 			if (CoCoDTOServiceFactory.getInstance().IsConnected())
 			{
 				cocoView.Init4Communication();

@@ -49,9 +49,12 @@ namespace Startup
 				dialog = new DlgProtocol();
 				UCProtocolDlg protocol = dialog.GetProtocolCtrl();
 				protocol.DocumentInfoRequest += delegate(object sender, DocumentInfoRequestArgs args) { args.Path = path; };
+				// a Graph box ticked last is still an edit of the grid: it goes into the settings first
+				protocol.BeforeLogStarted += delegate { protocol.ProtocolSettingsPage.CommitEdit(); };
 				protocol.LoadSystemConfig();
 				dialog.FormClosing += delegate { protocol.OnCloseView(); };
-				dialog.FormClosed += delegate { dialog = null; path = null; };
+				// Mono's tab control fails when its pages are disposed with the focus in one of them
+				dialog.FormClosed += delegate { protocol.SelectNextControl(null, true, true, true, true); dialog = null; path = null; };
 				dialog.Show();
 			}
 			dialog.Activate();
