@@ -218,6 +218,22 @@ public class CoCoDialogTests : IDisposable
 	}
 
 	[Fact]
+	public void NewEmptiesThePagesOfAnOpenedFile()
+	{
+		string path = Path.Combine(StartupTests.NewFolder(), "coco.xml");
+		form.SaveCoCoFile(path);
+		CoCoDTOObject dto = CoCoDTOObject.ReadFromFile(path);
+		dto.CommunicationReset.DeviceName = "Heizzentrale";
+		CoCoDTOObject.WriteToFile(dto, path);
+		Assert.True(view.ReadFromFile(path));
+		Assert.Equal("Heizzentrale", Find<TextBox>(Show("communicationResetControlTabPage"), "textBoxGeraetename").Text);
+
+		((ToolStripMenuItem)form.MainMenuStrip.Items[0]).DropDownItems[0].PerformClick();
+
+		Assert.Equal("", Find<TextBox>(form, "textBoxGeraetename").Text);
+	}
+
+	[Fact]
 	public void LoadProtocolReadsTheDataLoggerInANewProtocolWindow()
 	{
 		Show("protocolSettingsTabPage");

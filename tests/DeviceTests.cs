@@ -445,7 +445,7 @@ public class DeviceTests : IDisposable
 	[Fact]
 	public void ApplicationDataRequestIsAnsweredFromTheSettings()
 	{
-		ApplicationData.Subscribe(new NameValueCollection { { "DataloggerLanguageIndex", "2" }, { "MaxProtocolItems", "500" } });
+		ApplicationData.Subscribe(new NameValueCollection { { "DataloggerLanguageIndex", "2" }, { "MaxProtocolItems", "500" }, { "IsFahrenheitSelected", "false" } });
 		Assert.Equal(2, ApplicationStatus.DataloggerLanguageIndex);
 		Assert.Equal(500, ApplicationStatus.MaxProtocolItems);
 	}

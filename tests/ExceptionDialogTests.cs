@@ -60,8 +60,10 @@ public class ExceptionDialogTests
 	}
 
 	[Fact]
-	public void TextHoldsTheWholeExceptionChain()
+	public void TextHoldsTheWholeExceptionChainAndNoNul()
 	{
+		// an assembly without a file is listed with its error message
+		AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("InMemory2"), AssemblyBuilderAccess.Run);
 		PackageManager pm = Manager(Path.GetTempPath());
 		pm.LoadFromException(Chain());
 
@@ -70,6 +72,7 @@ public class ExceptionDialogTests
 		Assert.Contains("> : outer error\n", text);
 		Assert.Contains("> : middle error\n", text);
 		Assert.Contains("> : innermost error\n", text);
+		Assert.DoesNotContain("\0", text);
 	}
 
 	[Fact]

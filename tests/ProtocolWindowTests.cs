@@ -52,7 +52,7 @@ public class ProtocolWindowTests : IDisposable
 	/// <summary>Opens the window and adds the parameters of the first device, read every second.</summary>
 	UCProtocolSettings OpenWithFirstDevice(int maxProtocolItems)
 	{
-		ApplicationData.Subscribe(new NameValueCollection { { "DataloggerLanguageIndex", "0" }, { "MaxProtocolItems", maxProtocolItems.ToString() } });
+		ApplicationData.Subscribe(new NameValueCollection { { "DataloggerLanguageIndex", "0" }, { "MaxProtocolItems", maxProtocolItems.ToString() }, { "IsFahrenheitSelected", "false" } });
 		protocol = menu.Open();
 		UCProtocolSettings settings = protocol.ProtocolSettingsPage;
 		TreeViewAdv tree = (TreeViewAdv)Field(settings, "tvAuswahllisteProtokoll");

@@ -862,7 +862,8 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 				{
 					sb.Append("\n");
 				}
-				sb.AppendFormat("> {0}: {1}\n", assembliesTabAssemblyText, (string.IsNullOrEmpty(ap.Name))?"-":ap.Name);
+				// An error entry's NUL prefix is dropped, as in the assemblies tree.
+				sb.AppendFormat("> {0}: {1}\n", assembliesTabAssemblyText, (string.IsNullOrEmpty(ap.Name))?"-":ap.Name.Replace(new char().ToString(), ""));
 				sb.AppendFormat("  {0}: {1}\n", assembliesTabFullnameText, (string.IsNullOrEmpty(ap.FullName))?"-":ap.FullName);
 				sb.AppendFormat("  {0}: {1}\n", assembliesTabCodebaseText, (string.IsNullOrEmpty(ap.Codebase))?"-":ap.Codebase);
 				sb.AppendFormat("  {0}: {1}\n", assembliesTabLocationText, (string.IsNullOrEmpty(ap.Location))?"-":ap.Location);

@@ -8,7 +8,8 @@ namespace Startup
 {
 	/// <summary>
 	/// Answers ApplicationStatus.ApplicationDataRequest from the start's settings (appSettings of
-	/// Startup.exe.config: DataloggerLanguageIndex, MaxProtocolItems), as the native program did.
+	/// Startup.exe.config: DataloggerLanguageIndex, MaxProtocolItems), as the native program did,
+	/// and selects the display units from IsFahrenheitSelected.
 	/// </summary>
 	public class ApplicationData
 	{
@@ -30,7 +31,8 @@ namespace Startup
 				args.MaxProtocolItems = maxProtocolItems;
 			};
 			ApplicationStatus.ApplicationDataRequest += answer;
-			log.InfoFormat("application data: DataloggerLanguageIndex={0}, MaxProtocolItems={1}", dataloggerLanguageIndex, maxProtocolItems);
+			ApplicationStatus.IsFahrenheitSelected = bool.Parse(settings["IsFahrenheitSelected"]);
+			log.InfoFormat("application data: DataloggerLanguageIndex={0}, MaxProtocolItems={1}, IsFahrenheitSelected={2}", dataloggerLanguageIndex, maxProtocolItems, ApplicationStatus.IsFahrenheitSelected);
 		}
 	}
 }

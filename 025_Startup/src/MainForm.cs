@@ -15,7 +15,8 @@ namespace Startup
 		private Wordbook book = Wordbook.getInstance();
 		protected MenuStrip menu = new MenuStrip();
 		protected ToolStripMenuItem fileMenu;
-		protected CoCoDialogUserControl cocoView = new CoCoDialogUserControl();
+		protected CoCoDialogUserControl cocoView;
+		private ProtocolMenu protocolMenu = new ProtocolMenu();
 		private string cocoPath;
 
 		public MainForm()
@@ -25,7 +26,7 @@ namespace Startup
 			KeyPreview = true;
 
 			fileMenu = new ToolStripMenuItem(book.GetDictionaryText("Datei"));
-			fileMenu.DropDownItems.Add(book.GetDictionaryText("Neu"), null, delegate { cocoPath = null; cocoView.InitFileNew(); });
+			fileMenu.DropDownItems.Add(book.GetDictionaryText("Neu"), null, delegate { cocoPath = null; NewCoCoView(); cocoView.InitFileNew(); cocoView.OnInitialUpdate(); });
 			fileMenu.DropDownItems.Add(book.GetDictionaryText("Öffnen..."), null, delegate { OpenCoCoFile(); });
 			fileMenu.DropDownItems.Add(book.GetDictionaryText("Speichern"), null, delegate { SaveCoCoFile(cocoPath); });
 			fileMenu.DropDownItems.Add(book.GetDictionaryText("Speichern unter..."), null, delegate { SaveCoCoFile(null); });
@@ -33,22 +34,37 @@ namespace Startup
 			fileMenu.DropDownItems.Add(new ToolStripSeparator());
 			fileMenu.DropDownItems.Add(book.GetDictionaryText("Beenden"), null, delegate { Close(); });
 			menu.Items.Add(fileMenu);
-			ProtocolMenu protocolMenu = new ProtocolMenu();
 			menu.Items.Add(protocolMenu);
 			MainMenuStrip = menu;
+			NewCoCoView();
+			Shown += delegate { cocoView.OnInitialUpdate(); };
+			// Mono's tab control fails when its pages are disposed with the focus in one of them
+			FormClosed += delegate { cocoView.SelectNextControl(null, true, true, true, true); };
+			Controls.Add(menu);
+		}
+
+		/// <summary>
+		/// A fresh CoCo settings view in place of the one before (Datei / Neu: every page empty).
+		/// </summary>
+		private void NewCoCoView()
+		{
+			if (cocoView != null)
+			{
+				KeyDown -= cocoView.keydown;
+				cocoView.SelectNextControl(null, true, true, true, true);
+				cocoView.Dispose();
+			}
 			// the CoCo settings view fills the window under the menu; Ctrl+P goes to its keydown
+			cocoView = new CoCoDialogUserControl();
 			cocoView.Dock = DockStyle.Fill;
 			Controls.Add(cocoView);
+			cocoView.BringToFront();
 			KeyDown += cocoView.keydown;
 			cocoView.protocolSettingsPageHost.offlineProtocolSettingsUserControl.csButtonLoadProtocol.Click += delegate { protocolMenu.ReadDatalogger(); };
 			if (CoCoDTOServiceFactory.getInstance().IsConnected())
 			{
 				cocoView.Init4Communication();
 			}
-			Shown += delegate { cocoView.OnInitialUpdate(); };
-			// Mono's tab control fails when its pages are disposed with the focus in one of them
-			FormClosed += delegate { cocoView.SelectNextControl(null, true, true, true, true); };
-			Controls.Add(menu);
 		}
 
 		/// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
+using CoCoDTOServiceImpl;
 using log4net;
 using log4net.Config;
 using NorlaFen.Library.Management.Exceptions.ExceptionDialog;
@@ -37,6 +38,8 @@ namespace Startup
 
 			// 3. the device stand-in answers the telegrams; the bus read from it makes the devices
 			BusScan.AttachStandInAndCreateDevices();
+			// the CoCo view's service: the controller, or in the test mode sample data of its own
+			CoCoDTOServiceFactory.TestMode = bool.Parse(ConfigurationManager.AppSettings["TestMode"]);
 
 			// 4. application data (appSettings) for the protocol
 			ApplicationData.Subscribe(ConfigurationManager.AppSettings);
