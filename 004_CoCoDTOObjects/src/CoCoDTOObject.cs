@@ -576,8 +576,8 @@ namespace CoCoDTOObjects
             // without being logged.
             TextWriter writer = new StreamWriter(path);
 
-            // Only serializer construction and Serialize are guarded. Opening and closing the
-            // writer lie outside this block.
+            // Only serializer construction and Serialize are guarded. Opening the writer lies
+            // outside this block.
             try
             {
                 // This serializer is built for the same type as the one in ReadFromFile. A file
@@ -589,16 +589,19 @@ namespace CoCoDTOObjects
             }
             catch (Exception ex)
             {
-                // The error is logged with the path and not rethrown. The method returns normally,
-                // so a caller cannot tell a failed save from a successful one.
+                // The error is logged with the path and rethrown, so a caller can tell a failed
+                // save from a successful one.
                 logger.Error("WriteToFile:" + path, ex);
+                throw;
             }
-
-            // This also runs after a caught serialization error, so the file is closed in both
-            // cases. Close flushes the buffered text. Anything serialized before the failure still
-            // reaches the disk, and the file can then hold an incomplete document that a later
-            // ReadFromFile rejects.
-            writer.Close();
+            finally
+            {
+                // This also runs after a serialization error, so the file is closed in both
+                // cases. Close flushes the buffered text. Anything serialized before the failure still
+                // reaches the disk, and the file can then hold an incomplete document that a later
+                // ReadFromFile rejects.
+                writer.Close();
+            }
         }
 
         /// <summary>More of the value 'logger'.</summary>
