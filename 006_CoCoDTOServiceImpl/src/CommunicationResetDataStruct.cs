@@ -101,6 +101,7 @@ namespace CoCoDTOServiceImpl {
         int maxLen = (int) eDataStruct.eeDEVICE_NAME16-(int) eDataStruct.eeDEVICE_NAME + 1;
         string s = value;
         byte[] arr = Encoding.GetEncoding("ISO-8859-1").GetBytes(s);
+        System.Array.Clear(Buffer, (int) eDataStruct.eeDEVICE_NAME, maxLen);
         System.Array.Copy(arr, 0, Buffer, (int) eDataStruct.eeDEVICE_NAME,
               arr.Length < maxLen ? arr.Length : maxLen);
       }
