@@ -632,7 +632,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		return *(int*)((System.IntPtr)(void*)a + 4) != *(int*)((System.IntPtr)(void*)_Right + 4);
+		return *(int*)((System.IntPtr)(void*)a + 4) == *(int*)((System.IntPtr)(void*)_Right + 4);
 	}
 
 	/// <summary>
