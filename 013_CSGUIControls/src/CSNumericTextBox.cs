@@ -352,9 +352,9 @@ namespace CSGUIControls
             set { base.Text = value; }
         }
 
-        //Override text align so that we can make "Right" default.
+        //Override text align so that we can make "Center" default.
         [Category("Appearance")]
-        [DefaultValue(typeof(HorizontalAlignment), "Right")]
+        [DefaultValue(typeof(HorizontalAlignment), "Center")]
         public new HorizontalAlignment TextAlign
         {
             // This hides the base property only to attach a designer default. It behaves exactly
