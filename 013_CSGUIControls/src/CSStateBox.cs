@@ -50,7 +50,7 @@ namespace CSGUIControls
 		}
 		
 		/// <summary>
-		/// Changing the value does not call Invalidate, so the new state only shows after the next
+		/// Changing the value calls Invalidate, so the new state shows on the next
 		/// repaint.
 		/// </summary>
 		public bool Checked
@@ -58,6 +58,7 @@ namespace CSGUIControls
 			set
 			{
 				isChecked = value;
+				Invalidate();
 			}
 			
 			get
