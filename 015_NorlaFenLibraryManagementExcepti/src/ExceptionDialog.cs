@@ -2934,7 +2934,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
                 }
                 Close();
             }
-            else if (e.KeyCode == HelpButton.Key && HelpButton.Visible)
+            else if (e.KeyCode == HelpButton.Key && HelpButton.Visible && cmdHelpButton.Enabled)
             {
                 cmdHelp_Click(this, System.EventArgs.Empty);
             }
