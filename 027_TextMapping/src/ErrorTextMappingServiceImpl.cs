@@ -136,14 +136,17 @@ namespace TextMapping
 		
 		public void WriteConfig(string path)
 		{
-			// Replaces any loaded mapping with the single sample entry, so later GetText calls see
-			// only code 88.
-			this.errorTextMapping = new ErrorTextMapping();
-			this.errorTextMapping.CustomerId = CustomerIdUtil.GetText(CustomerId.Switzerland);
-			ErrorMappingEntry entry = new ErrorMappingEntry();
-			entry.Id=88;
-			entry.Text="TestEntry";
-			this.errorTextMapping.ErrorMappingEntries.Add(entry);
+			// Without a loaded mapping, creates one with the single sample entry (code 88); a loaded
+			// mapping is kept and written as it is.
+			if (this.errorTextMapping == null)
+			{
+				this.errorTextMapping = new ErrorTextMapping();
+				this.errorTextMapping.CustomerId = CustomerIdUtil.GetText(CustomerId.Switzerland);
+				ErrorMappingEntry entry = new ErrorMappingEntry();
+				entry.Id=88;
+				entry.Text="TestEntry";
+				this.errorTextMapping.ErrorMappingEntries.Add(entry);
+			}
 			
 			// FileMode.Create overwrites an existing file.
 			FileStream fs = new FileStream(path, FileMode.Create);
