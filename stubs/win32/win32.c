@@ -1,5 +1,5 @@
 /*
- * Stand-in for the few user32 and shlwapi functions that the exception dialog (part 015)
+ * Stand-in for the few user32 and shlwapi functions that the exception dialog
  * calls, for Mono on Linux (on Windows the real libraries are used). The dialog's
  * NorlaFen.Library.Management.Exceptions.ExceptionDialog.dll.config maps "user32" and
  * "shlwapi.dll" to this library (libwin32.so).

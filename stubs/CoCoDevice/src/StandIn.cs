@@ -290,7 +290,7 @@ namespace CoCoDevice
 		}
 
 		/// <summary>
-		/// Decodes one telegram as 010 lays it out; true if the bus answers it.
+		/// Decodes one telegram as CommunicationService lays it out; true if the bus answers it.
 		/// </summary>
 		private bool Handle(byte[] buffer)
 		{
