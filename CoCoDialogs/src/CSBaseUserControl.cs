@@ -40,7 +40,7 @@ namespace CoCoDialogs
 		
 		
 		delegate void InvokeDelegateWorkCompleteCallback(object sender, RunWorkerCompletedEventArgs e);
-		delegate void InvokeDelegateProcessChangedCallback(object sender, ProgressChangedEventArgs e);
+		delegate void InvokeDelegateProgressChangedCallback(object sender, ProgressChangedEventArgs e);
 
 		///
 		/// File state of element
@@ -219,7 +219,7 @@ namespace CoCoDialogs
 			}
 		}
 
-		private void ProcessChangedCallback(object sender, ProgressChangedEventArgs e)
+		private void ProgressChangedCallback(object sender, ProgressChangedEventArgs e)
 		{
 		}
 
@@ -227,26 +227,26 @@ namespace CoCoDialogs
 		{
 			if (InvokeRequired)
 			{
-				InvokeDelegateProcessChangedCallback d = new InvokeDelegateProcessChangedCallback(ProcessChangedCallback);
+				InvokeDelegateProgressChangedCallback d = new InvokeDelegateProgressChangedCallback(ProgressChangedCallback);
 				BeginInvoke(d, new object [] {sender,e});
 			}
 			else
 			{
-				ProcessChangedCallback(sender, e);
+				ProgressChangedCallback(sender, e);
 			}
 		}
 
 
 		#endregion asynchron calls
 
-		protected void WriteConfig(object obj)
+		protected void WriteConfig(object config)
 		{
 			// Only one read or write can run at a time, since both share one worker.
 			if(backgroundWorker.IsBusy)
 				throw new Exception(CSDictionary.Wordbook.getInstance().GetDictionaryText("Operation läuft bereits"));
 
             this.asyncOpsAreDone.Reset();
-			backgroundWorker.RunWorkerAsync(obj);
+			backgroundWorker.RunWorkerAsync(config);
 			progressDialog.ShowDialog(this);
 
 			// Once a write finishes, the panel counts as unmodified again, even after an error or

@@ -581,7 +581,7 @@ namespace CoCoDialogs
         /// parameters unchanged. Any other entry enables or disables them, depending on the
         /// comparison.
         /// </summary>
-        public void keydown(object o, System.Windows.Forms.KeyEventArgs e)
+        public void keydown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (Control.ModifierKeys == (Keys.Control) && e.KeyCode == Keys.P) {
                 e.Handled = true;

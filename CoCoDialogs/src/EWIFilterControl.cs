@@ -119,23 +119,22 @@ namespace CoCoDialogs
 
         public override void WriteConfig()
         {
-            CoCoDTOObjects.EWIListDTO crDTO = getEWIListDTO();
-            base.WriteConfig(crDTO);
+            base.WriteConfig(getEWIListDTO());
         }
 
-        public void setEWIListDTO(CoCoDTOObjects.EWIListDTO crDTO)
+        public void setEWIListDTO(CoCoDTOObjects.EWIListDTO dto)
         {
-            radioButtonAllErrorWithSMS.Checked = crDTO.AllErrorWithSMS;
+            radioButtonAllErrorWithSMS.Checked = dto.AllErrorWithSMS;
             // Both buttons are set explicitly so the pair matches the DTO regardless of which one
             // was checked before.
-            radioButtonAllErrorWithoutSMS.Checked = !crDTO.AllErrorWithSMS;
+            radioButtonAllErrorWithoutSMS.Checked = !dto.AllErrorWithSMS;
             // Called directly because setting Checked to its current value raises no
             // CheckedChanged, so the header would otherwise keep its old text.
             SetErrorColumnText();
 
             EwiDataList.Clear();
             int i = 0;
-            foreach (var item in crDTO.EwiDTOs)
+            foreach (var item in dto.EwiDTOs)
             {
                 // Clones so later edits in the grid do not change the caller's DTO.
                 var newItem = item.Clone() as CoCoDTOObjects.EwiDTO;
@@ -153,7 +152,7 @@ namespace CoCoDialogs
 
         public CoCoDTOObjects.EWIListDTO getEWIListDTO()
         {
-            CoCoDTOObjects.EWIListDTO crDTO = new CoCoDTOObjects.EWIListDTO();
+            CoCoDTOObjects.EWIListDTO dto = new CoCoDTOObjects.EWIListDTO();
 
             List<CoCoDTOObjects.EwiDTO> ewis = new List<CoCoDTOObjects.EwiDTO>();
             foreach (var item in EwiDataList)
@@ -162,9 +161,9 @@ namespace CoCoDialogs
                 // grid's binding list.
                 ewis.Add(item.Clone() as CoCoDTOObjects.EwiDTO);
             }
-            crDTO.EwiDTOs = ewis;
-            crDTO.AllErrorWithSMS = radioButtonAllErrorWithSMS.Checked;
-            return crDTO;
+            dto.EwiDTOs = ewis;
+            dto.AllErrorWithSMS = radioButtonAllErrorWithSMS.Checked;
+            return dto;
         }
 
         protected override void InitializeBackgroundWorker()

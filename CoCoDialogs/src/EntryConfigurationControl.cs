@@ -131,7 +131,7 @@ namespace CoCoDialogs
         /// </summary>
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker b = sender as BackgroundWorker;
+            BackgroundWorker worker = sender as BackgroundWorker;
             object args = e.Argument;
             CoCoDTOService.CoCoDTOService service = CoCoDTOServiceFactory.getInstance();
             CoCoDTOService.ServiceStatus srvStatus = null;
@@ -207,7 +207,7 @@ namespace CoCoDialogs
             // Cancellation is checked only after all service calls have finished, so a cancelled
             // load or write has still reached the device. The done signal is raised only when the
             // run was not cancelled.
-            if ((b.CancellationPending))
+            if ((worker.CancellationPending))
             {
                 e.Cancel = true;
             }

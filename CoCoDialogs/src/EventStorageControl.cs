@@ -171,8 +171,8 @@ namespace CoCoDialogs {
       WriteConfig(eventStorageDTO);
     }
 
-    public void setEventStorageDTO(EventStorageDTO crDTO) {
-      eventStorageDTO = crDTO;
+    public void setEventStorageDTO(EventStorageDTO dto) {
+      eventStorageDTO = dto;
       eventListView.Items.Clear();
 
       List<ListViewItem> items = new List<ListViewItem>();
@@ -180,7 +180,7 @@ namespace CoCoDialogs {
       // Each entry becomes one row, and subitems must be added in the same order as the columns:
       // type, number, error text, device, name, bus id. A null list or null EventList throws here,
       // and an empty list leaves the view cleared.
-      foreach ( EventStorageEntryDTO eDTO in crDTO.EventList ) {
+      foreach ( EventStorageEntryDTO eDTO in dto.EventList ) {
         ListViewItem lvItem = new ListViewItem(eDTO.Timestamp.ToString(), 0);
         // The Tag keeps the raw timestamp, so the value stays available apart from its display
         // string. The same is done for type, number and bus id.

@@ -121,12 +121,12 @@ namespace CoCoDialogs
         /// its current value. The hours box is bounded 0..255 and the minutes box 0..59 by the
         /// designer settings.
         /// </summary>
-        public void setOfflineLogParameterDTO(OfflineLogParameterDTO crDTO)
+        public void setOfflineLogParameterDTO(OfflineLogParameterDTO dto)
         {
-            csCheckBoxRingbuffer.Checked = crDTO.Ringbuffer;
-            csNumericTextBoxHours.IntValue = crDTO.Wait4StartHours;
-            csNumericTextBoxMinute.IntValue = crDTO.Wait4StartMinutes;
-            csCheckBoxSyncTime.Checked = crDTO.SyncTime;
+            csCheckBoxRingbuffer.Checked = dto.Ringbuffer;
+            csNumericTextBoxHours.IntValue = dto.Wait4StartHours;
+            csNumericTextBoxMinute.IntValue = dto.Wait4StartMinutes;
+            csCheckBoxSyncTime.Checked = dto.SyncTime;
         }
 
         /// <summary>

@@ -161,11 +161,11 @@ namespace CoCoDialogs
             WriteConfig(dto);
         }
 
-        public void setOfflineLogParameterDTO(OfflineLogParameterDTO crDTO)
+        public void setOfflineLogParameterDTO(OfflineLogParameterDTO dto)
         {
-            offlineProtocolSettingsUserControl.setOfflineLogParameterDTO(crDTO);
-            protocolSettingsPage.LogParameterList = crDTO.ParameterList;
-            var tmpInterval = crDTO.SampleRateSec;
+            offlineProtocolSettingsUserControl.setOfflineLogParameterDTO(dto);
+            protocolSettingsPage.LogParameterList = dto.ParameterList;
+            var tmpInterval = dto.SampleRateSec;
             //investigate the right time base
             var hInterval = tmpInterval%3600 != 0 ? 0 : tmpInterval/3600;
             var mInterval = tmpInterval%60 != 0 ? 0 : tmpInterval/60;
@@ -257,8 +257,8 @@ namespace CoCoDialogs
             else
             {
                 //set the data
-                var checkDTO = (OfflineLogParameterDTO) arg;
-                ServiceStatus rStatus = proxy.setOfflineLogParameterDTO(checkDTO);
+                var dto = (OfflineLogParameterDTO) arg;
+                ServiceStatus rStatus = proxy.setOfflineLogParameterDTO(dto);
                 if (rStatus.Error)
                 {
                     throw new Exception(rStatus.ErrorMsg);

@@ -61,10 +61,10 @@ namespace CoCoDialogs
             this.csTextBoxSMSText.Validating += new CancelEventHandler(csTextBoxSMSText_Validating);
 
             Wordbook wb = Wordbook.getInstance();
-            string tstr1 = wb.GetDictionaryText("maximal 40 Zeichen");
-            string tstr2 = wb.GetDictionaryText("keine Umlaute/Sonderzeichen");
+            string msgMaxLength = wb.GetDictionaryText("maximal 40 Zeichen");
+            string msgNoSpecialChars = wb.GetDictionaryText("keine Umlaute/Sonderzeichen");
             // The same text serves as the tooltip and as the message shown when validation fails.
-            this.msgToolTip = String.Format("{0}\n{1}", tstr1, tstr2);
+            this.msgToolTip = String.Format("{0}\n{1}", msgMaxLength, msgNoSpecialChars);
             this.toolTip1.SetToolTip(csTextBoxSMSText, this.msgToolTip);
         }
 
