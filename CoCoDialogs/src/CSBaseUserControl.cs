@@ -210,8 +210,7 @@ namespace CoCoDialogs
 			// showing messages is marshalled back to it.
 			if (InvokeRequired)
 			{
-				InvokeDelegateWorkCompleteCallback d = new InvokeDelegateWorkCompleteCallback(WorkCompleteCallback);
-				BeginInvoke(d, new object [] {sender,e});
+				BeginInvoke(new InvokeDelegateWorkCompleteCallback(WorkCompleteCallback), new object [] {sender,e});
 			}
 			else
 			{
@@ -227,8 +226,7 @@ namespace CoCoDialogs
 		{
 			if (InvokeRequired)
 			{
-				InvokeDelegateProgressChangedCallback d = new InvokeDelegateProgressChangedCallback(ProgressChangedCallback);
-				BeginInvoke(d, new object [] {sender,e});
+				BeginInvoke(new InvokeDelegateProgressChangedCallback(ProgressChangedCallback), new object [] {sender,e});
 			}
 			else
 			{

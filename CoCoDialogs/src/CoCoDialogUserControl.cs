@@ -349,11 +349,10 @@ namespace CoCoDialogs
             if (CSGUIControls.ControlUtil.DesignMode) {
                 return;
             }
-            IBusconfigService service = BusconfigServiceFactory.BusconfigServiceInstance;
-            CoCoInfo info = service.GetCoCoInfo();
+            CoCoInfo info = BusconfigServiceFactory.BusconfigServiceInstance.GetCoCoInfo();
             // For this software number only the communication/reset tab is kept. The other tabs
             // are removed before any handler is attached.
-            if (info.Softwarenumber == 318) {
+            if (info.Softwarenumber == (int) CoCoSoftwareNumbers.eCoCoMobile) {
                 this.csTabControl.TabPages.Remove (this.protocolSettingsTabPage);
                 this.csTabControl.TabPages.Remove (this.smsConfigurationtabPage);
                 this.csTabControl.TabPages.Remove (this.csEntryOutputTabPage);
@@ -586,8 +585,7 @@ namespace CoCoDialogs
             if (Control.ModifierKeys == (Keys.Control) && e.KeyCode == Keys.P) {
                 e.Handled = true;
                 Ask4Password dialog = new Ask4Password();
-                DialogResult dr = dialog.ShowDialog();
-                if (dr == System.Windows.Forms.DialogResult.Cancel) {
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) {
                     return;
                 }
                 const string correctPassword = "1234";

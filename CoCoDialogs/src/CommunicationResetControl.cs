@@ -49,9 +49,7 @@ namespace CoCoDialogs
             pair = new KeyValuePair<string, int>(wordBook.GetDictionaryText("Automatik"), 255);
             busIds.Add(pair);
 
-            BusconfigService.IBusconfigService busconfigService = BusconfigService.BusconfigServiceFactory.BusconfigServiceInstance;
-
-            BusconfigService.CoCoInfo cocoInfo = busconfigService.GetCoCoInfo();
+            BusconfigService.CoCoInfo cocoInfo = BusconfigService.BusconfigServiceFactory.BusconfigServiceInstance.GetCoCoInfo();
 
             // Abhängig vom COCO Typ sind unterschiedliche Busconfigs möglich
             pair = new KeyValuePair<string, int>("0", 0);
@@ -88,8 +86,7 @@ namespace CoCoDialogs
 
         public override void WriteConfig()
         {
-            CommunicationResetDTO crDTO = this.getCommunicationResetDTO();
-            base.WriteConfig(crDTO);
+            base.WriteConfig(this.getCommunicationResetDTO());
         }
 
         public void setCommunicationResetDTO(CommunicationResetDTO crDTO)

@@ -50,8 +50,7 @@ namespace CoCoDialogs
 			set
 			{
 				CSDictionary.Wordbook wordbook = CSDictionary.Wordbook.getInstance();
-				string dictionarytext = wordbook.GetDictionaryText(customText);
-				base.Text = dictionarytext;
+				base.Text = wordbook.GetDictionaryText(customText);
 			}
 		}
 		#endregion resx

@@ -70,8 +70,7 @@ namespace CoCoDialogs
         {
             // Collects the current edits from all five nested controls before handing them on to
             // be written.
-            EntryOutputConfigWrapper c = GetEntryOutputConfigWrapper();
-            WriteConfig(c);
+            WriteConfig(GetEntryOutputConfigWrapper());
         }
         /// <summary>
         /// Fills the nested controls by position: entry index 0 to 2 and output index 0 to 1. Each
@@ -180,8 +179,7 @@ namespace CoCoDialogs
                 // with fewer entries leaves the higher channels on the device unchanged.
                 for (int i = 0; (i < EntryOutputConfigWrapper.MAX_ENTRIES && (i<entryDtos.Length)); i++)
                 {
-                    EntryDTO dto = entryDtos[i];
-                    srvStatus = service.setEntryDTO(dto, (short) i);
+                    srvStatus = service.setEntryDTO(entryDtos[i], (short) i);
                     if (srvStatus.Error)
                     {
                         // Channels before the failing one have already been written when this
@@ -193,8 +191,7 @@ namespace CoCoDialogs
                 CoCoDTOObjects.OutputDTO[] outputs = wrapper.getOutputDTOs();
                 for (int i = 0; i < EntryOutputConfigWrapper.MAX_OUTPUTS && (i < outputs.Length); i++)
                 {
-                    CoCoDTOObjects.OutputDTO dto = outputs[i];
-                    srvStatus = service.setOutputDTO(dto, (short) i);
+                    srvStatus = service.setOutputDTO(outputs[i], (short) i);
                     if (srvStatus.Error)
                     {
                         throw new Exception(srvStatus.ErrorMsg);
@@ -221,8 +218,7 @@ namespace CoCoDialogs
         protected override void SetResult(object result)
         {
             // Expects the wrapper produced by the load branch of the worker.
-            EntryOutputConfigWrapper wrapper = (EntryOutputConfigWrapper)result;
-            SetEntryOutputConfigWrapper(wrapper);
+            SetEntryOutputConfigWrapper((EntryOutputConfigWrapper)result);
         }
         protected override void Dispose( bool disposing )
         {

@@ -159,9 +159,9 @@ namespace CoCoDialogs
             // display and save back as 1.
             switch (dto.Factor)
             {
-                case 10: factor = eFactor.TEN;
+                case (int) eFactor.TEN: factor = eFactor.TEN;
                     break;
-                case 100: factor = eFactor.HUNDRED;
+                case (int) eFactor.HUNDRED: factor = eFactor.HUNDRED;
                     break;
             }
 
@@ -210,9 +210,7 @@ namespace CoCoDialogs
 
             dto.Dimension = (int) (Unit) csComboBoxDimension.SelectedValue;
 
-            int factor = (int)csComboBoxFactor.SelectedItem;
-
-            dto.Factor = factor;
+            dto.Factor = (int)csComboBoxFactor.SelectedItem;
 
             // The raw, unscaled value is returned. The factor only affects what is shown, and the
             // display box is read-only.

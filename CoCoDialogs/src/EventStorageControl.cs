@@ -287,9 +287,8 @@ namespace CoCoDialogs {
         // Set the method's return value to the result.
         e.Result = resultEventStorageDTO;
       } else {
-        EventStorageDTO eventStorageDTO = (EventStorageDTO) input;
         ServiceStatus status =
-          coCoDTOService.setEventStorageDTO(eventStorageDTO);
+          coCoDTOService.setEventStorageDTO((EventStorageDTO) input);
         if ( status.Error ) {
           throw new Exception(status.ErrorMsg);
         }

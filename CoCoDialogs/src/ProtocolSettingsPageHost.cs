@@ -157,8 +157,7 @@ namespace CoCoDialogs
         {
             // Builds the DTO from both tabs and passes it to the base WriteConfig, which hands it
             // to the background worker as a non-null argument.
-            var dto = getOfflineLogParameterDTO();
-            WriteConfig(dto);
+            WriteConfig(getOfflineLogParameterDTO());
         }
 
         public void setOfflineLogParameterDTO(OfflineLogParameterDTO dto)

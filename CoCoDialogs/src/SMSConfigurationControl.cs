@@ -85,8 +85,7 @@ namespace CoCoDialogs
         {
             // Builds the wrapper from the current control values; that non-null argument selects
             // the write branch in the worker.
-            SMSConfigWrapper wrapper = GetSMSConfigWrapper();
-            base.WriteConfig(wrapper);
+            base.WriteConfig(GetSMSConfigWrapper());
         }
 
         public void SetSMSConfigWrapper(SMSConfigWrapper smsConfigWrapper)
@@ -214,8 +213,7 @@ namespace CoCoDialogs
                 for (int i = 0; i < dtos.Length && i < SMSConfigWrapper.MAX_DESTINATIONS; i++)
                 {
                     
-                    SMSDestinationDTO dto = dtos[i];
-                    status = dtoService.setSMSDestinationDTO(dto, i);
+                    status = dtoService.setSMSDestinationDTO(dtos[i], i);
                     if (status.Error)
                     {
                         throw new Exception(status.ErrorMsg);
@@ -243,8 +241,7 @@ namespace CoCoDialogs
         /// </summary>
         protected override void SetResult(object result)
         {
-            SMSConfigWrapper wrapper = (SMSConfigWrapper) result;
-            SetSMSConfigWrapper(wrapper);
+            SetSMSConfigWrapper((SMSConfigWrapper) result);
         }
     }
 }
