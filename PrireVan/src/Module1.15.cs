@@ -150,9 +150,8 @@ internal static unsafe void yig(CLZM2Inbetriebnahme2Page *pThis, CDataExchange *
     }
 
 /// <summary>
-/// Any value other than -3276.0 removes entry 32253 from the combo. Only that exact value keeps the
-/// entry and selects it. The comparison is exact, so a value that merely rounds to -3276 removes
-/// the entry.
+/// Any value other than -3276.0 adds entry 32253 to the combo. Only that exact value removes the
+/// entry. The comparison is exact, so a value that merely rounds to -3276 adds the entry.
 /// </summary>
 internal static unsafe void yik(CLZM2Inbetriebnahme2Page *pThis, double raumist)
 {
@@ -164,11 +163,10 @@ internal static unsafe void yik(CLZM2Inbetriebnahme2Page *pThis, double raumist)
     {
         CCSComboBox *comboBox = (CCSComboBox *)((nint)pThis + 8920);
         int value = srj(comboBox, 32253);
-        // A result of -1 means the entry is not in the list, and no selection is sent then.
-        // Message 0x144 is CB_SETCURSEL, sent to the window handle stored at offset 32 of the
-        // combo.
+        // A result of -1 means the entry is not in the list, and nothing is deleted then.
+        // CB_DELETESTRING is sent to the window handle stored at offset 32 of the combo.
         if (value != -1)
-            SendMessageA(*(int *)((nint)comboBox + 32), 0x144u, (uint)value, 0);
+            SendMessageA(*(int *)((nint)comboBox + 32), CB_DELETESTRING, (uint)value, 0);
     }
 }
 
