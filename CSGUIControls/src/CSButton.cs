@@ -48,9 +48,7 @@ namespace CSGUIControls
 			{
 				Wordbook dict = Wordbook.getInstance();
 				
-				string text = dict.GetDictionaryText(customText);
-				
-				base.Text = text;
+				base.Text = dict.GetDictionaryText(customText);
 			}
 			get
 			{

@@ -144,8 +144,7 @@ namespace CSGUIControls
             set
             {
                 Wordbook dict = Wordbook.getInstance();
-                string s = dict.GetDictionaryText(this.customText);
-                this.groupBox.Text = s;
+                this.groupBox.Text = dict.GetDictionaryText(this.customText);
             }
         }
 

@@ -117,8 +117,7 @@ namespace CSGUIControls
 				e.Cancel = true;
 
 				Wordbook dict = Wordbook.getInstance();
-				Control mbParent = this.Parent;
-				MessageBox.Show(mbParent, LABEL_TEXT, dict.GetDictionaryText("Fehler"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(this.Parent, LABEL_TEXT, dict.GetDictionaryText("Fehler"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 		}
 
@@ -135,15 +134,13 @@ namespace CSGUIControls
 				return new byte[6];
 			}
 			
-			string str = this.Text;
-			string[] arr = str.Split(new char[]{'-'});
+			string[] arr = this.Text.Split(new char[]{'-'});
 			
 			for(int i=0; i<rv.Length && i<arr.Length; i++)
 			{
 				// This cannot fail, because the regex has already ensured each part is two hex
 				// digits.
-				byte b = byte.Parse(arr[i], NumberStyles.HexNumber);
-				rv[i] = b;
+				rv[i] = byte.Parse(arr[i], NumberStyles.HexNumber);
 			}
 			
 			return rv;

@@ -181,8 +181,7 @@ namespace CSGUIControls
                 // the static constructor.
                 CSDictionary.Wordbook dict = CSDictionary.Wordbook.getInstance();
 
-                Control c = this.Parent;
-                MessageBox.Show(c, message, dict.GetDictionaryText("Fehler"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this.Parent, message, dict.GetDictionaryText("Fehler"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -291,8 +290,7 @@ namespace CSGUIControls
             {
                 //try to convert to int if failed return 0
                 int val;
-                string s = this.Text;
-                int.TryParse(s, out val);
+                int.TryParse(this.Text, out val);
                 return val;
             }
             // A negative value gives a leading '-', which OnTextChanged replaces with DefaultText.

@@ -27,19 +27,19 @@ namespace CSGUIControls
 			
 			using(Pen penBlack = new Pen(Color.Black, 2))
 			{
-			using(SolidBrush b0 = new SolidBrush(this.BackColor))
+			using(SolidBrush brushBack = new SolidBrush(this.BackColor))
 			{
-			using(SolidBrush b1 = new SolidBrush(Color.Black))
+			using(SolidBrush brushBlack = new SolidBrush(Color.Black))
 			{
 				Rectangle rect = ClientRectangle;
 				
 				if(isChecked)
 				{
-					g.FillRectangle(b1, rect);
+					g.FillRectangle(brushBlack, rect);
 				}
 				else
 				{
-					g.FillRectangle(b0, rect);
+					g.FillRectangle(brushBack, rect);
 					g.DrawRectangle(penBlack, this.ClientRectangle);
 				}
 			}

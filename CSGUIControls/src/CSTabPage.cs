@@ -67,11 +67,11 @@ namespace CSGUIControls
 		/// </summary>
 		public virtual bool IsModified()
 		{
-			Type m_ModType = typeof(IModifiedControl);
+			Type interfaceType = typeof(IModifiedControl);
 			
 			foreach(Control control in this.Controls)
 			{
-				if(m_ModType.IsInstanceOfType(control))
+				if(interfaceType.IsInstanceOfType(control))
 				{
 					if(((IModifiedControl)control).ControlModified)
 					{
@@ -89,11 +89,11 @@ namespace CSGUIControls
 		/// </summary>
 		public FileState GetFileState()
 		{
-			Type m_ModType = typeof(IReadWriteConfig);
+			Type interfaceType = typeof(IReadWriteConfig);
 			
 			foreach(Control control in this.Controls)
 			{
-				if(m_ModType.IsInstanceOfType(control))
+				if(interfaceType.IsInstanceOfType(control))
 				{
 					return ((IReadWriteConfig)control).FileState;
 				}
@@ -104,11 +104,11 @@ namespace CSGUIControls
 		
 		public void SetFileState(FileState fileState)
 		{
-			Type m_ModType = typeof(IReadWriteConfig);
+			Type interfaceType = typeof(IReadWriteConfig);
 			
 			foreach(Control control in this.Controls)
 			{
-				if(m_ModType.IsInstanceOfType(control))
+				if(interfaceType.IsInstanceOfType(control))
 				{
 					((IReadWriteConfig)control).FileState = fileState;
 				}
@@ -117,11 +117,11 @@ namespace CSGUIControls
 		
 		public void WriteConfig()
 		{
-			Type m_ModType = typeof(IReadWriteConfig);
+			Type interfaceType = typeof(IReadWriteConfig);
 			
 			foreach(Control control in this.Controls)
 			{
-				if(m_ModType.IsInstanceOfType(control))
+				if(interfaceType.IsInstanceOfType(control))
 				{
 					((IReadWriteConfig)control).WriteConfig();
 				}
@@ -130,11 +130,11 @@ namespace CSGUIControls
 		
 		public void ReadConfig()
 		{
-			Type m_ModType = typeof(IReadWriteConfig);
+			Type interfaceType = typeof(IReadWriteConfig);
 			
 			foreach(Control control in this.Controls)
 			{
-				if(m_ModType.IsInstanceOfType(control))
+				if(interfaceType.IsInstanceOfType(control))
 				{
 					((IReadWriteConfig)control).ReadConfig();
 				}
@@ -143,11 +143,11 @@ namespace CSGUIControls
 		
 		public virtual void OnFirstEnter()
 		{
-			Type m_ModType = typeof(IFirstEnter);
+			Type interfaceType = typeof(IFirstEnter);
 			
 			foreach(Control control in this.Controls)
 			{
-				if(m_ModType.IsInstanceOfType(control))
+				if(interfaceType.IsInstanceOfType(control))
 				{
 					((IFirstEnter)control).OnFirstEnter();
 				}
@@ -195,9 +195,7 @@ namespace CSGUIControls
 			{
 				Wordbook dict = Wordbook.getInstance();
 				
-				string text = dict.GetDictionaryText(customText);
-				
-				base.Text = text;
+				base.Text = dict.GetDictionaryText(customText);
 			}
 			get
 			{
@@ -211,11 +209,11 @@ namespace CSGUIControls
 		/// </summary>
 		public void EnableExpertParams(bool flag)
 		{
-			Type m_ModType = typeof(IExpertEnable);
+			Type interfaceType = typeof(IExpertEnable);
 			
 			foreach(Control control in this.Controls)
 			{
-				if(m_ModType.IsInstanceOfType(control))
+				if(interfaceType.IsInstanceOfType(control))
 				{
 					((IExpertEnable)control).EnableExpertParams(flag);
 				}

@@ -18,7 +18,7 @@ namespace CSGUIControls
 			// are later removed are not tracked or unhooked.
 			toHelp.ControlAdded += new ControlEventHandler(NewControlAdded);
 			
-			instance = (IModifiedControl)(object)toHelp;
+			instance = (IModifiedControl)toHelp;
 		}
 		
 		public ModifiedControlHelper(IModifiedControl instance, Control toHelp)
