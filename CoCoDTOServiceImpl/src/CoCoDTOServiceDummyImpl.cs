@@ -103,8 +103,7 @@ namespace CoCoDTOServiceImpl {
 
 	        entry.ErrorNr = 88;
 	        // ErrorNr must be assigned first, since the text is looked up from it.
-	        string errorText = errorTextMappingService.GetText(entry.ErrorNr);
-	        entry.ErrorText = errorText;
+	        entry.ErrorText = errorTextMappingService.GetText(entry.ErrorNr);
 	        
 	        entry.Type = EventType.Error;
 	        // Adds straight to EventList, so EventStorageDTO has to create that list itself.
@@ -292,8 +291,7 @@ namespace CoCoDTOServiceImpl {
 			ParameterValueDTO parameterValueDTO = new ParameterValueDTO(dt, 10.2M, ValueState.Valid);
 			// Throws if a null DTO or one with an empty ParameterList was stored through
 			// setOfflineLogParameterDTO.
-			LogItemDTO logItem = new LogItemDTO(parameterValueDTO, offlineLogParameterDTO.ParameterList[0]);
-			return logItem;
+			return new LogItemDTO(parameterValueDTO, offlineLogParameterDTO.ParameterList[0]);
 		}
 
 		public CoCoDTOService.ServiceStatus setLogItemDTO(IList<LogItemDTO> dtos, int page) {

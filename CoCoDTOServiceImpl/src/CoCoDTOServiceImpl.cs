@@ -310,7 +310,7 @@ namespace CoCoDTOServiceImpl
 			var deviceTemplateService = DeviceTemplateServiceFactory.DeviceTemplateServiceInstance;
 			// The header holds at most 14 data point descriptors; the first null descriptor ends
 			// the list, matching the 14-entry limit in setOfflineLogParameterDTO.
-			for (int i = 0; i < 14; i++)
+			for (int i = 0; i < DataLoggerHeaderDataStruct.MAX_COUNT_DATA_POINTS; i++)
 			{
 				DataLoggerHeaderDataStruct.DataPointDesc pd = headerData.GetDataPointDesc(i);
 				if (pd.IsNull())
@@ -347,10 +347,10 @@ namespace CoCoDTOServiceImpl
 				ParameterDescriptorReference pr = pl[0];
 
 
-				var pd2 = parameterService.GetParameterDescriptorById(pr.ParameterDescriptorId);
+				var parameterDescriptor = parameterService.GetParameterDescriptorById(pr.ParameterDescriptorId);
 				// template and heatingCircuit are always null here; the index is the header slot i,
 				// which the data points name.
-				LogParameterDTO logParameterDTO = LogParameterAssembler.CreateDTO(template, pd2, converter,
+				LogParameterDTO logParameterDTO = LogParameterAssembler.CreateDTO(template, parameterDescriptor, converter,
 					pd.BusId, heatingCircuit, i);
 
 				offlDto.ParameterList.Add(logParameterDTO);
@@ -386,7 +386,7 @@ namespace CoCoDTOServiceImpl
 			{
 				// Entries past the 14th are logged and skipped rather than aborting, so the write
 				// still goes out with the first 14.
-				if (i >= 14)
+				if (i >= DataLoggerHeaderDataStruct.MAX_COUNT_DATA_POINTS)
 				{
 					log.Error($"To many parameters defined - ignore:{logParameterDTO.ParameterDescriptorId},{logParameterDTO.ConverterTemplateId}");
 					continue;
@@ -454,7 +454,7 @@ namespace CoCoDTOServiceImpl
 
 			// A data page holds at most 28 points; the first null point ends the page, so values
 			// after a gap are never read.
-			for (int i = 0; i < 28; i++)
+			for (int i = 0; i < DataLoggerDataPageStruct.MAX_COUNT_DATA_POINTS; i++)
 			{
 				DataLoggerDataPageStruct.DataPoint dp = pageData.GetDataPoint(i);
 				if (dp.IsNull())
@@ -475,8 +475,7 @@ namespace CoCoDTOServiceImpl
 				string valueStr = pd.ValueType == typeof(bool) ? (dp.Value != 0).ToString() : dp.Value.ToString();
 				ParameterValueDTO parameterValueDTO = ServiceCommon.ServiceCommon.CreateParameterValueDTO(valueStr,
 					ValueState.VALUE_STATE_OK, pd.ValueType, dt, pd.Unit);
-				LogItemDTO logItemDTO = new LogItemDTO(parameterValueDTO, logParameterDTO);
-				logItemDTOs.Add(logItemDTO);
+				logItemDTOs.Add(new LogItemDTO(parameterValueDTO, logParameterDTO));
 			}
 			return new CoCoDTOService.ServiceStatus();
 		}
@@ -489,15 +488,14 @@ namespace CoCoDTOServiceImpl
 			foreach (LogItemDTO logItemDTO in dtos)
 			{
 				// Over 28 values are logged and skipped.
-				if (i >= 28)
+				if (i >= DataLoggerDataPageStruct.MAX_COUNT_DATA_POINTS)
 				{
 					log.Error("To many values - ignore");
 					continue;
 				}
 				// Every point is written as a fresh default, so the values in dtos are not
 				// transferred; page is ignored, as it is in getLogItemDTOs.
-				DataLoggerDataPageStruct.DataPoint dp = new DataLoggerDataPageStruct.DataPoint();
-				pageData.SetDataPoint(i, dp);
+				pageData.SetDataPoint(i, new DataLoggerDataPageStruct.DataPoint());
 				++i;
 			}
 

@@ -99,8 +99,7 @@ namespace CoCoDTOServiceImpl {
       set {
         // sonst werden auch 0x0 übertragen
         int maxLen = (int) eDataStruct.eeDEVICE_NAME16-(int) eDataStruct.eeDEVICE_NAME + 1;
-        string s = value;
-        byte[] arr = Encoding.GetEncoding("ISO-8859-1").GetBytes(s);
+        byte[] arr = Encoding.GetEncoding("ISO-8859-1").GetBytes(value);
         System.Array.Clear(Buffer, (int) eDataStruct.eeDEVICE_NAME, maxLen);
         System.Array.Copy(arr, 0, Buffer, (int) eDataStruct.eeDEVICE_NAME,
               arr.Length < maxLen ? arr.Length : maxLen);

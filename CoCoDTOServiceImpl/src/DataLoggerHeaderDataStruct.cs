@@ -169,7 +169,7 @@ namespace CoCoDTOServiceImpl
             {
                 // The year is a single byte, so only values 0 to 255 round-trip. The setter drops
                 // everything above the low 8 bits.
-                return (int)this.Buffer[(int)eDataStruct.StartYear];
+                return this.Buffer[(int)eDataStruct.StartYear];
             }
             set
             {
@@ -183,7 +183,7 @@ namespace CoCoDTOServiceImpl
         {
             get
             {
-                return (int)this.Buffer[(int)eDataStruct.StartMonth];
+                return this.Buffer[(int)eDataStruct.StartMonth];
                 
             }
             set
@@ -198,7 +198,7 @@ namespace CoCoDTOServiceImpl
         {
             get
             {
-                return (int)this.Buffer[(int)eDataStruct.StartDay];
+                return this.Buffer[(int)eDataStruct.StartDay];
             }
             set
             {
@@ -212,7 +212,7 @@ namespace CoCoDTOServiceImpl
         {
             get
             {
-                return (int)this.Buffer[(int)eDataStruct.StartHour];
+                return this.Buffer[(int)eDataStruct.StartHour];
             }
             set
             {
@@ -226,7 +226,7 @@ namespace CoCoDTOServiceImpl
         {
             get
             {
-                return (int)this.Buffer[(int)eDataStruct.StartMin];
+                return this.Buffer[(int)eDataStruct.StartMin];
             }
             set
             {
@@ -240,7 +240,7 @@ namespace CoCoDTOServiceImpl
         {
             get
             {
-                return (int)this.Buffer[(int)eDataStruct.StartSec];
+                return this.Buffer[(int)eDataStruct.StartSec];
             }
             set
             {
@@ -255,7 +255,7 @@ namespace CoCoDTOServiceImpl
         {
             get 
             {
-                return (int)this.Buffer[(int)eDataStruct.CountValues];
+                return this.Buffer[(int)eDataStruct.CountValues];
             }
             set
             {
@@ -282,7 +282,7 @@ namespace CoCoDTOServiceImpl
             // its low byte.
             get
             {
-                return (int)this.Buffer[(int)eDataStruct.LoggerState];
+                return this.Buffer[(int)eDataStruct.LoggerState];
             }
             set
             {
@@ -384,18 +384,18 @@ namespace CoCoDTOServiceImpl
 
         public int Wait4StartHours
         {
-            get { return (int)this.Buffer[(int)eDataStruct.Wait4StartHours]; }
+            get { return this.Buffer[(int)eDataStruct.Wait4StartHours]; }
             set { this.Buffer[(int)eDataStruct.Wait4StartHours] = (byte)value; }
         }
         public int Wait4StartMinutes
         {
-            get { return (int)this.Buffer[(int)eDataStruct.Wait4StartMinutes]; }
+            get { return this.Buffer[(int)eDataStruct.Wait4StartMinutes]; }
             set { this.Buffer[(int)eDataStruct.Wait4StartMinutes] = (byte)value; }
         }
 
         public int BufferOverflow
         {
-            get { return (int)this.Buffer[(int)eDataStruct.BufferOverflow]; }
+            get { return this.Buffer[(int)eDataStruct.BufferOverflow]; }
             set { this.Buffer[(int)eDataStruct.BufferOverflow] = (byte)value;}
         }
 
@@ -421,7 +421,7 @@ namespace CoCoDTOServiceImpl
             /// </summary>
             public bool IsNull()
             {
-                return ((int)ModuleType == 0xff) || ((int)InfoNumber == -1) || (InfoNumber == 0);
+                return ((int)ModuleType == 0xff) || ((int)InfoNumber == -1) || (InfoNumber == TelegrammNumber.INVALID_TELEGRAMMNUMMER);
             }
 
             public enum eDataStruct
@@ -475,7 +475,7 @@ namespace CoCoDTOServiceImpl
             {
                 get
                 {
-                    return (int)this.Buffer[(int)eDataStruct.BusId];
+                    return this.Buffer[(int)eDataStruct.BusId];
 
                 }
                 set

@@ -138,7 +138,7 @@ namespace CoCoDTOServiceImpl
             number=(ushort)(this.Buffer[offset + 1] << 8);
             number|=this.Buffer[offset];
 
-            return (int)number;
+            return number;
         }
 
         public int getWarningNumber(int index)
@@ -153,7 +153,7 @@ namespace CoCoDTOServiceImpl
             number|=this.Buffer[offset];
 
 
-            return (int)number;
+            return number;
         }
 
         public int getInfoNumber(int index)
@@ -167,7 +167,7 @@ namespace CoCoDTOServiceImpl
             number=(ushort)(this.Buffer[offset + 1] << 8);
             number|=this.Buffer[offset];
 
-            return (int)number;
+            return number;
         }
 
         /// <summary>
