@@ -61,8 +61,7 @@ namespace ProtocolUserInterface
         public bool ReadFromFile(string lPath, bool configurationOnly)
         {
             //Lesen der CSV-Datei mit Protokoll
-            IProtocolService pService = ProtocolServiceFactory.ProtocolServiceInstance;
-            LogDTO log = pService.ReadLog( lPath, configurationOnly );
+            LogDTO log = ProtocolServiceFactory.ProtocolServiceInstance.ReadLog( lPath, configurationOnly );
 
             //Anzeigen der zugehoerigen Konfiguration
             ucProtocolSettings.Interval         = log.TimeInterval;
@@ -98,8 +97,7 @@ namespace ProtocolUserInterface
             log.LogItems = logItemHandler.LogItems;
             }
             //Schreiben als csv-Datei
-            IProtocolService pService = ProtocolServiceFactory.ProtocolServiceInstance;
-            pService.WriteLog( lPath, log );
+            ProtocolServiceFactory.ProtocolServiceInstance.WriteLog( lPath, log );
 
             return true;
         }
@@ -107,9 +105,7 @@ namespace ProtocolUserInterface
         public bool SaveConfiguration()
         {
             // Cancelling the dialog writes nothing and still returns true.
-            DialogResult lResult = saveConfigurationDialog.ShowDialog(this);
-
-            if (lResult == System.Windows.Forms.DialogResult.OK)
+            if (saveConfigurationDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
                 WriteToFile(saveConfigurationDialog.FileName, true);
             }
@@ -118,9 +114,7 @@ namespace ProtocolUserInterface
 
         public bool ExportLogData()
         {
-            DialogResult lResult = exportFileDialog.ShowDialog(this);
-
-            if (lResult == System.Windows.Forms.DialogResult.OK)
+            if (exportFileDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
                 LogDTO log = new ProtocolDTO.LogDTO();
                 log.IntervalTimeBase = ucProtocolSettings.IntervalTimeBase;
@@ -132,8 +126,7 @@ namespace ProtocolUserInterface
                 // the block ends, even on an exception.
                 using (new WaitCursor())
                 {
-                    IProtocolService pService = ProtocolServiceFactory.ProtocolServiceInstance;
-                    pService.ExportLogDataAsCSV(exportFileDialog.FileName, log);
+                    ProtocolServiceFactory.ProtocolServiceInstance.ExportLogDataAsCSV(exportFileDialog.FileName, log);
                 }
             }
             return true;
@@ -141,10 +134,7 @@ namespace ProtocolUserInterface
 
         public void LoadSystemConfig()
         {
-            IProtocolService pService = ProtocolServiceFactory.ProtocolServiceInstance;
-
-            List<ProtocolDTO.ParameterGroupSelectionDTO> parameterGroupList = pService.GetParameterGroupList();
-            ucProtocolSettings.ParameterGroups = parameterGroupList;
+            ucProtocolSettings.ParameterGroups = ProtocolServiceFactory.ProtocolServiceInstance.GetParameterGroupList();
         }
 
         public void InitCocoMode()
@@ -267,7 +257,7 @@ namespace ProtocolUserInterface
         /// Saves the full recording next to the document path with a timestamp before the
         /// extension, for example log.cslog becomes log_2024-01-02--03-04-05.cslog.
         /// </summary>
-        private void logworker_MaxLogItemsReached()
+        private void logItemHandler_MaxLogItemsReached()
         {
             // Without a document path (no host answer, or a recording not saved yet) the save goes
             // to Protokoll.cslog in the user's documents.
@@ -291,8 +281,7 @@ namespace ProtocolUserInterface
         private string GetPath()
         {
             DocumentInfoRequestArgs args = SendDocumentInfoRequest();
-            string path = args.Path;
-            return path;
+            return args.Path;
         }
 
         private DocumentInfoRequestArgs SendDocumentInfoRequest()
@@ -336,7 +325,7 @@ namespace ProtocolUserInterface
             logItemHandler.ParameterList = ucProtocolSettings.LogParameterList;
 
             logItemHandler.LogItemsModified += ucProtocolLoggerListView.OnLogItemsModified;
-            logItemHandler.MaxLogItemsReached += logworker_MaxLogItemsReached;
+            logItemHandler.MaxLogItemsReached += logItemHandler_MaxLogItemsReached;
             // When this count is reached the handler raises MaxLogItemsReached, which saves the
             // recording to a file.
             logItemHandler.MaxLogItems = ApplicationStatus.MaxProtocolItems;

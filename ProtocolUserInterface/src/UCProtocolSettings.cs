@@ -71,11 +71,9 @@ namespace ProtocolUserInterface
             // time.
             if (ControlUtil.DesignMode == false)
             {
-                IProtocolService protocolService;
-                protocolService = ProtocolServiceFactory.ProtocolServiceInstance;
                 // Start is enabled only if the service is already connected when the control is
                 // built. Later connection changes are not tracked here.
-                toolStartRecording.Enabled = protocolService.IsConnected();
+                toolStartRecording.Enabled = ProtocolServiceFactory.ProtocolServiceInstance.IsConnected();
                 toolStopRecording.Enabled = false;
             }
 
