@@ -23,19 +23,19 @@ namespace BusconfigService
 
             Dictionary<int, Device> busIdDeviceDict = new Dictionary<int, Device>();
 
-            foreach (BusAddressInfo nfo in clonedList)
+            foreach (BusAddressInfo info in clonedList)
             {
-                if (deviceTemplate.SoftwareNumberList.Contains(nfo.SoftwareNumber))
+                if (deviceTemplate.SoftwareNumberList.Contains(info.SoftwareNumber))
                 {
                     Device device = null;
-                    if (!busIdDeviceDict.TryGetValue(nfo.BusId, out device ))
+                    if (!busIdDeviceDict.TryGetValue(info.BusId, out device ))
                     {
                         // Device name is the template name plus bus id, for example "Heater-5".
-                        string name = String.Format("{0}-{1}", deviceTemplate.DeviceName, nfo.BusId);
+                        string name = String.Format("{0}-{1}", deviceTemplate.DeviceName, info.BusId);
                         device = new Device(name);
-                        busIdDeviceDict.Add(nfo.BusId, device);
+                        busIdDeviceDict.Add(info.BusId, device);
                     }
-                    device.AddBusAddressInfo(nfo);
+                    device.AddBusAddressInfo(info);
                 }
             }
             returnList.AddRange(busIdDeviceDict.Values);

@@ -15,7 +15,7 @@ namespace BusconfigService
             // identification pass did not assign.
             List<BusAddressInfo> remainingInfos = new List<BusAddressInfo>(infos); 
 
-            List<Device> devicesWithBusId = DeviceAssemblerModuleId.CreateDevices(deviceTemplate, infos, remainingInfos);
+            List<Device> devicesWithModuleId = DeviceAssemblerModuleId.CreateDevices(deviceTemplate, infos, remainingInfos);
             
             List<Device> devices = new List<Device>();
 			Device device = null;
@@ -35,9 +35,9 @@ namespace BusconfigService
                 }
 			}
 
-			devicesWithBusId.AddRange(devices);
+			devicesWithModuleId.AddRange(devices);
 
-			return devicesWithBusId;
+			return devicesWithModuleId;
         }
     }
 }

@@ -102,9 +102,9 @@ namespace DeviceTemplate
             set
             {
                 this.parameterReferenceDict.Clear();
-                foreach (ParameterDescriptorReference paramDescriptor in value)
+                foreach (ParameterDescriptorReference paramRef in value)
                 {
-                    this.AddParameterReference(paramDescriptor);
+                    this.AddParameterReference(paramRef);
                 }
             }
         }
