@@ -86,12 +86,12 @@ namespace Converter
             {
                 dto = new ParameterValueDTO(Id);
             }
-            object busValue = this.Value;
-            dto.Value = busValue;
+            object displayValue = this.Value;
+            dto.Value = displayValue;
             dto.ValueState = this.ValueState;
             // The timestamp is taken at DTO fill time, not when the telegrams were answered.
             dto.Timestamp = DateTime.Now;
-            dto.UnitConvertedValue = GetUnitConvertedValue(busValue); 
+            dto.UnitConvertedValue = GetUnitConvertedValue(displayValue); 
         }
 
         /// <summary>

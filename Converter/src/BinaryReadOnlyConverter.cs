@@ -101,8 +101,7 @@ namespace Converter
 
                 // ConditionStateOn must be configured, otherwise this throws for any non-null
                 // reading.
-                bool result = ConditionStateOn.IsStateOn(rawValue);
-                value = result;
+                value = ConditionStateOn.IsStateOn(rawValue);
             }
         }
 

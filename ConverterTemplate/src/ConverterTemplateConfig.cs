@@ -80,9 +80,9 @@ namespace ConverterTemplate
 			{
 
 				Stream stream = handler.CreateReaderStream( path, useEncryption );
-				XmlSerializer loader = CreateXmlSerializer();
+				XmlSerializer serializer = CreateXmlSerializer();
 
-				result = (ConverterTemplateConfig)loader.Deserialize( stream );
+				result = (ConverterTemplateConfig)serializer.Deserialize( stream );
 			}
 			return result;
 		}
@@ -108,8 +108,8 @@ namespace ConverterTemplate
 		public static void WriteToFile( String path, ConverterTemplateConfig config )
 		{
 			TextWriter writer = new StreamWriter( path, false, Encoding.UTF8 );
-			XmlSerializer loader = CreateXmlSerializer();
-			loader.Serialize( writer, config );
+			XmlSerializer serializer = CreateXmlSerializer();
+			serializer.Serialize( writer, config );
 
 			writer.Flush();
 			writer.Close();
