@@ -10,7 +10,7 @@ namespace CommunicationService
 	public class ExtTelegramm : Telegramm
 	{		
 		public ExtTelegramm(ModuleType receiverModulType, int buskennung, TelegrType tgrtype, TelegrammNumber tgrnummer,TelegrammNumber extendedTgrnummer)
-			: base(12)
+			: base((int)eTelegr.eLength)
 		{
 			if ((int)tgrnummer < 0 || (int)tgrnummer > 65535)
 			{
@@ -20,7 +20,7 @@ namespace CommunicationService
 		}
 
 		public ExtTelegramm(ModuleType receiverModulType, int buskennung, TelegrType tgrtype, int storageAddress, TelegrammNumber extendedTgrnummer)
-			: base(12)
+			: base((int)eTelegr.eLength)
 		{
 			if (storageAddress < 0 || storageAddress > 65535)
 			{
@@ -37,12 +37,10 @@ namespace CommunicationService
 			buffer[(int)eTelegr.eTelegrammtyp] = (byte)tgrtype;
 			buffer[(int)eTelegr.eEmpfBuskennung] = (byte)buskennung;
 			buffer[(int)eTelegr.eTelegrammNummer] = (byte)extendedTgrNumber;
-			// Despite the names, "low" is the high byte and goes first: 0x1234 is stored as 0x12
-			// then 0x34.
-			byte low = (byte) (tgrnummer >> 8);
-			byte hi = (byte) (tgrnummer & 0xFF);
-			buffer[(int)eTelegr.eDatenbyte3] = low;
-			buffer[(int)eTelegr.eDatenbyte4] = hi;
+			byte highByte = (byte) (tgrnummer >> 8);
+			byte lowByte = (byte) (tgrnummer & 0xFF);
+			buffer[(int)eTelegr.eDatenbyte3] = highByte;
+			buffer[(int)eTelegr.eDatenbyte4] = lowByte;
 		}
 		#region Utilities
 		/// <summary>
@@ -51,10 +49,10 @@ namespace CommunicationService
 		public void SetValue(Int16 value)
 		{
 			UInt16 val = (UInt16)value;
-			byte low = (byte) (val >> 8);
-			byte hi = (byte) (val & 0xFF);
-			buffer[(int)eTelegr.eDatenbyte5] = low;
-			buffer[(int)eTelegr.eDatenbyte6] = hi;
+			byte highByte = (byte) (val >> 8);
+			byte lowByte = (byte) (val & 0xFF);
+			buffer[(int)eTelegr.eDatenbyte5] = highByte;
+			buffer[(int)eTelegr.eDatenbyte6] = lowByte;
 		}
 
 		/// <summary>

@@ -68,7 +68,7 @@ namespace CommunicationService
 		private void Init(ModuleType receiverModulType, int buskennung, TelegrType tgrtype, byte tgrnummer)
 		{
 			// Always 12 bytes; checksum offsets 10 and 11 are left at zero here.
-			buffer = new byte[12];
+			buffer = new byte[(int)eTelegr.eLength];
 			// The sender is always the PC module with bus id 0.
 			buffer[(int)eTelegr.eAbsenderModultyp] = (byte)ModuleType.cModPC;
 			buffer[(int)eTelegr.eAbsenderBuskennung] = 0;
