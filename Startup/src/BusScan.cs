@@ -9,7 +9,7 @@ using log4net;
 namespace Startup
 {
 	/// <summary>
-	/// Step 3 of the start: attaches the device stand-in to the telegram service, reads the bus
+	/// Attaches the device stand-in to the telegram service, reads the bus
 	/// from it and makes the devices (and with them the converters of the ConverterService).
 	/// </summary>
 	public class BusScan

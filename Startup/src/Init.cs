@@ -55,29 +55,29 @@ namespace Startup
 		public static void InitWordbook(String path, String customerString)
 		{
 			Wordbook wb = Wordbook.getInstance();
-			CustomerId? nCustomerId = null;
+			CustomerId? customerId = null;
 			// Matching is by exact, case-sensitive enum name, so "ixdalin" would fall through to
 			// the default.
-			foreach (String sename in Enum.GetNames(typeof(CustomerId)))
+			foreach (String customerIdName in Enum.GetNames(typeof(CustomerId)))
 			{
-				if (sename.Equals(customerString))
+				if (customerIdName.Equals(customerString))
 				{
-					nCustomerId = ((CustomerId)Enum.Parse(typeof(CustomerId), sename));
+					customerId = ((CustomerId)Enum.Parse(typeof(CustomerId), customerIdName));
 					break;
 				}
 			}
 
-			if (nCustomerId == null)
+			if (customerId == null)
 			{
 				// An unknown or null customer string is not fatal: the default customer is used
 				// and an error is logged.
-				nCustomerId = CustomerId.IXDALIN;
-				log.ErrorFormat("no customerId found for:{0} - use default:{1}", customerString, Enum.GetName(typeof(CustomerId), nCustomerId));
+				customerId = CustomerId.IXDALIN;
+				log.ErrorFormat("no customerId found for:{0} - use default:{1}", customerString, Enum.GetName(typeof(CustomerId), customerId));
 			}
             
-            log.InfoFormat("use customerId:{0}", Enum.GetName(typeof(CustomerId), nCustomerId));
+            log.InfoFormat("use customerId:{0}", Enum.GetName(typeof(CustomerId), customerId));
             
-			wb.CustomerId = (CustomerId) nCustomerId;
+			wb.CustomerId = (CustomerId) customerId;
             
 			wb.ReadConfig(path);
 		}
@@ -89,9 +89,9 @@ namespace Startup
 		public static bool InitPhoneBookService(String path)
 		{
             
-            FileInfo ngFile = new FileInfo(path);
+            FileInfo phoneBookFileInfo = new FileInfo(path);
 			
-            if (!ngFile.Exists)
+            if (!phoneBookFileInfo.Exists)
 			{
 				log.WarnFormat("Address book not found - path:{0}", path);
 				return false;
@@ -123,10 +123,9 @@ namespace Startup
 
 			// check if debugger is attached
 			String dictionaryPath = systemConfigPath;
-			bool isDebuggerAttached = Debugger.IsAttached;
 			// Under a debugger the dictionary is read from the resource project folder instead of
 			// system-config.
-			if (isDebuggerAttached)
+			if (Debugger.IsAttached)
 			{
 				dictionaryPath = System.IO.Path.Combine(rootPath, @"ResourceMake.NET/dictionary");
 			}

@@ -24,7 +24,7 @@ namespace Startup
 			Directory.SetCurrentDirectory(root);
 			XmlConfigurator.Configure();
 
-			// 1. errors nothing else catches (a broken system config too) go to the exception dialog
+			// errors nothing else catches (a broken system config too) go to the exception dialog
 			Application.ThreadException += (sender, e) => ShowExceptionAndExit(e.Exception);
 			AppDomain.CurrentDomain.UnhandledException += (sender, e) => ShowExceptionAndExit((Exception)e.ExceptionObject);
 
@@ -36,12 +36,12 @@ namespace Startup
 
 			Init.InitAll(root, Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), customer, useEncryption);
 
-			// 3. the device stand-in answers the telegrams; the bus read from it makes the devices
+			// the device stand-in answers the telegrams; the bus read from it makes the devices
 			BusScan.AttachStandInAndCreateDevices();
 			// the CoCo view's service: the controller, or in the test mode sample data of its own
 			CoCoDTOServiceFactory.TestMode = bool.Parse(ConfigurationManager.AppSettings["TestMode"]);
 
-			// 4. application data (appSettings) for the protocol
+			// application data (appSettings) for the protocol
 			ApplicationData.Subscribe(ConfigurationManager.AppSettings);
 
 			Application.Run(new MainForm());
