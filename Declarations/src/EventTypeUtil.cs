@@ -30,19 +30,19 @@ namespace Declarations
         /// <summary>
         /// A null type gives null; a type with no entry throws.
         /// </summary>
-        public static string GetUnitText(EventType? eventType)
+        public static string GetEventTypeText(EventType? eventType)
         {
-            string unitText = null;
+            string text = null;
             if (eventType.HasValue)
-                if (!eventTypeTextTable.TryGetValue(eventType.Value, out unitText))
+                if (!eventTypeTextTable.TryGetValue(eventType.Value, out text))
                     throw new ArgumentException(String.Format("Kein Eintrag gefunden {0}", eventType.Value));
-            return unitText;
+            return text;
         }
 
         /// <summary>
         /// Null or empty text gives null; unknown text throws ArgumentException.
         /// </summary>
-        public static EventType? GetUnitEnum(string eventTypeText)
+        public static EventType? GetEventType(string eventTypeText)
         {
             if (eventTypeText != null && eventTypeText.Length > 0)
             {

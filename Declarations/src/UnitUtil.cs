@@ -197,7 +197,7 @@ namespace Declarations
         /// <summary>
         /// Remove ignores missing keys, so this may be called when Celsius is already active.
         /// </summary>
-        public static void SwitchToClesius()
+        public static void SwitchToCelsius()
         {
             mappedToDisplayUnits.Remove(Unit.C);
             mappedToDefaultUnits.Remove(Unit.F);

@@ -20,7 +20,6 @@ namespace Utilities
 
             CompilerResults results = provider.CompileAssemblyFromSource(parameters, source);
 
-            object retVal = null;
             // Check for failure
             if (results.Errors.HasErrors)
             {
@@ -35,8 +34,7 @@ namespace Utilities
                 throw new ArgumentException("Fehler in Formelausdruck", builder.ToString());
             }
 
-            retVal = results.CompiledAssembly.CreateInstance(classname);
-            return retVal;
+            return results.CompiledAssembly.CreateInstance(classname);
         }
     }
 }

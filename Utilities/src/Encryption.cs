@@ -94,14 +94,14 @@ namespace Utilities
 
         public static void DecryptFiletoFile(string strInputFileName, string strOutputFileName)
         {
-            string strPosibleString = "";
+            string decryptedText = "";
             using (FileStream fileStreamIn = new FileStream(strInputFileName, FileMode.Open, FileAccess.Read))
             {
                 ICryptoTransform transformer = CreateDecryptor();
                 CryptoStream stream = new CryptoStream(fileStreamIn, transformer, CryptoStreamMode.Read);
 
                 StreamReader readStreamOut = new StreamReader(stream);
-                strPosibleString = readStreamOut.ReadToEnd();
+                decryptedText = readStreamOut.ReadToEnd();
                 readStreamOut.Close();
 
                 fileStreamIn.Close();
@@ -111,7 +111,7 @@ namespace Utilities
 
             using (StreamWriter writeStream = new StreamWriter(strOutputFileName))
             {
-                writeStream.Write(strPosibleString);
+                writeStream.Write(decryptedText);
                 writeStream.Close();
             }
 
@@ -120,11 +120,11 @@ namespace Utilities
 
         public static void EncryptFiletoFile(string strInputFileName, string strOutputFileName)
         {
-            byte[] szData;
+            byte[] plainBytes;
             using (FileStream fileStreamIn = new FileStream(strInputFileName, FileMode.Open, FileAccess.Read))
             {
-                szData = new byte[fileStreamIn.Length];
-                fileStreamIn.Read(szData, 0, szData.GetLength(0));
+                plainBytes = new byte[fileStreamIn.Length];
+                fileStreamIn.Read(plainBytes, 0, plainBytes.GetLength(0));
                 fileStreamIn.Close();
             }
             if (File.Exists(strOutputFileName))
@@ -134,7 +134,7 @@ namespace Utilities
             {
                 ICryptoTransform transformer = CreateEncryptor();
                 CryptoStream stream = new CryptoStream(fileStreamOut, transformer, CryptoStreamMode.Write);
-                stream.Write(szData, 0, szData.Length);
+                stream.Write(plainBytes, 0, plainBytes.Length);
                 stream.FlushFinalBlock();
                 stream.Close();
             }

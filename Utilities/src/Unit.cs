@@ -26,7 +26,7 @@ namespace Utilities
         {
             int i;
 
-            i = (Int16)kelvin * 18;         /* * 1.8 * 10 */
+            i = kelvin * 18;         /* * 1.8 * 10 */
             int rest = i % 10;              /* berechne rest */
             i = (i - rest) / 10;            /* rest vom quotienten wegnehmen */
 
@@ -88,9 +88,9 @@ namespace Utilities
         /// Rechnet Kelvin in Rankine um.
         /// Argument in Kelvin, Ergebnis in Rankine
         /// </summary>
-        public static decimal Kelvin2Rankine(decimal celsius)
+        public static decimal Kelvin2Rankine(decimal kelvin)
         {
-            int retVal = Kelvin2RankineIntern((Int16)(celsius * 10));
+            int retVal = Kelvin2RankineIntern((Int16)(kelvin * 10));
             return (decimal)((Int16)retVal / 10.0);
         }
 
@@ -127,7 +127,7 @@ namespace Utilities
                 if (isFahrenheitSelected)
                     Declarations.UnitUtil.SwitchToFahrenheit();
                 else
-                    Declarations.UnitUtil.SwitchToClesius();
+                    Declarations.UnitUtil.SwitchToCelsius();
             }
         }
 
