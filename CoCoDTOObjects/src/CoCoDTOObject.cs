@@ -533,17 +533,16 @@ namespace CoCoDTOObjects
                 // A serializer built from the type alone is cached by the framework after the
                 // first use, so creating one on every call does not regenerate the serialization
                 // code each time.
-                XmlSerializer deserializer2 = new XmlSerializer(typeof(CoCoDTOObject));
+                XmlSerializer deserializer = new XmlSerializer(typeof(CoCoDTOObject));
                 // The file's root element must be CoCoConfiguration, as set by XmlRoot, or
                 // Deserialize throws and the default object is returned. The serializer first
                 // builds the object with its field initializers and then sets only the elements
                 // present in the file. An element missing from an older file keeps its initializer
                 // value, such as 0, false or an empty list. Every type reached from here needs a
                 // public parameterless constructor and public read/write properties to take part.
-                CoCoDTOObject config2 = (CoCoDTOObject)deserializer2.Deserialize(reader);
                 // Returning inside the try still runs the finally block, so the reader is closed
                 // before the caller receives the object.
-                return config2;
+                return (CoCoDTOObject)deserializer.Deserialize(reader);
             }
             catch (Exception ex)
             {

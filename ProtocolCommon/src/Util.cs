@@ -15,9 +15,8 @@ namespace ProtocolCommon
         /// <returns>グラフ値</returns>
         public static double ToGraphValue(ParameterValueDTO value)
         {
-            // The cast to object forces a reference null check, so any == overload on the value's
-            // type is bypassed. Without a converted value, the raw Value is plotted instead.
-            if ((object)value.UnitConvertedValue != null)
+            // Without a converted value, the raw Value is plotted instead.
+            if (value.UnitConvertedValue != null)
             {
                 return ToGraphValue(value.UnitConvertedValue, value.ValueState);
             }
@@ -36,7 +35,7 @@ namespace ProtocolCommon
         {
             // Same fallback as ToGraphValue: the converted value wins, and the raw Value is used
             // only when it is null.
-            if ((object)value.UnitConvertedValue != null)
+            if (value.UnitConvertedValue != null)
             {
                 return ToDisplayValue(value.UnitConvertedValue, value.ValueState);
             }
@@ -52,7 +51,7 @@ namespace ProtocolCommon
             // although ToGraphValue still plots them.
             if ((value == null) || (state != ValueState.Update))
             {
-                return "---";
+                return ParameterValueDTO.DASHES;
             }
             else
             {

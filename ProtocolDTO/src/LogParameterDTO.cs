@@ -41,7 +41,7 @@ namespace ProtocolDTO
 					// Bus ids are compared only when both are set; if either is null, the
 					// parameters count as equal on this key and the name decides.
 					if (lhs.ModuleBusId != null && rhs.ModuleBusId != null)
-						val = (int)lhs.ModuleBusId - (int)rhs.ModuleBusId.Value;
+						val = lhs.ModuleBusId.Value - rhs.ModuleBusId.Value;
 				}
 				if (val == 0)
 					val = String.Compare(lhs.ParameterName, rhs.ParameterName);

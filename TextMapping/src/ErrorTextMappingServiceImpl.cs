@@ -152,7 +152,7 @@ namespace TextMapping
 			FileStream fs = new FileStream(path, FileMode.Create);
 			TextWriter textWriter = new StreamWriter(fs, System.Text.Encoding.UTF8);
 			XmlSerializer serializer = new XmlSerializer(typeof(ErrorTextMapping));
-			serializer.Serialize(textWriter,(object)this.errorTextMapping);
+			serializer.Serialize(textWriter, this.errorTextMapping);
 			textWriter.Close();
 		}
 	}
