@@ -74,9 +74,9 @@ namespace CommonDialogs
 			return (dataGridViewRow.DataBoundItem as PhoneBookDTO.PhoneBookEntry);
 		}
 
-		public void setPhoneBookDTO(PhoneBookDTO crDTO)
+		public void setPhoneBookDTO(PhoneBookDTO phoneBookDTO)
 		{
-			dataGridViewPhoneBook.DataSource = crDTO.PhoneBookEntries;
+			dataGridViewPhoneBook.DataSource = phoneBookDTO.PhoneBookEntries;
 		}
 
 		private void PhoneBookDlg_Load(object sender, EventArgs e)
@@ -87,8 +87,7 @@ namespace CommonDialogs
 
 			Wordbook dict = Wordbook.getInstance();
 			// Quelle / Source
-			string sSource = String.Format("{0}:  {1}", dict.GetDictionaryText("Quelle"), dto.Path);
-			labelSource.Text = sSource;
+			labelSource.Text = String.Format("{0}:  {1}", dict.GetDictionaryText("Quelle"), dto.Path);
 		}
 
 		private void csButtonCancel_Click(object sender, EventArgs e)

@@ -25,19 +25,16 @@ namespace ParameterExport {
 		{
 			System.IO.StreamWriter streamWriter = System.IO.File.CreateText(path);
 			
-		    string zeitStempel = $"\t\t{System.DateTime.Now}";	    
-		    streamWriter.WriteLine(zeitStempel);
+		    streamWriter.WriteLine($"\t\t{System.DateTime.Now}");
 		    // The phone number line is written only when the text is non-null and non-empty; the
 		    // timestamp line is always written.
 		    if (telefonNummerText != null && telefonNummerText.Length > 0) {
-		        string tnText = $"\t\t{telefonNummerText}";	        
-		        streamWriter.WriteLine(tnText);
+		        streamWriter.WriteLine($"\t\t{telefonNummerText}");
 		    }
 		    streamWriter.WriteLine();
 		    foreach (ParameterGroup paramGroup in paramGroupList)
 		    {
-		        string groupText = GetText(paramGroup);
-		        streamWriter.Write(groupText);	        
+		        streamWriter.Write(GetText(paramGroup));
 		    }
 			
 			streamWriter.Close();			

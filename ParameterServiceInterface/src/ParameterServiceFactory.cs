@@ -23,15 +23,15 @@ namespace ParameterServiceInterface
         private static IParameterService CreateParameterService()
         {
             Assembly assembly = System.AppDomain.CurrentDomain.Load("ParameterServiceImpl");
-            object guiControlService = assembly.CreateInstance("ParameterServiceImpl.ParameterServiceImpl");
+            object serviceInstance = assembly.CreateInstance("ParameterServiceImpl.ParameterServiceImpl");
             // CreateInstance returns null when the type is missing from the assembly.
-            if (guiControlService == null)
+            if (serviceInstance == null)
             {
                 throw new System.NullReferenceException("Error creating ParameterService");
             }
             else
             {
-                return (IParameterService)guiControlService;
+                return (IParameterService)serviceInstance;
             }
         }
     }

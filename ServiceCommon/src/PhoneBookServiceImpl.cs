@@ -53,8 +53,7 @@ namespace ServiceCommon
                 XmlSerializer xml = new XmlSerializer(typeof(PhoneBookDTO));
                 // A deserialization failure is only logged, and the previously loaded phone book
                 // is kept.
-                PhoneBookDTO xmlConfigDTO = (PhoneBookDTO)xml.Deserialize(tr);
-                phoneBookDTO = xmlConfigDTO;
+                phoneBookDTO = (PhoneBookDTO)xml.Deserialize(tr);
                 // Path is set after the swap, so it records the file the current data came from.
                 phoneBookDTO.Path = path;
             }

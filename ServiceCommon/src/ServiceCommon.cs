@@ -9,16 +9,16 @@ namespace ServiceCommon
     public class ServiceCommon
     {
         /// <summary>
-        /// Value and UnitConvertedValue stay null when valueStr is null or empty or t is null.
+        /// Value and UnitConvertedValue stay null when valueStr is null or empty or valueType is null.
         /// </summary>
-        public static ParameterValueDTO CreateParameterValueDTO(string valueStr, ValueState state, Type t, DateTime timestamp, Unit? unit)
+        public static ParameterValueDTO CreateParameterValueDTO(string valueStr, ValueState state, Type valueType, DateTime timestamp, Unit? unit)
         {
             ParameterValueDTO result = new ParameterValueDTO();
             result.Timestamp = timestamp;
             result.ValueState = state;
             object value = null;
             object unitConvertedValue = null;
-            ConvertStringToObject(valueStr, t, unit, ref value, ref unitConvertedValue);
+            ConvertStringToObject(valueStr, valueType, unit, ref value, ref unitConvertedValue);
             result.Value = value;
             result.UnitConvertedValue = unitConvertedValue;
 
@@ -26,13 +26,13 @@ namespace ServiceCommon
         }
 
 
-        public static void ConvertStringToObject(string valueStr, Type t, Unit? unit, ref object value, ref object unitConvertedValue)
+        public static void ConvertStringToObject(string valueStr, Type valueType, Unit? unit, ref object value, ref object unitConvertedValue)
         {
             // A null type, a null string or an empty string leaves both ref outputs as the caller
             // passed them, with no exception.
-            if ((t != null) && (valueStr != null) && (valueStr.Length > 0))
+            if ((valueType != null) && (valueStr != null) && (valueStr.Length > 0))
             {
-                if (typeof(decimal) == t)
+                if (typeof(decimal) == valueType)
                 {
                     // Convert.ToDecimal uses the current culture, so "1,5" and "1.5" parse
                     // differently depending on locale; non-numeric text throws FormatException.
@@ -48,14 +48,14 @@ namespace ServiceCommon
                     }
 
                 }
-                else if (typeof(Boolean) == t)
+                else if (typeof(Boolean) == valueType)
                 {
                     value = Convert.ToBoolean(valueStr);
                 }
                 else
                 {
                     // Only decimal and Boolean are supported; any other type throws.
-                    throw new NotImplementedException(string.Format("Umwandlung für den Type {0} ist nicht implementiert", t));
+                    throw new NotImplementedException(string.Format("Umwandlung für den Type {0} ist nicht implementiert", valueType));
                 }
                 
             }
