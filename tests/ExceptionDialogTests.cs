@@ -30,8 +30,8 @@ public class ExceptionDialogTests
 	// the clipboard/editor text, with empty labels
 	static string Text(PackageManager pm)
 	{
-		string l = "";
-		return pm.GetAsText(l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l, l);
+		string noLabel = "";
+		return pm.GetAsText(noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel, noLabel);
 	}
 
 	[Fact]
