@@ -106,7 +106,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog {
       }
     }
     public IEnumerator GetEnumerator() {
-      return (IEnumerator)_InnerObjectList.GetEnumerator();
+      return _InnerObjectList.GetEnumerator();
     }
   }
 }

@@ -57,11 +57,10 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog {
         _VisibledProperties = new ArrayList();
         // Only public properties are inspected, and inherited attributes are ignored, so a
         // property must be marked on the declaring type that reflection reports.
-        var objPorpertyInfos = Control.GetType().GetProperties();
-        foreach (PropertyInfo objPorpertyInfo in objPorpertyInfos) {
-          object[] Attributes = objPorpertyInfo.GetCustomAttributes(typeof(ExceptionDialogPropertyBrowsableAttribute), false);
+        foreach (PropertyInfo propertyInfo in Control.GetType().GetProperties()) {
+          object[] Attributes = propertyInfo.GetCustomAttributes(typeof(ExceptionDialogPropertyBrowsableAttribute), false);
           if (Attributes.Length > 0) {
-            _VisibledProperties.Add(objPorpertyInfo.Name);
+            _VisibledProperties.Add(propertyInfo.Name);
           }
         }
       }

@@ -3212,11 +3212,11 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
             // The measurement is limited to the box's current size, so wrapping follows the real
             // width.
             System.Drawing.SizeF size = new System.Drawing.SizeF(txtErrorText.Width, txtErrorText.Height);
-            System.Drawing.SizeF sizef = g.MeasureString(txtErrorText.Text, new System.Drawing.Font(txtErrorText.Font.Name, txtErrorText.Font.Size, txtErrorText.Font.Style), size);
+            System.Drawing.SizeF textSize = g.MeasureString(txtErrorText.Text, new System.Drawing.Font(txtErrorText.Font.Name, txtErrorText.Font.Size, txtErrorText.Font.Style), size);
             // Rough line count, assuming about 13 pixels per line at the default font. For
             // example, a measured height of 80 gives Round(6.15) = 6 lines, which turns the
             // scrollbar on. A height of 60 gives 5 lines, which keeps it off.
-            decimal lineCount = System.Math.Round((decimal)(sizef.Height / 13.0f));
+            decimal lineCount = System.Math.Round((decimal)(textSize.Height / 13.0f));
             // More than five lines do not fit the 90-pixel text box, so a vertical scrollbar is
             // added only then.
             if (lineCount > new decimal(5))
@@ -3249,7 +3249,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
                 }
             }
             FormatMoreButton();
-            int jitter;
+            int clientHeight;
             if (extended)
             {
                 // The extended view takes the whole primary working area minus 10 pixels, unless
@@ -3278,13 +3278,13 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
                     // The simple view shows only the title, the message, the button row and the
                     // two separator lines. The tabs are hidden, so the client height is the sum of
                     // those parts.
-                    jitter = pnlTop.Height + pnlText.Height + pnlBottom.Height + lnBottom.Height + lnTop.Height;
+                    clientHeight = pnlTop.Height + pnlText.Height + pnlBottom.Height + lnBottom.Height + lnTop.Height;
                     if (RestartboxVisible)
                     {
                         // Adds room for the restart checkbox plus a 5-pixel gap when it is shown.
-                        jitter += chkAppRestart.Height + 5;
+                        clientHeight += chkAppRestart.Height + 5;
                     }
-                    ClientSize = new System.Drawing.Size(Width, jitter);
+                    ClientSize = new System.Drawing.Size(Width, clientHeight);
                 }
                 // The %1% placeholder is replaced with the "More" caption without its & mnemonic
                 // marker. For example, "&Mehr" becomes "Mehr".
@@ -3674,7 +3674,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
                 cmdMoreButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
                 cmdMoreButton.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
                 cmdMoreButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-                cmdMoreButton.Image = (System.Drawing.Image)MoreButton.LeftIcon.ToBitmap();
+                cmdMoreButton.Image = MoreButton.LeftIcon.ToBitmap();
                 if (MoreButton.Key == System.Windows.Forms.Keys.None)
                 {
                     cmdMoreButton.Text = MoreButton.LeftText;
@@ -3689,7 +3689,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
                 cmdMoreButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
                 cmdMoreButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                 cmdMoreButton.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
-                cmdMoreButton.Image = (System.Drawing.Image)MoreButton.RightIcon.ToBitmap();
+                cmdMoreButton.Image = MoreButton.RightIcon.ToBitmap();
                 if (MoreButton.Key == System.Windows.Forms.Keys.None)
                 {
                     cmdMoreButton.Text = MoreButton.RightText;
@@ -3711,7 +3711,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
             {
                 cmdExportButton.Text = "[" + ExportButton.Key + "] " + ExportButton.Text;
             }
-            cmdExportButton.Image = (System.Drawing.Image)ExportButton.Icon.ToBitmap();
+            cmdExportButton.Image = ExportButton.Icon.ToBitmap();
         }
 
         private void FormatDebugButton()
@@ -3741,12 +3741,12 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 
         private void FormatExportMenu()
         {
-            mnuExportClipboard.Image = (System.Drawing.Image)ClipboardIcon.ToBitmap();
-            mnuExportEditor.Image = (System.Drawing.Image)EditorIcon.ToBitmap();
-            mnuExportPackageLoad.Image = (System.Drawing.Image)PackageLoadIcon.ToBitmap();
-            mnuExportPackageSave.Image = (System.Drawing.Image)PackageSaveIcon.ToBitmap();
-            mnuExportPackageView.Image = (System.Drawing.Image)PackageViewIcon.ToBitmap();
-            mnuExportPackageDelete.Image = (System.Drawing.Image)PackageDeleteIcon.ToBitmap();
+            mnuExportClipboard.Image = ClipboardIcon.ToBitmap();
+            mnuExportEditor.Image = EditorIcon.ToBitmap();
+            mnuExportPackageLoad.Image = PackageLoadIcon.ToBitmap();
+            mnuExportPackageSave.Image = PackageSaveIcon.ToBitmap();
+            mnuExportPackageView.Image = PackageViewIcon.ToBitmap();
+            mnuExportPackageDelete.Image = PackageDeleteIcon.ToBitmap();
 
             if (mnuExportPackageView.Checked)
             {
@@ -3785,13 +3785,13 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
             {
                 if (_PackageManager.State == PackageState.Live)
                 {
-                    imgTitleBig.Image = (System.Drawing.Image)TitleMessageIcon.ToBitmap();
+                    imgTitleBig.Image = TitleMessageIcon.ToBitmap();
                     Icon = TitleFormIcon;
                     Text = DefaultErrorTitle;
                 }
                 else
                 {
-                    imgTitleBig.Image = (System.Drawing.Image)TitleMessagePackageIcon.ToBitmap();
+                    imgTitleBig.Image = TitleMessagePackageIcon.ToBitmap();
                     Icon = TitleFormPackageIcon;
                     // A loaded package is marked by the package icons and the title suffix.
                     Text = DefaultErrorTitle + TitleSuffixPackage;
@@ -3799,7 +3799,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
             }
             else
             {
-                imgTitleBig.Image = (System.Drawing.Image)TitleMessageIcon.ToBitmap();
+                imgTitleBig.Image = TitleMessageIcon.ToBitmap();
                 Icon = TitleFormIcon;
                 Text = DefaultErrorTitle;
             }
@@ -3990,7 +3990,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
             while (exPoint.InnerException != null)
             {
                 exPoint = exPoint.InnerException;
-                System.Windows.Forms.TreeNode childNode = tvwGeneral.AddItem(exPoint);
+                System.Windows.Forms.TreeNode childNode = tvwGeneral.CreateNode(exPoint);
                 node.Nodes.Add(childNode);
                 node = childNode;
             }
@@ -4247,15 +4247,13 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
             if (freeze)
             {
                 // WM_SETREDRAW with 0 stops the form from painting until it is turned on again.
-                int HWND = form.Handle.ToInt32();
-                SendMessage(HWND, WM_SETREDRAW, 0, 0);
+                SendMessage(form.Handle.ToInt32(), WM_SETREDRAW, 0, 0);
             }
             else
             {
                 // The area to repaint is the whole primary working area, not only the form.
                 rect = new System.Drawing.Rectangle(System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Left, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Top, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height);
-                int HWND = form.Handle.ToInt32();
-                SendMessage(HWND, WM_SETREDRAW, 1, 0);
+                SendMessage(form.Handle.ToInt32(), WM_SETREDRAW, 1, 0);
                 // Repaints the form and all of its children at once, erasing the old content.
                 RedrawWindow(form.Handle.ToInt32(), ref rect, 0, RDW_INVALIDATE | RDW_ERASE | RDW_ALLCHILDREN | RDW_UPDATENOW);
                 // Window handle 0 repaints the desktop over the same area, so traces of the old

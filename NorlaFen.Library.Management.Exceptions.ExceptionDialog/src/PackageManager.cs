@@ -19,7 +19,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 	/// <summary>
 	/// This class manages the exception packages.
 	/// </summary>
-	/// <permission cref="System.Security.Permissions.EnvironmentPermission">Requires EnviromentPermission. Read access for all environment variables.</permission>
+	/// <permission cref="System.Security.Permissions.EnvironmentPermission">Requires EnvironmentPermission. Read access for all environment variables.</permission>
 	/// <permission cref="System.Security.Permissions.FileIOPermission">Requires FileIOPermission to read/ write/ find package files.</permission>
 	public class PackageManager
 	{
@@ -549,9 +549,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 			//AssemblysGroup
 			//alle geladenen Assemblies auslesen
 			package.Assemblies.Clear();
-			AssemblyPoint[] asss;
-			asss = GetLoadedAssemblies();
-			foreach (AssemblyPoint ass in asss)
+			foreach (AssemblyPoint ass in GetLoadedAssemblies())
 			{
 				package.Assemblies.Add(ass);
 			}
@@ -641,12 +639,12 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 		}
 
 		/// <summary>Translates a string by a boolean to a true or false text.</summary>
-		/// <param name="b">A boolean value.</param>
-		/// <param name="trueString">The text to return when <c>b</c> = true</param>
-		/// <param name="falseString">The text to return when <c>b</c> = false</param>
-		public static string GetBooleanString(bool b, string trueString, string falseString)
+		/// <param name="value">A boolean value.</param>
+		/// <param name="trueString">The text to return when <c>value</c> = true</param>
+		/// <param name="falseString">The text to return when <c>value</c> = false</param>
+		public static string GetBooleanString(bool value, string trueString, string falseString)
 		{
-			if (b)
+			if (value)
 			{
 				return trueString;
 			}
@@ -673,8 +671,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 
 				// GetAsXml serializes CurrentPackage, so a package must have been built by
 				// LoadFromException or LoadFromFile first. Otherwise the catch reports a failure.
-				XmlDocument xd = GetAsXml();
-				xd.Save(fileName);
+				GetAsXml().Save(fileName);
 
 				args = new PackageFileArgs(DateTime.Now, CurrentPackage.General.Exception.Message, fileName, true);
 			}
@@ -740,10 +737,10 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 			writer.Close();
 			serializer = null;
 
-			XmlDocument x = new XmlDocument();
-			x.LoadXml(xmlstring);
+			XmlDocument document = new XmlDocument();
+			document.LoadXml(xmlstring);
 
-			return x;
+			return document;
 		}
 
 		/// <summary>Gets the current package as simple human readable text.</summary>
@@ -841,12 +838,12 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 			sb.Append("==========================\n");
 			//First exception
 			ExceptionPoint ep = CurrentPackage.General.Exception;
-			GetExceptionPointAsText(sb, ep, false, generalTabSourceFile, generalTabClass, generalTabMethod, generalTabLineColumn, generalTabStack, generalTabMessage, generalTabType );
+			AppendExceptionPointAsText(sb, ep, false, generalTabSourceFile, generalTabClass, generalTabMethod, generalTabLineColumn, generalTabStack, generalTabMessage, generalTabType );
 			//Inner exceptions
 			while (ep.InnerException != null)
 			{
 				ep = ep.InnerException;
-				GetExceptionPointAsText(sb, ep, true, generalTabSourceFile, generalTabClass, generalTabMethod, generalTabLineColumn, generalTabStack, generalTabMessage, generalTabType );
+				AppendExceptionPointAsText(sb, ep, true, generalTabSourceFile, generalTabClass, generalTabMethod, generalTabLineColumn, generalTabStack, generalTabMessage, generalTabType );
 			}
 			sb.Append("\n");
 
@@ -892,7 +889,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 
 		#region Helper Convert Package
 
-		/// <summary>Gets an exception point as text.</summary>
+		/// <summary>Appends an exception point as text to the string builder.</summary>
 		/// <param name="sb">The string builder.</param>
 		/// <param name="currentEp">The current exceptoon point.</param>
 		/// <param name="beforeLine">Place an empty line before this ep.</param>
@@ -903,7 +900,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 		/// <param name="generalTabStack">The localized text for the stack trace.</param>
 		/// <param name="meldung">The localized text for the exception message.</param>
 		/// <param name="typ">The localized text for the exception type.</param>
-		private void GetExceptionPointAsText(StringBuilder sb,
+		private void AppendExceptionPointAsText(StringBuilder sb,
 				ExceptionPoint currentEp,
 				bool beforeLine,
 				string generalTabSourceFile,
@@ -930,19 +927,19 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 			// must be unique so that no earlier text is touched.
 			string key = System.Guid.NewGuid().ToString();
 			sb.AppendFormat("  {0}", key);
-			bool isFirstFrame = false;
-			foreach (StackPoint ss in currentEp.Stacks)
+			bool hasFrames = false;
+			foreach (StackPoint stackPoint in currentEp.Stacks)
 			{
-				if (ss.Text.Trim().Length > 0)
+				if (stackPoint.Text.Trim().Length > 0)
 				{
-					isFirstFrame = true;
-					sb.AppendFormat("    > {0}\n", ss.Text);
+					hasFrames = true;
+					sb.AppendFormat("    > {0}\n", stackPoint.Text);
 				}
 			}
-			// isFirstFrame is true when at least one non-blank frame was written. The heading then
+			// hasFrames is true when at least one non-blank frame was written. The heading then
 			// ends in a line break. With no frames it ends in " -\n", so the section still shows a
 			// dash like the other empty fields.
-			if (isFirstFrame)
+			if (hasFrames)
 			{
 				sb = sb.Replace(key, generalTabStack.Replace("&", "") + "\n" );
 			}
@@ -1021,9 +1018,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 						if (file_package.General.Key == _ApplicationKey)
 						{
 							//	... und bei Gleichheit in die Ergebensliste schreiben
-							DateTime dt = File.GetCreationTime(file);
-							string s = file_package.General.Exception.Message;
-							PackageFileArgs args = new PackageFileArgs(dt, s, file , true);
+							PackageFileArgs args = new PackageFileArgs(File.GetCreationTime(file), file_package.General.Exception.Message, file , true);
 							foundPackages.Add(args);
 						}
 
@@ -1111,7 +1106,6 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 		/// <summary>Gets the path and the filename for a new package file name.</summary>
 		private string GetNewFilename()
 		{
-			bool istVorhanden;
 			string fileName = "";
 
 
@@ -1125,8 +1119,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 				fileName = Path.Combine(GetCommonPath(), (time.ToString("yyyyMMddHHmmss") + Guid.NewGuid().ToString().Replace("-","")).Substring(0,33) + ".exception");
 				// The loop repeats with a new GUID until the name does not exist yet.
 				// GetCommonPath runs again on each pass.
-				istVorhanden = File.Exists(fileName);
-			} while (istVorhanden);
+			} while (File.Exists(fileName));
 
 
 		return fileName;
@@ -1286,7 +1279,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 				{
 					// A failed regex match yields an empty string, Convert.ToInt32 then throws,
 					// and the catch turns the result into 0.
-					lineNumber = Convert.ToInt32(GetLineNumberFromStack( (string) ex.StackTrace));
+					lineNumber = Convert.ToInt32(GetLineNumberFromStack( ex.StackTrace));
 				}
 			}
 			catch
@@ -1310,8 +1303,8 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 				// Matches a backslash, a file name and a colon, for example "\Form1.cs:" gives
 				// "Form1.cs". A drive letter such as "C:" is not matched because it has no
 				// backslash before it.
-				Regex line = new Regex(@"(\\{1}[_a-zA-Z0-9\.]+\:)");
-				Match m = line.Match( stackTrace );
+				Regex fileNamePattern = new Regex(@"(\\{1}[_a-zA-Z0-9\.]+\:)");
+				Match m = fileNamePattern.Match( stackTrace );
 				if (m!=null)
 				{
 					fileName = m.Value.Trim().Replace(@"\","").Replace(":","");
@@ -1368,8 +1361,8 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 			{
 				// A dot, a name and a parenthesised, non-empty parameter list. All dots are
 				// removed from the match.
-				Regex line = new Regex(@"\.[_a-zA-Z0-9\, ]+\({1}[_a-zA-Z0-9\, ]+\)");
-				Match m = line.Match(stackTrace);
+				Regex methodPattern = new Regex(@"\.[_a-zA-Z0-9\, ]+\({1}[_a-zA-Z0-9\, ]+\)");
+				Match m = methodPattern.Match(stackTrace);
 				if (m!=null)
 				{
 					methodName = m.Value.Replace(".","").Trim();
@@ -1461,9 +1454,8 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 					// b) gives "Run(Int32 a, String b)".
 					methodName = methodBase.Name + "(";
 
-					ParameterInfo [] pi = methodBase.GetParameters();
 					string para = "";
-					foreach(ParameterInfo p in pi)
+					foreach(ParameterInfo p in methodBase.GetParameters())
 					{
 						para += ", "+p.ParameterType.Name+" "+p.Name;
 					}
@@ -1519,8 +1511,8 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 			{
 				// The match runs from " at " to the opening parenthesis. Cutting at the last dot
 				// drops the method name and the "(", so " at NS.Cls.Run(" gives "NS.Cls".
-				Regex line = new Regex(@" at ([_a-zA-Z0-9\.]+\({1})");
-				Match m = line.Match(stackTrace);
+				Regex classPattern = new Regex(@" at ([_a-zA-Z0-9\.]+\({1})");
+				Match m = classPattern.Match(stackTrace);
 				if (m!=null)
 				{
 					className = m.Value.Replace(" at ","");
@@ -1542,21 +1534,20 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 
 			try
 			{
-				Assembly[] ass = AppDomain.CurrentDomain.GetAssemblies();
 				AssemblyPoint ap;
-				foreach(Assembly a in ass)
+				foreach(Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
 				{
 					ap = new AssemblyPoint();
 					try
 					{
 						// Any failure while reading one assembly replaces only that assembly's
 						// entry, and the loop continues with the next.
-						ap.Name = a.GetName().Name;
-						ap.FullName = a.FullName;
-						ap.Codebase = a.CodeBase;
-						ap.Location = a.Location;
-						ap.LoadFromcache = a.GlobalAssemblyCache;
-						ap.Imageversion = a.ImageRuntimeVersion;
+						ap.Name = assembly.GetName().Name;
+						ap.FullName = assembly.FullName;
+						ap.Codebase = assembly.CodeBase;
+						ap.Location = assembly.Location;
+						ap.LoadFromcache = assembly.GlobalAssemblyCache;
+						ap.Imageversion = assembly.ImageRuntimeVersion;
 
 						// File attributes are read from Location. Assemblies without a file
 						// location throw here and are recorded as error entries instead.
@@ -1615,10 +1606,9 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 				StackFrame firstFrame = GetFirstStackFrame(ex);
 				if (firstFrame != null)
 				{
-					MethodBase m = firstFrame.GetMethod();
 					// DeclaringType.ToString gives the namespace-qualified type name. A method
 					// without a declaring type ends in the general message through the catch.
-					className = m.DeclaringType.ToString();
+					className = firstFrame.GetMethod().DeclaringType.ToString();
 				}
 				else
 				{
@@ -1653,8 +1643,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 				// Frame 0 is the frame where the exception was thrown. For an exception that was
 				// never thrown there are no frames, and the callers fall back to parsing
 				// StackTrace or to their default values.
-				StackFrame firstFrame = trace.GetFrame(0);
-				return firstFrame;
+				return trace.GetFrame(0);
 			}
 			catch
 			{

@@ -104,21 +104,21 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
 
             string ns = typeof(ExceptionDialog).Namespace + ".";
 
-            Icon i = null;
+            Icon icon = null;
             // A missing resource makes the stream null and the Icon constructor throws; any
             // exception here falls back to the red cross icon.
             try
             {
-                i = new Icon(ass.GetManifestResourceStream(ns + enumValue.ToString() + ".ico"));
+                icon = new Icon(ass.GetManifestResourceStream(ns + enumValue.ToString() + ".ico"));
             }
             catch
             {
                 // All failures share this one cached instance, so callers must not dispose a
                 // returned icon.
-                i = ErrorIcon;
+                icon = ErrorIcon;
             }
 
-            return i;
+            return icon;
         }
 
         /// <summary>

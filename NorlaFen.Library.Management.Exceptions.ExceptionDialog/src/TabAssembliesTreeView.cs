@@ -142,8 +142,7 @@ namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog
         private TreeNode CreatePrefixNode(string prefix, string name)
         {
             // With an empty prefix the text still begins with ": ".
-            TreeNode node = new TreeNode(prefix + ": " + name);
-            return node;
+            return new TreeNode(prefix + ": " + name);
         }
         #endregion
         #endregion

@@ -2,13 +2,13 @@ using System.Windows.Forms;
 
 namespace NorlaFen.Library.Management.Exceptions.ExceptionDialog {
   /// <summary>
-  /// Builds exception nodes; AddItem does not insert the node, so the caller places it in the tree.
+  /// Builds exception nodes; CreateNode does not insert the node, so the caller places it in the tree.
   /// </summary>
   internal class TabGeneralTreeView : TreeView {
     public TabGeneralTreeView() {
       ImageList = TabGeneralPropertyImageList.GetImageList();
     }
-    public TreeNode AddItem(ExceptionPoint exceptionPoint) {
+    public TreeNode CreateNode(ExceptionPoint exceptionPoint) {
       var node = new TreeNode();
       node.Text = exceptionPoint.Type;
       node.Tag = exceptionPoint;
