@@ -92,7 +92,7 @@ internal partial class Module1
     internal static unsafe CObject* CreateWRSAnzeigeMM()
     {
         // A fixed 16000-byte block is reserved for the object. If the constructor vku throws, the
-        // flag stays false and the unwind handler frees the block through qia.
+        // flag stays false and the unwind handler frees the block through OperatorDelete.
         WRSAnzeigeMM* memory = (WRSAnzeigeMM*)@new(16000u);
         bool constructed = false;
         WRSAnzeigeMM* result;
@@ -112,7 +112,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)result;
@@ -346,7 +346,7 @@ internal partial class Module1
             AfxThrowInvalidArgException();
         }
         int oldSize = *(int*)((byte*)target + 8);
-        qmt(target, oldSize + *(int*)((byte*)source + 8), -1);
+        IntArraySetSize(target, oldSize + *(int*)((byte*)source + 8), -1);
         int remaining = *(int*)((byte*)source + 8);
         int* from = (int*)(*(int*)((byte*)source + 4));
         int* to = (int*)(oldSize * 4 + *(int*)((byte*)target + 4));
@@ -583,7 +583,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)result;
@@ -618,12 +618,12 @@ internal partial class Module1
 
     /// <summary>
     /// A software number of 0 is always hidden. The numbers listed below are always shown. Any
-    /// other number is shown only if vjt accepts it or rkn with code 25 returns nonzero.
+    /// other number is shown only if IsFixedListSoftwareNr accepts it or IsSoftwareNrInGroup with code 25 returns nonzero.
     /// </summary>
     internal static unsafe int IsVisible(int softwareNr)
     {
         // The application object is read from the module state before the checks, but only the
-        // final rkn call uses it.
+        // final IsSoftwareNrInGroup call uses it.
         CParasoftApp* app = (CParasoftApp*)(*(int*)((byte*)AfxGetModuleState() + 4));
         if (softwareNr == 0)
         {
@@ -650,12 +650,12 @@ internal partial class Module1
             case 228:
                 return 1;
         }
-        if (vjt(softwareNr))
+        if (IsFixedListSoftwareNr(softwareNr))
         {
             return 1;
         }
         int visible;
-        if (rkn(app, 25, softwareNr) == 0)
+        if (IsSoftwareNrInGroup(app, 25, softwareNr) == 0)
         {
             visible = 0;
         }
@@ -734,7 +734,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)result;
@@ -758,7 +758,7 @@ internal partial class Module1
         // bindings above are made.
         if (*((byte*)page + 165) != 0)
         {
-            rcq((CParaPage*)page, pDX);
+            ParaPageDoDataExchange((CParaPage*)page, pDX);
             vrj(page, pDX);
         }
     }
@@ -852,13 +852,13 @@ internal partial class Module1
         // storing, and only the element count is written here.
         if ((*(int*)((byte*)ar + 24) & 1) == 0)
         {
-            aaii(ar, (uint)(*(int*)((byte*)array + 8)));
+            ArchiveWriteCount(ar, (uint)(*(int*)((byte*)array + 8)));
         }
         else
         {
             // When loading, the count is read first and the array is resized with vso before the
             // raw element bytes are read into its buffer. The buffer must exist before that read.
-            uint count = aaih(ar);
+            uint count = ArchiveReadCount(ar);
             vso(array, (int)count, -1);
         }
         // Elements are copied as raw 40-byte blocks in both directions, so the archive format
@@ -881,7 +881,7 @@ internal partial class Module1
                 // Writes go out in chunks of at most 536870911 pointers, so the byte count chunk *
                 // 4 = 2147483644 always fits in a positive 32-bit int.
                 uint chunk = remaining < 536870911u ? remaining : 536870911u;
-                aabh(ar, (void*)current, chunk * 4u);
+                ArchiveWrite(ar, (void*)current, chunk * 4u);
                 remaining = remaining - chunk;
                 current = (CWRSTimeInterval.DDX**)((byte*)current + chunk * 4u);
             }
@@ -896,7 +896,7 @@ internal partial class Module1
                 uint bytes = chunk * 4u;
                 // A short read means the archive ended early. It is reported as archive exception
                 // 3, and no further chunks are read.
-                if (aabe(ar, (void*)current, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)current, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -920,7 +920,7 @@ internal partial class Module1
             while (remaining > 0u)
             {
                 uint chunk = remaining < 536870911u ? remaining : 536870911u;
-                aabh(ar, (void*)current, chunk * 4u);
+                ArchiveWrite(ar, (void*)current, chunk * 4u);
                 remaining = remaining - chunk;
                 current = (CWRSTimeInterval**)((byte*)current + chunk * 4u);
             }
@@ -933,7 +933,7 @@ internal partial class Module1
             {
                 uint chunk = remaining < 536870911u ? remaining : 536870911u;
                 uint bytes = chunk * 4u;
-                if (aabe(ar, (void*)current, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)current, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -961,7 +961,7 @@ internal partial class Module1
                 // positive 32-bit count.
                 uint chunk = remaining < 53687091u ? remaining : 53687091u;
                 uint bytes = chunk * 40u;
-                aabh(ar, (void*)current, bytes);
+                ArchiveWrite(ar, (void*)current, bytes);
                 remaining = remaining - chunk;
                 current = (CWRSHeizprogramme.CHeizkreisParameter*)((byte*)current + bytes);
             }
@@ -974,7 +974,7 @@ internal partial class Module1
             {
                 uint chunk = remaining < 53687091u ? remaining : 53687091u;
                 uint bytes = chunk * 40u;
-                if (aabe(ar, (void*)current, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)current, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;

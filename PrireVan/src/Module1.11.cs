@@ -98,7 +98,7 @@ internal partial class Module1
 		finally
 		{
 			if (!constructed)
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)&qia, (void*)memory);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)memory);
 		}
 		return (CObject*)result;
 	}
@@ -513,7 +513,7 @@ internal partial class Module1
 		finally
 		{
 			if (!constructed)
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)&qia, (void*)memory);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)memory);
 		}
 		return (CObject*)result;
 	}
@@ -662,7 +662,7 @@ internal partial class Module1
 		// bindings above always run.
 		if (*(byte*)((nint)page + 165) != 0)
 		{
-			rcq((CParaPage*)page, pDX);
+			ParaPageDoDataExchange((CParaPage*)page, pDX);
 			vwu(page, pDX);
 		}
 	}
@@ -677,14 +677,14 @@ internal partial class Module1
 		rdh((CParaPage*)page, writeable);
 		// The two controls at 23440 and 23524 are enabled or disabled together with the page's
 		// writeable state.
-		aaik((CWnd*)((nint)page + 23440), writeable ? 1 : 0);
-		aaik((CWnd*)((nint)page + 23524), writeable ? 1 : 0);
+		WndEnableWindow((CWnd*)((nint)page + 23440), writeable ? 1 : 0);
+		WndEnableWindow((CWnd*)((nint)page + 23524), writeable ? 1 : 0);
 	}
 
 	internal static unsafe void UpdateParameterKMLocalParas(CWRSParameterKM* page, [MarshalAs(UnmanagedType.U1)] bool writeable)
 	{
-		aaik((CWnd*)((nint)page + 23440), writeable ? 1 : 0);
-		aaik((CWnd*)((nint)page + 23524), writeable ? 1 : 0);
+		WndEnableWindow((CWnd*)((nint)page + 23440), writeable ? 1 : 0);
+		WndEnableWindow((CWnd*)((nint)page + 23524), writeable ? 1 : 0);
 	}
 
 	internal static unsafe CObject* CreateParameterMMObject()
@@ -703,7 +703,7 @@ internal partial class Module1
 		finally
 		{
 			if (!constructed)
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)&qia, (void*)memory);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)memory);
 		}
 		return (CObject*)result;
 	}
@@ -749,7 +749,7 @@ internal partial class Module1
 		// As on the KM page, the base exchange runs only when the flag at offset 165 is set.
 		if (*(byte*)((nint)page + 165) != 0)
 		{
-			rcq((CParaPage*)page, pDX);
+			ParaPageDoDataExchange((CParaPage*)page, pDX);
 		}
 	}
 }

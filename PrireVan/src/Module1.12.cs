@@ -17,7 +17,7 @@ internal partial class Module1
             // before the exception propagates. On success, ownership passes to the caller.
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)created;
@@ -52,7 +52,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)created;
@@ -69,7 +69,7 @@ internal partial class Module1
         // run. When it is 0, only the controls are bound.
         if (*((byte*)page + 165) != 0)
         {
-            rcq((CParaPage*)page, pDX);
+            ParaPageDoDataExchange((CParaPage*)page, pDX);
             vzn(page);
             vzo(page);
         }
@@ -89,7 +89,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)created;
@@ -103,7 +103,7 @@ internal partial class Module1
         DDX_Control(pDX, 4232, (CWnd*)((byte*)page + 1860));
         if (*((byte*)page + 165) != 0)
         {
-            rcq((CParaPage*)page, pDX);
+            ParaPageDoDataExchange((CParaPage*)page, pDX);
             // The value 255 at offset 139 skips wak, but wal still runs.
             if (*((byte*)page + 139) != 255)
             {
@@ -150,7 +150,7 @@ internal partial class Module1
             byte* last = *(byte**)((byte*)vector + 8);
             for (byte* item = first; item != last; item += 24)
             {
-                aabm((ATL.ah*)(item + 4));
+                StringDestroy((ATL.ah*)(item + 4));
             }
             delete((void*)first);
         }
@@ -166,7 +166,7 @@ internal partial class Module1
     {
         for (byte* item = (byte*)_First; item != (byte*)_Last; item += 24)
         {
-            aabm((ATL.ah*)(item + 4));
+            StringDestroy((ATL.ah*)(item + 4));
         }
     }
 
@@ -177,7 +177,7 @@ internal partial class Module1
 
     internal static unsafe void FehlerDestroy(std.qe* allocator, CWRSStoermeldeHistorie.CFehler* _Ptr)
     {
-        aabm((ATL.ah*)((byte*)_Ptr + 4));
+        StringDestroy((ATL.ah*)((byte*)_Ptr + 4));
     }
 
     internal static unsafe int TimeIntervalGetWindowId(CWRSTimeInterval* control)
@@ -189,7 +189,7 @@ internal partial class Module1
 
     internal static unsafe CWnd* TimeIntervalGetParentWindow(CWRSTimeInterval* control)
     {
-        return aalr(GetParent(*(int*)((byte*)control - 52)));
+        return WndFromHandle(GetParent(*(int*)((byte*)control - 52)));
     }
 
     internal static unsafe CWnd* TimeIntervalGetWindow(CWRSTimeInterval* control)
@@ -208,7 +208,7 @@ internal partial class Module1
         bool enabled = sso((CCSControl*)control, enable, context);
         // The window is enabled according to the result of sso and not according to the enable
         // value that was requested, so both stay in step.
-        aaik((CWnd*)((byte*)control - 84), enabled ? 1 : 0);
+        WndEnableWindow((CWnd*)((byte*)control - 84), enabled ? 1 : 0);
         return enabled;
     }
 
@@ -219,7 +219,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void TimeIntervalNotifySwitchTime1(CWRSTimeInterval* control, short szNr)
     {
-        CWnd* parent = aalr(GetParent(*(int*)((byte*)control + 32)));
+        CWnd* parent = WndFromHandle(GetParent(*(int*)((byte*)control + 32)));
         // When there is no parent, handle 0 is passed to SendMessageA.
         int parentHandle = parent == null ? 0 : *(int*)((byte*)parent + 32);
         SendMessageA(parentHandle, 1046u, (uint)control, 0);
@@ -227,28 +227,28 @@ internal partial class Module1
 
     internal static unsafe void TimeIntervalNotifySwitchTime2(CWRSTimeInterval* control, short szNr)
     {
-        CWnd* parent = aalr(GetParent(*(int*)((byte*)control + 32)));
+        CWnd* parent = WndFromHandle(GetParent(*(int*)((byte*)control + 32)));
         int parentHandle = parent == null ? 0 : *(int*)((byte*)parent + 32);
         SendMessageA(parentHandle, 1047u, (uint)control, 0);
     }
 
     internal static unsafe void TimeIntervalNotifyInterval1(CWRSTimeInterval* control, short index, double FromTime, double ToTime)
     {
-        CWnd* parent = aalr(GetParent(*(int*)((byte*)control + 32)));
+        CWnd* parent = WndFromHandle(GetParent(*(int*)((byte*)control + 32)));
         int parentHandle = parent == null ? 0 : *(int*)((byte*)parent + 32);
         SendMessageA(parentHandle, 1048u, (uint)control, 0);
     }
 
     internal static unsafe void TimeIntervalNotifyInterval2(CWRSTimeInterval* control, short index, double FromTime, double ToTime)
     {
-        CWnd* parent = aalr(GetParent(*(int*)((byte*)control + 32)));
+        CWnd* parent = WndFromHandle(GetParent(*(int*)((byte*)control + 32)));
         int parentHandle = parent == null ? 0 : *(int*)((byte*)parent + 32);
         SendMessageA(parentHandle, 1049u, (uint)control, 0);
     }
 
     internal static unsafe void TimeIntervalNotifyRange(CWRSTimeInterval* control, double FromTime, double ToTime)
     {
-        CWnd* parent = aalr(GetParent(*(int*)((byte*)control + 32)));
+        CWnd* parent = WndFromHandle(GetParent(*(int*)((byte*)control + 32)));
         int parentHandle = parent == null ? 0 : *(int*)((byte*)parent + 32);
         SendMessageA(parentHandle, 1050u, (uint)control, 0);
     }
@@ -279,7 +279,7 @@ internal partial class Module1
             {
                 // A short read raises an archive exception with code 3, so a partly read array is
                 // never treated as complete.
-                if (aabe(ar, (void*)position, byteCount) != byteCount)
+                if (ArchiveRead(ar, (void*)position, byteCount) != byteCount)
                 {
                     AfxThrowArchiveException(3, 0);
                     return;
@@ -287,7 +287,7 @@ internal partial class Module1
             }
             else
             {
-                aabh(ar, (void*)position, byteCount);
+                ArchiveWrite(ar, (void*)position, byteCount);
             }
             remaining -= chunk;
             position += byteCount;
@@ -321,7 +321,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)created;
@@ -456,7 +456,7 @@ internal partial class Module1
         {
             return 1;
         }
-        return rkn(app, 17, softwareNr) != 0 ? 1 : 0;
+        return IsSoftwareNrInGroup(app, 17, softwareNr) != 0 ? 1 : 0;
     }
 
     internal static unsafe void BM8ViewOnDraw(CBM8View* view, CDC* pDC)
@@ -505,7 +505,7 @@ internal partial class Module1
         {
             return 1;
         }
-        return rkn(app, 10, softwareNr) != 0 ? 1 : 0;
+        return IsSoftwareNrInGroup(app, 10, softwareNr) != 0 ? 1 : 0;
     }
 
     internal static unsafe CObject* CreateBmCichPage2()
@@ -522,7 +522,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)created;
@@ -567,7 +567,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)created;
@@ -623,7 +623,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)created;
@@ -696,7 +696,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)created;
@@ -704,7 +704,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* ErrorSourcesPageGetRuntimeClass()
     {
-        return aaqg();
+        return GetPropertyPageRuntimeClass();
     }
 
     internal static unsafe void ErrorSourcesPageDoDataExchange(CCoCoPcSettingPageErrorSources* page, CDataExchange* pDX)
@@ -724,17 +724,17 @@ internal partial class Module1
     {
         CExtPortProperties* properties = (CExtPortProperties*)((byte*)page + 772);
         wmf(page, properties);
-        abbx((CPropertyPage*)page, 1);
+        PropertyPageSetModified((CPropertyPage*)page, 1);
         *(sbyte*)((byte*)properties + 8) = 1;
-        aaik((CWnd*)((byte*)page + 304), 0);
-        aaik((CWnd*)((byte*)page + 220), 0);
+        WndEnableWindow((CWnd*)((byte*)page + 304), 0);
+        WndEnableWindow((CWnd*)((byte*)page + 220), 0);
     }
 
     internal static unsafe void ErrorSourcesPageOnSwitchOff(CCoCoPcSettingPageErrorSources* page)
     {
         CExtPortProperties* properties = (CExtPortProperties*)((byte*)page + 772);
         wmh(page, properties);
-        abbx((CPropertyPage*)page, 1);
+        PropertyPageSetModified((CPropertyPage*)page, 1);
         *(sbyte*)((byte*)properties + 8) = 0;
     }
 
@@ -752,7 +752,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)created;
@@ -760,7 +760,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* ModemPageGetRuntimeClass()
     {
-        return aaqg();
+        return GetPropertyPageRuntimeClass();
     }
 
     internal static unsafe void ModemPageDoDataExchange(CCoCoPcSettingPageModem* page, CDataExchange* pDX)
@@ -810,37 +810,37 @@ internal partial class Module1
 
     internal static unsafe void ModemPageOnChange1(CCoCoPcSettingPageModem* page)
     {
-        abbx((CPropertyPage*)page, 1);
+        PropertyPageSetModified((CPropertyPage*)page, 1);
     }
 
     internal static unsafe void ModemPageOnChange2(CCoCoPcSettingPageModem* page)
     {
-        abbx((CPropertyPage*)page, 1);
+        PropertyPageSetModified((CPropertyPage*)page, 1);
     }
 
     internal static unsafe void ModemPageOnChange3(CCoCoPcSettingPageModem* page)
     {
-        abbx((CPropertyPage*)page, 1);
+        PropertyPageSetModified((CPropertyPage*)page, 1);
     }
 
     internal static unsafe void ModemPageOnChange4(CCoCoPcSettingPageModem* page)
     {
-        abbx((CPropertyPage*)page, 1);
+        PropertyPageSetModified((CPropertyPage*)page, 1);
     }
 
     internal static unsafe void ModemPageOnChange5(CCoCoPcSettingPageModem* page)
     {
-        abbx((CPropertyPage*)page, 1);
+        PropertyPageSetModified((CPropertyPage*)page, 1);
     }
 
     internal static unsafe int ModemPageOnInitDialog(CCoCoPcSettingPageModem* page)
     {
-        aaeo((CDialog*)page);
+        DialogOnInitDialog((CDialog*)page);
         // Message 197 with 34 limits how many characters the field at offset 168 accepts.
         SendMessageA(*(int*)((byte*)page + 168), 197u, 34u, 0);
         // The control at offset 304 is enabled only when the checkbox reports the checked state 1.
         bool isChecked = SendMessageA(*(int*)((byte*)page + 252), 240u, 0u, 0) == 1;
-        aaik((CWnd*)((byte*)page + 304), isChecked ? 1 : 0);
+        WndEnableWindow((CWnd*)((byte*)page + 304), isChecked ? 1 : 0);
         return 1;
     }
 
@@ -858,7 +858,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)created;
@@ -866,7 +866,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* PortStatePageGetRuntimeClass()
     {
-        return aaqg();
+        return GetPropertyPageRuntimeClass();
     }
 
     internal static unsafe void PortStatePageDoDataExchange(CCoCoPcSettingPagePortState* page, CDataExchange* pDX)
@@ -889,17 +889,17 @@ internal partial class Module1
     internal static unsafe int PortStatePageOnSetActive(CCoCoPcSettingPagePortState* page)
     {
         woc(page);
-        return aaqd((CPropertyPage*)page);
+        return PropertyPageOnSetActive((CPropertyPage*)page);
     }
 
     internal static unsafe void PortStatePageOnShowWindow(CCoCoPcSettingPagePortState* page, int bShow, uint nStatus)
     {
-        aaqf((CWnd*)page);
+        WndDefault((CWnd*)page);
     }
 
     internal static unsafe void PortStatePageOnCheckChanged(CCoCoPcSettingPagePortState* page)
     {
-        abbx((CPropertyPage*)page, 1);
+        PropertyPageSetModified((CPropertyPage*)page, 1);
         *(sbyte*)((byte*)page + 309) = 1;
         bool isChecked = SendMessageA(*(int*)((byte*)page + 168), 240u, 0u, 0) != 0;
         *((byte*)page + 308) = isChecked ? (byte)1 : (byte)0;
@@ -919,7 +919,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
         return (CObject*)created;
@@ -927,7 +927,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* SmsPageGetRuntimeClass()
     {
-        return aaqg();
+        return GetPropertyPageRuntimeClass();
     }
 
     internal static unsafe void SmsPageDoDataExchange(CCoCoPcSettingPageSms* page, CDataExchange* pDX)
@@ -960,19 +960,19 @@ internal partial class Module1
             // collection at the same index, which keeps the two aligned.
             SendMessageA(listHandle, 4104u, (uint)selected, 0);
             wpr((kq*)((byte*)page + 644), selected, 1);
-            abbx((CPropertyPage*)page, 1);
+            PropertyPageSetModified((CPropertyPage*)page, 1);
         }
     }
 
     internal static unsafe void SmsPageOnListNotify1(CCoCoPcSettingPageSms* page, tagNMHDR* pNMHDR, int* pResult)
     {
-        woy(page);
+        SmsPageUpdateButtonStates(page);
         *pResult = 0;
     }
 
     internal static unsafe void SmsPageOnListNotify2(CCoCoPcSettingPageSms* page, tagNMHDR* pNMHDR, int* pResult)
     {
-        woy(page);
+        SmsPageUpdateButtonStates(page);
         *pResult = 0;
     }
 }

@@ -17,30 +17,30 @@ internal partial class Module1 {
     /// disables the third control once the list holds 3 or more entries, which blocks adding past
     /// that count.
     /// </summary>
-    internal static unsafe void woy(CCoCoPcSettingPageSms* page) {
+    internal static unsafe void SmsPageUpdateButtonStates(CCoCoPcSettingPageSms* page) {
         int hWnd = *(int*)((nint)page + 588);
         bool cond = false;
         // A positive selected-item count enables the controls; zero disables them.
         if (SendMessageA(hWnd, 4146u, 0u, 0) > 0)
             cond = true;
-        aaik((CWnd*)((nint)page + 472), cond ? 1 : 0);
-        aaik((CWnd*)((nint)page + 388), cond ? 1 : 0);
+        WndEnableWindow((CWnd*)((nint)page + 472), cond ? 1 : 0);
+        WndEnableWindow((CWnd*)((nint)page + 388), cond ? 1 : 0);
         if (SendMessageA(hWnd, 4100u, 0u, 0) >= 3)
-            aaik((CWnd*)((nint)page + 304), 0);
+            WndEnableWindow((CWnd*)((nint)page + 304), 0);
         else
-            aaik((CWnd*)((nint)page + 304), 1);
+            WndEnableWindow((CWnd*)((nint)page + 304), 1);
     }
 
 
 
-    internal static unsafe void woz(
+    internal static unsafe void SmsPageOnListNotify3(
         CCoCoPcSettingPageSms* page,
         tagNMHDR* pNMHDR,
         int* pResult
         ) {
         // Reacts to list notifications by recomputing the enable state, and always reports 0 back
         // to the list.
-        woy(page);
+        SmsPageUpdateButtonStates(page);
         *((uint*)pResult) = 0u;
     }
 
@@ -57,8 +57,8 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe void wpf(CCoCoPcSettingPageSms* page) {
-        abbx((CPropertyPage*)page, 1);
+    internal static unsafe void SmsPageOnChange(CCoCoPcSettingPageSms* page) {
+        PropertyPageSetModified((CPropertyPage*)page, 1);
     }
 
 
@@ -67,29 +67,29 @@ internal partial class Module1 {
     /// Leaving the page is refused while the text at offset 640 is empty, so the sheet stays on
     /// this page until it is filled.
     /// </summary>
-    internal static unsafe int wpg(CCoCoPcSettingPageSms* page) {
-        aahp((CWnd*)page, 1);
-        if (wsn((ATL.ah*)((nint)page + 640)) == 0) {
+    internal static unsafe int SmsPageOnKillActive(CCoCoPcSettingPageSms* page) {
+        WndUpdateData((CWnd*)page, 1);
+        if (StringGetLength((ATL.ah*)((nint)page + 640)) == 0) {
             return 0;
         }
-        return aapy((CPropertyPage*)page);
+        return PropertyPageOnKillActive((CPropertyPage*)page);
     }
 
 
 
-    internal static unsafe void wph(CCoCoPcSettingPageSms* page, uint nChar, uint nRepCnt, uint nFlags) {
-        aaqf((CWnd*)page);
+    internal static unsafe void SmsPageOnKeyMessage1(CCoCoPcSettingPageSms* page, uint nChar, uint nRepCnt, uint nFlags) {
+        WndDefault((CWnd*)page);
     }
 
 
 
-    internal static unsafe void wpi(CCoCoPcSettingPageSms* page, uint nChar, uint nRepCnt, uint nFlags) {
-        aaqf((CWnd*)page);
+    internal static unsafe void SmsPageOnKeyMessage2(CCoCoPcSettingPageSms* page, uint nChar, uint nRepCnt, uint nFlags) {
+        WndDefault((CWnd*)page);
     }
 
 
 
-    internal static unsafe int wpj(
+    internal static unsafe int SmsPageForwardWindowMessage(
         CCoCoPcSettingPageSms* page,
         uint message,
         uint wParam,
@@ -101,30 +101,30 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe int wpk(
+    internal static unsafe int SmsPageOnNotify(
         CCoCoPcSettingPageSms* page,
         uint wParam,
         int lParam,
         int* pResult
         ) {
-        return aaie((CPropertyPage*)page, wParam, lParam, pResult);
+        return PropertyPageOnNotify((CPropertyPage*)page, wParam, lParam, pResult);
     }
 
 
 
-    internal static unsafe int wpl(CCoCoPcSettingPageSms* page) {
+    internal static unsafe int SmsPageOnApply(CCoCoPcSettingPageSms* page) {
         // The same empty-text check guards applying the page.
-        if (wsn((ATL.ah*)((nint)page + 640)) == 0) {
+        if (StringGetLength((ATL.ah*)((nint)page + 640)) == 0) {
             return 0;
         }
-        return aaib((CPropertyPage*)page);
+        return PropertyPageOnApply((CPropertyPage*)page);
     }
 
 
 
-    internal static unsafe void wpm(CCoCoPcSettingPageSms* page) {
-        if (wsn((ATL.ah*)((nint)page + 640)) != 0) {
-            aaid((CPropertyPage*)page);
+    internal static unsafe void SmsPageOnOK(CCoCoPcSettingPageSms* page) {
+        if (StringGetLength((ATL.ah*)((nint)page + 640)) != 0) {
+            PropertyPageOnOK((CPropertyPage*)page);
         }
     }
 
@@ -133,7 +133,7 @@ internal partial class Module1 {
     /// <summary>
     /// Stores the checkbox state as 0 or 1 and marks the page modified so Apply becomes available.
     /// </summary>
-    internal static unsafe void wpn(CCoCoPcSettingPageSms* page) {
+    internal static unsafe void SmsPageOnCheck2492Changed(CCoCoPcSettingPageSms* page) {
         byte num;
         if (SendMessageA(*(int*)((nint)page + 168), 240u, 0u, 0) == 0) {
             num = 0;
@@ -141,12 +141,12 @@ internal partial class Module1 {
             num = 1;
         }
         *(byte*)((nint)page + 716) = num;
-        abbx((CPropertyPage*)page, 1);
+        PropertyPageSetModified((CPropertyPage*)page, 1);
     }
 
 
 
-    internal static unsafe void wpo(CCoCoPcSettingPageSms* page) {
+    internal static unsafe void SmsPageOnCheck2493Changed(CCoCoPcSettingPageSms* page) {
         byte num;
         if (SendMessageA(*(int*)((nint)page + 252), 240u, 0u, 0) == 0) {
             num = 0;
@@ -154,12 +154,12 @@ internal partial class Module1 {
             num = 1;
         }
         *(byte*)((nint)page + 728) = num;
-        abbx((CPropertyPage*)page, 1);
+        PropertyPageSetModified((CPropertyPage*)page, 1);
     }
 
 
 
-    internal static unsafe SmsMessage* wpq(kq* array, int nIndex) {
+    internal static unsafe SmsMessage* SmsMessageArrayElementAt(kq* array, int nIndex) {
         // Bounds check against the stored element count; an index outside 0..count-1 throws, and
         // the null return is reached only if that throw returns.
         if (nIndex >= 0 && nIndex < *(int*)((nint)array + 8)) {
@@ -176,19 +176,19 @@ internal partial class Module1 {
     /// When storing, the element count is written first; when loading, the count is read first and
     /// the array is resized to it before the element bytes are read, so the buffer is large enough.
     /// </summary>
-    internal static unsafe void wpt(kq* array, CArchive* archive) {
+    internal static unsafe void SmsMessageArraySerialize(kq* array, CArchive* archive) {
         if ((*(int*)((nint)archive + 24) & 1) == 0) {
-            aaii(archive, (uint)(*(int*)((nint)array + 8)));
+            ArchiveWriteCount(archive, (uint)(*(int*)((nint)array + 8)));
         } else {
-            uint count = aaih(archive);
-            wpv(array, (int)count, -1);
+            uint count = ArchiveReadCount(archive);
+            SmsMessageArraySetSize(array, (int)count, -1);
         }
-        wpw(archive, (SmsMessage*)(*(int*)((nint)array + 4)), *(int*)((nint)array + 8));
+        SerializeSmsMessageElements(archive, (SmsMessage*)(*(int*)((nint)array + 4)), *(int*)((nint)array + 8));
     }
 
 
 
-    internal static unsafe void wpw(CArchive* ar, SmsMessage* pElements, int nCount) {
+    internal static unsafe void SerializeSmsMessageElements(CArchive* ar, SmsMessage* pElements, int nCount) {
         // A null buffer is accepted only for a zero count, so an empty list serializes without
         // touching memory.
         if (nCount != 0 && pElements == null) {
@@ -205,7 +205,7 @@ internal partial class Module1 {
                 // byte count.
                 uint chunk = count < 14913080u ? count : 14913080u;
                 uint bytes = chunk * 144u;
-                aabh(ar, (void*)ptr, bytes);
+                ArchiveWrite(ar, (void*)ptr, bytes);
                 count -= chunk;
                 ptr = (SmsMessage*)((int)bytes + (nint)ptr);
             }
@@ -215,7 +215,7 @@ internal partial class Module1 {
                 uint bytes = chunk * 144u;
                 // A short read means the archive ended before all records arrived; this raises an
                 // archive exception instead of leaving partly filled elements.
-                if (aabe(ar, (void*)ptr, bytes) != bytes) {
+                if (ArchiveRead(ar, (void*)ptr, bytes) != bytes) {
                     AfxThrowArchiveException(3, 0);
                     return;
                 }
@@ -231,21 +231,21 @@ internal partial class Module1 {
     /// Copies field by field rather than as one block, because the string members at 76, 112 and
     /// 140 and the nested records need their own assignment.
     /// </summary>
-    internal static unsafe SmsMessage* wpx(SmsMessage* target, SmsMessage* source) {
+    internal static unsafe SmsMessage* SmsMessageAssign(SmsMessage* target, SmsMessage* source) {
         *(int*)((nint)target + 4) = *(int*)((nint)source + 4);
         *(int*)((nint)target + 8) = *(int*)((nint)source + 8);
-        wpy((RemoteString*)((nint)target + 12), (RemoteString*)((nint)source + 12));
-        wpy((RemoteString*)((nint)target + 44), (RemoteString*)((nint)source + 44));
-        aabl((ATL.ah*)((nint)target + 76), (ATL.ah*)((nint)source + 76));
-        wpy((RemoteString*)((nint)target + 80), (RemoteString*)((nint)source + 80));
-        aabl((ATL.ah*)((nint)target + 112), (ATL.ah*)((nint)source + 112));
+        RemoteStringAssign((RemoteString*)((nint)target + 12), (RemoteString*)((nint)source + 12));
+        RemoteStringAssign((RemoteString*)((nint)target + 44), (RemoteString*)((nint)source + 44));
+        StringAssign((ATL.ah*)((nint)target + 76), (ATL.ah*)((nint)source + 76));
+        RemoteStringAssign((RemoteString*)((nint)target + 80), (RemoteString*)((nint)source + 80));
+        StringAssign((ATL.ah*)((nint)target + 112), (ATL.ah*)((nint)source + 112));
         *(int*)((nint)target + 116 + 4) = *(int*)((nint)source + 116 + 4);
         *(byte*)((nint)target + 116 + 8) = *(byte*)((nint)source + 116 + 8);
         *(byte*)((nint)target + 116 + 9) = *(byte*)((nint)source + 116 + 9);
         *(int*)((nint)target + 128 + 4) = *(int*)((nint)source + 128 + 4);
         *(byte*)((nint)target + 128 + 8) = *(byte*)((nint)source + 128 + 8);
         *(byte*)((nint)target + 128 + 9) = *(byte*)((nint)source + 128 + 9);
-        aabl((ATL.ah*)((nint)target + 140), (ATL.ah*)((nint)source + 140));
+        StringAssign((ATL.ah*)((nint)target + 140), (ATL.ah*)((nint)source + 140));
         return target;
     }
 
@@ -255,20 +255,20 @@ internal partial class Module1 {
     /// Copies the scalar fields directly and assigns the two string members through the string
     /// assignment so each target keeps its own reference.
     /// </summary>
-    internal static unsafe RemoteString* wpy(RemoteString* target, RemoteString* source) {
+    internal static unsafe RemoteString* RemoteStringAssign(RemoteString* target, RemoteString* source) {
         *(int*)((nint)target + 4) = *(int*)((nint)source + 4);
         *(int*)((nint)target + 8 + 4) = *(int*)((nint)source + 8 + 4);
         *(short*)((nint)target + 8 + 8) = *(short*)((nint)source + 8 + 8);
         *(short*)((nint)target + 8 + 10) = *(short*)((nint)source + 8 + 10);
-        aabl((ATL.ah*)((nint)target + 20), (ATL.ah*)((nint)source + 20));
-        aabl((ATL.ah*)((nint)target + 24), (ATL.ah*)((nint)source + 24));
+        StringAssign((ATL.ah*)((nint)target + 20), (ATL.ah*)((nint)source + 20));
+        StringAssign((ATL.ah*)((nint)target + 24), (ATL.ah*)((nint)source + 24));
         *(int*)((nint)target + 28) = *(int*)((nint)source + 28);
         return target;
     }
 
 
 
-    internal static unsafe int wpz(CListCtrl* list, int nItem) {
+    internal static unsafe int ListCtrlUpdateItem(CListCtrl* list, int nItem) {
         return SendMessageA(*(int*)((nint)list + 32), 4138u, (uint)nItem, 0);
     }
 
@@ -278,32 +278,32 @@ internal partial class Module1 {
     /// If the constructor throws, the finally block frees the raw allocation; once construction
     /// succeeds, the caller owns the page.
     /// </summary>
-    internal static unsafe CObject* wqa() {
+    internal static unsafe CObject* SmsProviderPageCreateObject() {
         CCoCoPcSettingPageSmsProvider* memory = (CCoCoPcSettingPageSmsProvider*)@new(172u);
         bool constructed = false;
         try {
             CCoCoPcSettingPageSmsProvider* page = null;
             if (memory != null) {
-                page = wqd(memory);
+                page = SmsProviderPageCtor(memory);
             }
             constructed = true;
             return (CObject*)page;
         } finally {
             if (!constructed) {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
     }
 
 
 
-    internal static unsafe CRuntimeClass* wqb() {
-        return aaqg();
+    internal static unsafe CRuntimeClass* SmsProviderPageGetBaseClass() {
+        return GetPropertyPageRuntimeClass();
     }
 
 
 
-    internal static unsafe void wqg(
+    internal static unsafe void SmsProviderPageDoDataExchange(
         CCoCoPcSettingPageSmsProvider* page,
         CDataExchange* pDX
         ) {
@@ -314,20 +314,20 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe void wqk(CCoCoPcSettingPageSmsProvider* page) {
-        abbx((CPropertyPage*)page, 1);
+    internal static unsafe void SmsProviderPageOnChange(CCoCoPcSettingPageSmsProvider* page) {
+        PropertyPageSetModified((CPropertyPage*)page, 1);
     }
 
 
 
-    internal static unsafe CRuntimeClass* wql() {
-        return aarc();
+    internal static unsafe CRuntimeClass* SettingsSheetGetBaseClass() {
+        return GetPropertySheetRuntimeClass();
     }
 
 
 
     internal static unsafe void wrh(CCoCoPcSettingsSheet* sheet) {
-        if (aahp((CWnd*)aaqx((CPropertySheet*)sheet), 1) != 0) {
+        if (WndUpdateData((CWnd*)PropertySheetGetActivePage((CPropertySheet*)sheet), 1) != 0) {
             wri(sheet);
         }
     }
@@ -348,7 +348,7 @@ internal partial class Module1 {
     /// The name is limited to 50 characters, and the number must lie in 0..65535 or validation
     /// fails.
     /// </summary>
-    internal static unsafe void wro(CInputTypeDialog* dialog, CDataExchange* pDX) {
+    internal static unsafe void InputTypeDialogDoDataExchange(CInputTypeDialog* dialog, CDataExchange* pDX) {
         DDX_Control(pDX, 2466, (CWnd*)((nint)dialog + 116));
         DDX_CBString(pDX, 2466, (ATL.ah*)((nint)dialog + 200));
         ATL.ah* name = (ATL.ah*)((nint)dialog + 204);
@@ -361,17 +361,17 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe void wrr(CInputTypeDialog* dialog) {
-        aahp((CWnd*)dialog, 1);
+    internal static unsafe void InputTypeDialogOnOK(CInputTypeDialog* dialog) {
+        WndUpdateData((CWnd*)dialog, 1);
         // The dialog closes only when the name is non-empty; an empty name leaves it open.
-        if (wsn((ATL.ah*)((nint)dialog + 204)) != 0) {
-            aabp((CDialog*)dialog);
+        if (StringGetLength((ATL.ah*)((nint)dialog + 204)) != 0) {
+            DialogOnOK((CDialog*)dialog);
         }
     }
 
 
 
-    internal static unsafe void wru(CSmsDialog* dialog, CDataExchange* pDX) {
+    internal static unsafe void SmsDialogDoDataExchange(CSmsDialog* dialog, CDataExchange* pDX) {
         DDX_Control(pDX, 2405, (CWnd*)((nint)dialog + 116));
         DDX_CBString(pDX, 2402, (ATL.ah*)((nint)dialog + 200));
         DDX_CBString(pDX, 2400, (ATL.ah*)((nint)dialog + 204));
@@ -380,8 +380,8 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe AFX_MSGMAP* wrv(CSmsDialog* dialog) {
-        return wrw();
+    internal static unsafe AFX_MSGMAP* SmsDialogGetMessageMap(CSmsDialog* dialog) {
+        return SmsDialogGetThisMessageMap();
     }
 
 
@@ -390,9 +390,9 @@ internal partial class Module1 {
     /// Types 1 and 2 set the radio index to 0 and 1; any other type maps to 0 and leaves the radio
     /// value as it was.
     /// </summary>
-    internal static unsafe void wrx(CSmsDialog* dialog, SmsMessage* message) {
-        aabl((ATL.ah*)((nint)dialog + 200), wse(message));
-        aabl((ATL.ah*)((nint)dialog + 204), wsg(message));
+    internal static unsafe void SmsDialogLoadMessage(CSmsDialog* dialog, SmsMessage* message) {
+        StringAssign((ATL.ah*)((nint)dialog + 200), wse(message));
+        StringAssign((ATL.ah*)((nint)dialog + 204), wsg(message));
         int num;
         switch (*(byte*)((nint)message + 136)) {
         case 1:
@@ -411,7 +411,7 @@ internal partial class Module1 {
         } else if (num == 2) {
             *(int*)((nint)dialog + 212) = 1;
         }
-        aabl((ATL.ah*)((nint)dialog + 216), wsd(message));
+        StringAssign((ATL.ah*)((nint)dialog + 216), wsd(message));
         *(int*)((nint)dialog + 220) = (int)message;
     }
 
@@ -433,14 +433,14 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe void wsp(CDebugDeviceDialog* dialog, CDataExchange* pDX) {
+    internal static unsafe void DebugDeviceDialogDoDataExchange(CDebugDeviceDialog* dialog, CDataExchange* pDX) {
         DDX_Control(pDX, 2408, (CWnd*)((nint)dialog + 116));
     }
 
 
 
-    internal static unsafe int wsr(CDebugDeviceDialog* dialog) {
-        aaeo((CDialog*)dialog);
+    internal static unsafe int DebugDeviceDialogOnInitDialog(CDebugDeviceDialog* dialog) {
+        DialogOnInitDialog((CDialog*)dialog);
         return 1;
     }
 
@@ -448,18 +448,18 @@ internal partial class Module1 {
 
     internal static unsafe void wss(CDebugDeviceDialog* dialog) {
         wsu(dialog);
-        aahp((CWnd*)dialog, 0);
+        WndUpdateData((CWnd*)dialog, 0);
     }
 
 
 
-    internal static unsafe void wst(CDebugDeviceDialog* dialog) {
-        aabo((CDialog*)dialog);
+    internal static unsafe void DebugDeviceDialogOnCancel(CDebugDeviceDialog* dialog) {
+        DialogOnCancel((CDialog*)dialog);
     }
 
 
 
-    internal static unsafe int wtg(
+    internal static unsafe int E6StdDocIsDevice(
         CE6_StdDoc* doc,
         CDevice* pDevice
         ) {
@@ -475,7 +475,7 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe uint wth(
+    internal static unsafe uint E6StdDocGetNumberFlag(
         CE6_StdDoc* doc,
         uint nr,
         byte busk
@@ -510,7 +510,7 @@ internal partial class Module1 {
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wti(
+    internal static unsafe bool E6StdDocIsModuleSupported(
         CE6_StdDoc* doc,
         byte modultype,
         byte buskennung
@@ -538,7 +538,7 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe int wtj(int softwareNr) {
+    internal static unsafe int E6StdSupportsSoftware(int softwareNr) {
         CParasoftApp* app = (CParasoftApp*)(*(int*)((nint)AfxGetModuleState() + 4));
         // Zero is never supported; the listed numbers are always supported, and any other number
         // is looked up through the application.
@@ -557,7 +557,7 @@ internal partial class Module1 {
         case 96:
             return 1;
         }
-        if (rkn(app, 0, softwareNr) == 0) {
+        if (IsSoftwareNrInGroup(app, 0, softwareNr) == 0) {
             return 0;
         }
         return 1;
@@ -565,7 +565,7 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe int wtk(
+    internal static unsafe int E6StdDocIsParameterAvailable(
         CE6_StdDoc* doc,
         int parameter,
         byte heizkreis
@@ -579,104 +579,104 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe void wtt(CE6_StdView* view, CDC* pDC) {
+    internal static unsafe void E6StdViewOnDraw(CE6_StdView* view, CDC* pDC) {
     }
 
 
 
-    internal static unsafe CObject* wtv() {
+    internal static unsafe CObject* E6PelletPageCreateObject() {
         CE6PelletPage* memory = (CE6PelletPage*)@new(368u);
         bool constructed = false;
         try {
             CE6PelletPage* page = null;
             if (memory != null) {
-                page = wty(memory, 0u);
+                page = E6PelletPageCtor(memory, 0u);
             }
             constructed = true;
             return (CObject*)page;
         } finally {
             if (!constructed) {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
     }
 
 
 
-    internal static unsafe AFX_MSGMAP* wuc(CE6PelletPage* page) {
-        return wud();
+    internal static unsafe AFX_MSGMAP* E6PelletPageGetMessageMap(CE6PelletPage* page) {
+        return E6PelletPageGetThisMessageMap();
     }
 
 
 
-    internal static unsafe CObject* wuw() {
+    internal static unsafe CObject* E6SonderPageCreateObject() {
         CE6SonderPage* memory = (CE6SonderPage*)@new(328u);
         bool constructed = false;
         try {
             CE6SonderPage* page = null;
             if (memory != null) {
-                page = wuz(memory, 0u);
+                page = E6SonderPageCtor(memory, 0u);
             }
             constructed = true;
             return (CObject*)page;
         } finally {
             if (!constructed) {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
     }
 
 
 
-    internal static unsafe AFX_MSGMAP* wvd(CE6SonderPage* page) {
-        return wve();
+    internal static unsafe AFX_MSGMAP* E6SonderPageGetMessageMap(CE6SonderPage* page) {
+        return E6SonderPageGetThisMessageMap();
     }
 
 
 
-    internal static unsafe void wvg(CE6SonderPage* page) {
+    internal static unsafe void E6SonderPageHandle287A(CE6SonderPage* page) {
         wvf(page, 287);
     }
 
 
 
-    internal static unsafe void wvh(CE6SonderPage* page) {
+    internal static unsafe void E6SonderPageHandle287B(CE6SonderPage* page) {
         wvf(page, 287);
     }
 
 
 
-    internal static unsafe void wvi(CE6SonderPage* page) {
+    internal static unsafe void E6SonderPageHandle284A(CE6SonderPage* page) {
         wvf(page, 284);
     }
 
 
 
-    internal static unsafe void wvj(CE6SonderPage* page) {
+    internal static unsafe void E6SonderPageHandle284B(CE6SonderPage* page) {
         wvf(page, 284);
     }
 
 
 
-    internal static unsafe void wvk(CE6SonderPage* page) {
+    internal static unsafe void E6SonderPageHandle284C(CE6SonderPage* page) {
         wvf(page, 284);
     }
 
 
 
-    internal static unsafe void wvl(CE6SonderPage* page) {
+    internal static unsafe void E6SonderPageHandle284D(CE6SonderPage* page) {
         wvf(page, 284);
     }
 
 
 
-    internal static unsafe void wvm(CE6SonderPage* page) {
+    internal static unsafe void E6SonderPageHandle287C(CE6SonderPage* page) {
         wvf(page, 287);
     }
 
 
 
-    internal static unsafe void wvn(CE6SonderPage* page) {
+    internal static unsafe void E6SonderPageHandle287D(CE6SonderPage* page) {
         wvf(page, 287);
     }
 
@@ -702,27 +702,27 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe CObject* wvy() {
+    internal static unsafe CObject* E8AnlagePageCreateObject() {
         CE8AnlagePage* memory = (CE8AnlagePage*)@new(9392u);
         bool constructed = false;
         try {
             CE8AnlagePage* page = null;
             if (memory != null) {
-                page = wwb(memory);
+                page = E8AnlagePageCtor(memory);
             }
             constructed = true;
             return (CObject*)page;
         } finally {
             if (!constructed) {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
     }
 
 
 
-    internal static unsafe AFX_MSGMAP* wwf(CE8AnlagePage* page) {
-        return wwg();
+    internal static unsafe AFX_MSGMAP* E8AnlagePageGetMessageMap(CE8AnlagePage* page) {
+        return E8AnlagePageGetThisMessageMap();
     }
 
 
@@ -733,7 +733,7 @@ internal partial class Module1 {
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wwr(
+    internal static unsafe bool StaticOnOffIsGreaterMatches(
         CCSStaticOnOff.DDXToInt.IsGreater* comparer,
         int value
         ) {
@@ -757,19 +757,19 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe CObject* wxg() {
+    internal static unsafe CObject* E8FachmannParameterAnlageCreateObject() {
         CE8FachmannParameterAnlage* memory = (CE8FachmannParameterAnlage*)@new(7576u);
         bool constructed = false;
         try {
             CE8FachmannParameterAnlage* page = null;
             if (memory != null) {
-                page = wxj(memory);
+                page = E8FachmannParameterAnlageCtor(memory);
             }
             constructed = true;
             return (CObject*)page;
         } finally {
             if (!constructed) {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
     }
@@ -782,38 +782,38 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe CObject* wxs() {
+    internal static unsafe CObject* E8FachmannParameterHeizkreisPageCreateObject() {
         CE8FachmannParameterHeizkreisPage* memory = (CE8FachmannParameterHeizkreisPage*)@new(7416u);
         bool constructed = false;
         try {
             CE8FachmannParameterHeizkreisPage* page = null;
             if (memory != null) {
-                page = wxv(memory);
+                page = E8FachmannParameterHeizkreisPageCtor(memory);
             }
             constructed = true;
             return (CObject*)page;
         } finally {
             if (!constructed) {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
     }
 
 
 
-    internal static unsafe AFX_MSGMAP* wxz(CE8FachmannParameterHeizkreisPage* page) {
-        return wya();
+    internal static unsafe AFX_MSGMAP* E8FachmannParameterHeizkreisPageGetMessageMap(CE8FachmannParameterHeizkreisPage* page) {
+        return E8FachmannParameterHeizkreisPageGetThisMessageMap();
     }
 
 
 
-    internal static unsafe void wye(CE8FachmannParameterHeizkreisPage* page) {
+    internal static unsafe void E8FachmannParameterHeizkreisPageUpdateReadOnlyState(CE8FachmannParameterHeizkreisPage* page) {
         // When the selected combo item carries data 40426, the edit at 6040 is made read-only and
         // its value is forced to 10.0; any other choice, or no selection, makes it editable again.
         int num = SendMessageA(*(int*)((nint)page + 6520 + 32), 327u, 0u, 0);
         if (num != -1 && SendMessageA(*(int*)((nint)page + 6520 + 32), 336u, (uint)num, 0) == 40426) {
             SendMessageA(*(int*)((nint)page + 6040), 207u, 0u, 0);
-            tdl((CCSNumEdit*)((nint)page + 6008), 10.0, true);
+            NumEditSetValue((CCSNumEdit*)((nint)page + 6008), 10.0, true);
         } else {
             SendMessageA(*(int*)((nint)page + 6040), 207u, 1u, 0);
         }
@@ -821,26 +821,26 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe CObject* wyg() {
+    internal static unsafe CObject* E8FachmannParameterWarmwasserPageCreateObject() {
         CE8FachmannParameterWarmwasserPage* memory = (CE8FachmannParameterWarmwasserPage*)@new(2976u);
         bool constructed = false;
         try {
             CE8FachmannParameterWarmwasserPage* page = null;
             if (memory != null) {
-                page = wyj(memory);
+                page = E8FachmannParameterWarmwasserPageCtor(memory);
             }
             constructed = true;
             return (CObject*)page;
         } finally {
             if (!constructed) {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
     }
 
 
 
-    internal static unsafe void wym(
+    internal static unsafe void E8FachmannParameterWarmwasserPageDoDataExchange(
         CE8FachmannParameterWarmwasserPage* page,
         CDataExchange* pDX
         ) {
@@ -853,51 +853,51 @@ internal partial class Module1 {
         DDX_Control(pDX, 1132, (CWnd*)((nint)page + 2388));
         DDX_Control(pDX, 1142, (CWnd*)((nint)page + 2584));
         DDX_Control(pDX, 1138, (CWnd*)((nint)page + 2780));
-        rcq((CParaPage*)page, pDX);
+        ParaPageDoDataExchange((CParaPage*)page, pDX);
     }
 
 
 
-    internal static unsafe CObject* wyr() {
+    internal static unsafe CObject* E8HeizkreisPageCreateObject() {
         CE8HeizkreisPage* memory = (CE8HeizkreisPage*)@new(15832u);
         bool constructed = false;
         try {
             CE8HeizkreisPage* page = null;
             if (memory != null) {
-                page = wyu(memory);
+                page = E8HeizkreisPageCtor(memory);
             }
             constructed = true;
             return (CObject*)page;
         } finally {
             if (!constructed) {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
     }
 
 
 
-    internal static unsafe CObject* wzd() {
+    internal static unsafe CObject* E8MultiFktPageCreateObject() {
         CE8MultiFktPage* memory = (CE8MultiFktPage*)@new(14896u);
         bool constructed = false;
         try {
             CE8MultiFktPage* page = null;
             if (memory != null) {
-                page = wzg(memory);
+                page = E8MultiFktPageCtor(memory);
             }
             constructed = true;
             return (CObject*)page;
         } finally {
             if (!constructed) {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
     }
 
 
 
-    internal static unsafe AFX_MSGMAP* wzk(CE8MultiFktPage* page) {
-        return wzl();
+    internal static unsafe AFX_MSGMAP* E8MultiFktPageGetMessageMap(CE8MultiFktPage* page) {
+        return E8MultiFktPageGetThisMessageMap();
     }
 
 
@@ -929,32 +929,32 @@ internal partial class Module1 {
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wzx(CCSNumEdit.IsLess* comparer, double value) {
+    internal static unsafe bool IsLessMatches(CCSNumEdit.IsLess* comparer, double value) {
         return value < *(double*)((nint)comparer + 8);
     }
 
 
 
-    internal static unsafe CObject* wzy() {
+    internal static unsafe CObject* E8SonderfunktionPageCreateObject() {
         CE8SonderfunktionPage* memory = (CE8SonderfunktionPage*)@new(20864u);
         bool constructed = false;
         try {
             CE8SonderfunktionPage* page = null;
             if (memory != null) {
-                page = xab(memory);
+                page = E8SonderfunktionPageCtor(memory);
             }
             constructed = true;
             return (CObject*)page;
         } finally {
             if (!constructed) {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
             }
         }
     }
 
 
 
-    internal static unsafe void xae(CE8SonderfunktionPage* page, CDataExchange* pDX) {
+    internal static unsafe void E8SonderfunktionPageDoDataExchange(CE8SonderfunktionPage* page, CDataExchange* pDX) {
         // Label controls are spaced 196 bytes apart and edit controls 512 bytes apart; both id
         // tables must stay in step with those strides.
         for (int index = 0; index < SonderfunktionLabelIds.Length; index++) {
@@ -966,25 +966,25 @@ internal partial class Module1 {
         CE8SonderfunktionPage* numEdit = (CE8SonderfunktionPage*)((nint)page + 20128);
         DDX_Control(pDX, 1012, (CWnd*)numEdit);
         DDX_Control(pDX, 1091, (CWnd*)((nint)page + 20640));
-        rcq((CParaPage*)page, pDX);
+        ParaPageDoDataExchange((CParaPage*)page, pDX);
         // The offset 20348 lies inside the number edit at 20128.
         CE8SonderfunktionPage* value = numEdit != null
             ? (CE8SonderfunktionPage*)((nint)page + 20348)
             : null;
         rde((CParaPage*)page, (CCSControl*)value);
         // Runs after the controls are bound so the current edit value drives xai.
-        xai(page, (int)tdh((CCSNumEdit*)numEdit));
+        xai(page, (int)NumEditGetValue((CCSNumEdit*)numEdit));
     }
 
 
 
-    internal static unsafe void xaj(qn* map, CE8SonderfunktionPage.Tag key, CCSNumEdit* newValue) {
-        *(int*)xao(map, key) = (int)newValue;
+    internal static unsafe void SonderfunktionTagMapSetAt(qn* map, CE8SonderfunktionPage.Tag key, CCSNumEdit* newValue) {
+        *(int*)SonderfunktionTagMapValueSlot(map, key) = (int)newValue;
     }
 
 
 
-    internal static unsafe void xaq(
+    internal static unsafe void SerializeSonderfunktionTagElements(
         CArchive* ar,
         CE8SonderfunktionPage.Tag* pElements,
         int nCount
@@ -1001,7 +1001,7 @@ internal partial class Module1 {
                 // * 24 = 2147483640, just under 2^31.
                 uint chunk = count < 89478485u ? count : 89478485u;
                 uint bytes = chunk * 24u;
-                aabh(ar, (void*)ptr, bytes);
+                ArchiveWrite(ar, (void*)ptr, bytes);
                 count -= chunk;
                 ptr = (CE8SonderfunktionPage.Tag*)((int)bytes + (nint)ptr);
             }
@@ -1009,7 +1009,7 @@ internal partial class Module1 {
             while (count > 0u) {
                 uint chunk = count < 89478485u ? count : 89478485u;
                 uint bytes = chunk * 24u;
-                if (aabe(ar, (void*)ptr, bytes) != bytes) {
+                if (ArchiveRead(ar, (void*)ptr, bytes) != bytes) {
                     AfxThrowArchiveException(3, 0);
                     return;
                 }
@@ -1021,6 +1021,6 @@ internal partial class Module1 {
 
 
 
-    internal static unsafe void xbc(CE8View* view, CDC* pDC) {
+    internal static unsafe void E8ViewOnDraw(CE8View* view, CDC* pDC) {
     }
 }

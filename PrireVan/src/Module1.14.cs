@@ -62,7 +62,7 @@ using Com.Quasato.Fmsg.Protocol.ComfortSoft.Element.PObject;
 
 internal partial class Module1
 {
-    internal static unsafe CObject* xse()
+    internal static unsafe CObject* KM9ExpertAnlagePage2CreateObject()
     {
         // Raw storage is sized for the whole page object, and the constructor runs on it in place.
         // If the allocation comes back null, the method returns null without running the
@@ -77,7 +77,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = xsh(ptr);
+                result = KM9ExpertAnlagePage2Ctor(ptr);
                 b = true;
             }
             else
@@ -93,7 +93,7 @@ internal partial class Module1
                 // This path runs only while an exception unwinds out of the constructor. It
                 // releases the storage without running a destructor on an object that was never
                 // fully built.
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
@@ -104,7 +104,7 @@ internal partial class Module1
     /// Most offsets step by 512, so every offset must match the page's real member layout. A wrong
     /// offset would subclass the wrong memory as a window.
     /// </summary>
-    internal static unsafe void xsk(KM9ExpertAnlagePage2* page, CDataExchange* pDX)
+    internal static unsafe void KM9ExpertAnlagePage2DoDataExchange(KM9ExpertAnlagePage2* page, CDataExchange* pDX)
     {
         DDX_Control(pDX, 3052, (CWnd*)((byte*)page + 304));
         DDX_Control(pDX, 1083, (CWnd*)((byte*)page + 816));
@@ -136,10 +136,10 @@ internal partial class Module1
         DDX_Control(pDX, 3470, (CWnd*)((byte*)page + 13448));
         // The base page's exchange runs after this page's own controls are bound, so it sees them
         // already attached.
-        rcq((CParaPage*)page, pDX);
+        ParaPageDoDataExchange((CParaPage*)page, pDX);
     }
 
-    internal static unsafe CObject* xsp()
+    internal static unsafe CObject* KM9ExpertAnlagePage3CreateObject()
     {
         CKM9ExpertAnlagePage3* ptr = (CKM9ExpertAnlagePage3*)@new(11592u);
         bool b = default(bool);
@@ -148,7 +148,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = xss(ptr);
+                result = KM9ExpertAnlagePage3Ctor(ptr);
                 b = true;
             }
             else
@@ -161,7 +161,7 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
@@ -171,7 +171,7 @@ internal partial class Module1
     /// The offsets here are not evenly spaced, because the members differ in size. Each offset has
     /// to stay paired with its own control ID.
     /// </summary>
-    internal static unsafe void xsv(CKM9ExpertAnlagePage3* page, CDataExchange* pDX)
+    internal static unsafe void KM9ExpertAnlagePage3DoDataExchange(CKM9ExpertAnlagePage3* page, CDataExchange* pDX)
     {
         DDX_Control(pDX, 2931, (CWnd*)((byte*)page + 300));
         DDX_Control(pDX, 2913, (CWnd*)((byte*)page + 384));
@@ -205,36 +205,36 @@ internal partial class Module1
         DDX_Control(pDX, 1087, (CWnd*)((byte*)page + 10804));
         DDX_Control(pDX, 1092, (CWnd*)((byte*)page + 11196));
         DDX_Control(pDX, 1139, (CWnd*)((byte*)page + 11392));
-        rcq((CParaPage*)page, pDX);
+        ParaPageDoDataExchange((CParaPage*)page, pDX);
     }
 
     /// <summary>
     /// Refills the combo box. The message is CB_RESETCONTENT, which empties the list first, so
     /// calling this again does not duplicate entries.
     /// </summary>
-    internal static unsafe void xtb(CKM9ExpertAnlagePage3* page, CCSComboBox* comboBox)
+    internal static unsafe void KM9ExpertAnlagePage3FillComboBox(CKM9ExpertAnlagePage3* page, CCSComboBox* comboBox)
     {
         SendMessageA(*(int*)((byte*)comboBox + 32), 331u, 0u, 0);
         // Entries are appended in the order listed, so the list index of each entry follows this
         // sequence rather than the numeric order of the IDs.
-        sre(comboBox, 40282);
-        sre(comboBox, 40287);
-        sre(comboBox, 40288);
-        sre(comboBox, 40289);
-        sre(comboBox, 40290);
-        sre(comboBox, 40291);
-        sre(comboBox, 40296);
-        sre(comboBox, 40297);
-        sre(comboBox, 40298);
-        sre(comboBox, 40292);
-        sre(comboBox, 40308);
-        sre(comboBox, 40309);
-        sre(comboBox, 40293);
-        sre(comboBox, 40294);
-        sre(comboBox, 40295);
+        ComboBoxAddEntry(comboBox, 40282);
+        ComboBoxAddEntry(comboBox, 40287);
+        ComboBoxAddEntry(comboBox, 40288);
+        ComboBoxAddEntry(comboBox, 40289);
+        ComboBoxAddEntry(comboBox, 40290);
+        ComboBoxAddEntry(comboBox, 40291);
+        ComboBoxAddEntry(comboBox, 40296);
+        ComboBoxAddEntry(comboBox, 40297);
+        ComboBoxAddEntry(comboBox, 40298);
+        ComboBoxAddEntry(comboBox, 40292);
+        ComboBoxAddEntry(comboBox, 40308);
+        ComboBoxAddEntry(comboBox, 40309);
+        ComboBoxAddEntry(comboBox, 40293);
+        ComboBoxAddEntry(comboBox, 40294);
+        ComboBoxAddEntry(comboBox, 40295);
     }
 
-    internal static unsafe CObject* xtd()
+    internal static unsafe CObject* KM9FachmannParameterAnlageCreateObject()
     {
         CKM9FachmannParameterAnlage* ptr = (CKM9FachmannParameterAnlage*)@new(2520u);
         bool b = default(bool);
@@ -243,7 +243,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = xtg(ptr);
+                result = KM9FachmannParameterAnlageCtor(ptr);
                 b = true;
             }
             else
@@ -256,7 +256,7 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
@@ -269,11 +269,11 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void xtw(CKM9FachmannParameterHeizkreisPage* page, CDataExchange* pDX)
+    internal static unsafe void KM9FachmannParameterHeizkreisPageDoDataExchange(CKM9FachmannParameterHeizkreisPage* page, CDataExchange* pDX)
     {
         // This page reuses the base page's data exchange unchanged; it binds no controls of its
         // own.
-        wxy((CE8FachmannParameterHeizkreisPage*)page, pDX);
+        E8FachmannParameterHeizkreisPageDoDataExchange((CE8FachmannParameterHeizkreisPage*)page, pDX);
     }
 
     internal static unsafe int xty(CKM9FachmannParameterHeizkreisPage* page)
@@ -285,7 +285,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe CObject* xub()
+    internal static unsafe CObject* KM9HeizkreisPageCreateObject()
     {
         CKM9HeizkreisPage* ptr = (CKM9HeizkreisPage*)@new(14384u);
         bool b = default(bool);
@@ -294,7 +294,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = xue(ptr);
+                result = KM9HeizkreisPageCtor(ptr);
                 b = true;
             }
             else
@@ -307,13 +307,13 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
     }
 
-    internal static unsafe CObject* xun()
+    internal static unsafe CObject* KM9SecureParamPageCreateObject()
     {
         CKM9SecureParamPage* ptr = (CKM9SecureParamPage*)@new(12168u);
         bool b = default(bool);
@@ -322,7 +322,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = xuq(ptr);
+                result = KM9SecureParamPageCtor(ptr);
                 b = true;
             }
             else
@@ -335,7 +335,7 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
@@ -345,7 +345,7 @@ internal partial class Module1
     /// Many controls here are packed closer together than 512 bytes, for example +408 and +496.
     /// Adding or reordering a member means updating every offset that follows it.
     /// </summary>
-    internal static unsafe void xut(CKM9SecureParamPage* page, CDataExchange* pDX)
+    internal static unsafe void KM9SecureParamPageDoDataExchange(CKM9SecureParamPage* page, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1006, (CWnd*)((byte*)page + 408));
         DDX_Control(pDX, 1010, (CWnd*)((byte*)page + 496));
@@ -383,23 +383,23 @@ internal partial class Module1
         DDX_Control(pDX, 1080, (CWnd*)((byte*)page + 11576));
         DDX_Control(pDX, 1084, (CWnd*)((byte*)page + 11772));
         DDX_Control(pDX, 1113, (CWnd*)((byte*)page + 11968));
-        rcq((CParaPage*)page, pDX);
+        ParaPageDoDataExchange((CParaPage*)page, pDX);
     }
 
-    internal static unsafe void xvf(CKM9View* view, CDC* pDC)
+    internal static unsafe void KM9ViewOnDraw(CKM9View* view, CDC* pDC)
     {
     }
 
-    internal static unsafe void xvn(CKM9WarmwasserPage* page, CDataExchange* pDX)
+    internal static unsafe void KM9WarmwasserPageDoDataExchange(CKM9WarmwasserPage* page, CDataExchange* pDX)
     {
-        xbk((CE8WarmwasserPage*)page, pDX);
+        E8WarmwasserPageDoDataExchange((CE8WarmwasserPage*)page, pDX);
     }
 
     /// <summary>
     /// Returns 1 if this module handles the given software number, otherwise 0. A software number
     /// of 0 is always rejected, before any lookup.
     /// </summary>
-    internal static unsafe int xwb(int softwareNr)
+    internal static unsafe int IsSoftwareOfGroup20(int softwareNr)
     {
         CParasoftApp* ptr = (CParasoftApp*)(*(int*)((byte*)AfxGetModuleState() + 4));
         if (softwareNr == 0)
@@ -417,7 +417,7 @@ internal partial class Module1
         int result;
         // Every other software number is looked up in the application's table under category 20. A
         // nonzero answer means supported.
-        if (rkn(ptr, 20, softwareNr) == 0)
+        if (IsSoftwareNrInGroup(ptr, 20, softwareNr) == 0)
         {
             result = 0;
         }
@@ -429,7 +429,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe CObject* xwd()
+    internal static unsafe CObject* KM351FachmannparameterPageCreateObject()
     {
         CKM351FachmannparameterPage* ptr = (CKM351FachmannparameterPage*)@new(9536u);
         bool b = default(bool);
@@ -438,7 +438,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = xwg(ptr);
+                result = KM351FachmannparameterPageCtor(ptr);
                 b = true;
             }
             else
@@ -451,13 +451,13 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
     }
 
-    internal static unsafe void xwj(CKM351FachmannparameterPage* page, CDataExchange* pDX)
+    internal static unsafe void KM351FachmannparameterPageDoDataExchange(CKM351FachmannparameterPage* page, CDataExchange* pDX)
     {
         DDX_Control(pDX, 3525, (CWnd*)((byte*)page + 304));
         DDX_Control(pDX, 1043, (CWnd*)((byte*)page + 816));
@@ -479,19 +479,19 @@ internal partial class Module1
         DDX_Control(pDX, 1035, (CWnd*)((byte*)page + 9008));
         DDX_Control(pDX, 1036, (CWnd*)((byte*)page + 9184));
         DDX_Control(pDX, 1037, (CWnd*)((byte*)page + 9360));
-        rcq((CParaPage*)page, pDX);
+        ParaPageDoDataExchange((CParaPage*)page, pDX);
     }
 
     /// <summary>
     /// Releases only the member at +4 of the record. The record's own storage is left to whoever
     /// owns it.
     /// </summary>
-    internal static unsafe void xwo(CFehler* error)
+    internal static unsafe void KM351FehlerDtor(CFehler* error)
     {
-        aabm((ah*)((byte*)error + 4));
+        StringDestroy((ah*)((byte*)error + 4));
     }
 
-    internal static unsafe CObject* xwp()
+    internal static unsafe CObject* KM351FehlerhistoriePageCreateObject()
     {
         CKM351FehlerhistoriePage* ptr = (CKM351FehlerhistoriePage*)@new(2040u);
         bool b = default(bool);
@@ -500,7 +500,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = xws(ptr);
+                result = KM351FehlerhistoriePageCtor(ptr);
                 b = true;
             }
             else
@@ -513,7 +513,7 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
@@ -523,20 +523,20 @@ internal partial class Module1
     /// The fault-list control at +388 is bound last even though it sits before the others in
     /// memory. xwz runs only after the base exchange, so it sees all controls already attached.
     /// </summary>
-    internal static unsafe void xwv(CKM351FehlerhistoriePage* page, CDataExchange* pDX)
+    internal static unsafe void KM351FehlerhistoriePageDoDataExchange(CKM351FehlerhistoriePage* page, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1081, (CWnd*)((byte*)page + 504));
         DDX_Control(pDX, 1082, (CWnd*)((byte*)page + 1016));
         DDX_Control(pDX, 1078, (CWnd*)((byte*)page + 1528));
         DDX_Control(pDX, 1019, (CWnd*)((byte*)page + 388));
-        rcq((CParaPage*)page, pDX);
+        ParaPageDoDataExchange((CParaPage*)page, pDX);
         xwz(page);
     }
 
     /// <summary>
     /// Registers xxc to run when the module shuts down.
     /// </summary>
-    internal static unsafe void xxb()
+    internal static unsafe void KM351FehlerhistorieRegisterExitHandler()
     {
         _atexit_m((delegate*<void>)(&xxc));
     }
@@ -546,7 +546,7 @@ internal partial class Module1
     /// ways, which is the ordering a sort expects.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xxd(CFehler* lhs, CFehler* rhs)
+    internal static unsafe bool KM351FehlerLess(CFehler* lhs, CFehler* rhs)
     {
         int result;
         if (*(long*)((byte*)lhs + 8) < *(long*)((byte*)rhs + 8))
@@ -561,9 +561,9 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal static unsafe void xxi(std.rm* vector)
+    internal static unsafe void KM351FehlerVectorDestroy(std.rm* vector)
     {
-        xxm(vector);
+        KM351FehlerVectorTidy(vector);
     }
 
     /// <summary>
@@ -571,7 +571,7 @@ internal partial class Module1
     /// 0x1000 and end 0x1040 give 64 bytes &gt;&gt; 4 = 4 records. A vector with a null begin
     /// counts as 0.
     /// </summary>
-    internal static unsafe uint xxj(std.rm* vector)
+    internal static unsafe uint KM351FehlerVectorSize(std.rm* vector)
     {
         uint num = (uint)(*(int*)((byte*)vector + 4));
         int result;
@@ -591,7 +591,7 @@ internal partial class Module1
     /// Empties the vector. It destroys each 16-byte record's member at +4, frees the buffer, then
     /// zeroes begin, end and capacity so the vector can be reused or destroyed again safely.
     /// </summary>
-    internal static unsafe void xxm(std.rm* vector)
+    internal static unsafe void KM351FehlerVectorTidy(std.rm* vector)
     {
         uint* ptr = (uint*)vector + 1;
         // When begin is null there is no buffer to free, and only the pointers are reset.
@@ -603,7 +603,7 @@ internal partial class Module1
             {
                 do
                 {
-                    aabm((ah*)((byte*)current + 4));
+                    StringDestroy((ah*)((byte*)current + 4));
                     current = (CFehler*)((byte*)current + 16);
                 }
                 while (current != ptr2);
@@ -621,14 +621,14 @@ internal partial class Module1
     /// Destroys the records in [first, last) but never frees their storage; that stays with the
     /// vector. An empty range does nothing.
     /// </summary>
-    internal static unsafe void xxo(std.rm* vector, CFehler* first, CFehler* last)
+    internal static unsafe void KM351FehlerVectorDestroyRange(std.rm* vector, CFehler* first, CFehler* last)
     {
         CFehler* ptr = first;
         if (first != last)
         {
             do
             {
-                aabm((ah*)((byte*)ptr + 4));
+                StringDestroy((ah*)((byte*)ptr + 4));
                 ptr = (CFehler*)((byte*)ptr + 16);
             }
             while (ptr != last);
@@ -638,17 +638,17 @@ internal partial class Module1
     /// <summary>
     /// Frees the buffer as one block. The count is not needed to release it.
     /// </summary>
-    internal static unsafe void xxr(std.rn* allocator, CFehler* error, uint count)
+    internal static unsafe void KM351FehlerDeallocate(std.rn* allocator, CFehler* error, uint count)
     {
         delete((void*)error);
     }
 
-    internal static unsafe void xxz(std.rn* allocator, CFehler* error)
+    internal static unsafe void KM351FehlerDestroy(std.rn* allocator, CFehler* error)
     {
-        aabm((ah*)((byte*)error + 4));
+        StringDestroy((ah*)((byte*)error + 4));
     }
 
-    internal static unsafe CObject* xyp()
+    internal static unsafe CObject* KM351ProzesswertePageCreateObject()
     {
         CKM351ProzesswertePage* ptr = (CKM351ProzesswertePage*)@new(10016u);
         bool b = default(bool);
@@ -657,7 +657,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = xys(ptr);
+                result = KM351ProzesswertePageCtor(ptr);
                 b = true;
             }
             else
@@ -670,13 +670,13 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
     }
 
-    internal static unsafe void xyv(CKM351ProzesswertePage* page, CDataExchange* pDX)
+    internal static unsafe void KM351ProzesswertePageDoDataExchange(CKM351ProzesswertePage* page, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1063, (CWnd*)((byte*)page + 3648));
         DDX_Control(pDX, 1069, (CWnd*)((byte*)page + 4160));
@@ -704,7 +704,7 @@ internal partial class Module1
         DDX_Control(pDX, 3555, (CWnd*)((byte*)page + 2824));
         DDX_Control(pDX, 3556, (CWnd*)((byte*)page + 3128));
         DDX_Control(pDX, 3564, (CWnd*)((byte*)page + 3432));
-        rcq((CParaPage*)page, pDX);
+        ParaPageDoDataExchange((CParaPage*)page, pDX);
     }
 
     /// <summary>
@@ -712,7 +712,7 @@ internal partial class Module1
     /// settings.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xzi(CKM351View* view)
+    internal static unsafe bool KM351ViewCreatePages(CKM351View* view)
     {
         djn = (CCSNumEdit.Display)2;
         djm = (CCSNumEdit.Display)2;
@@ -725,7 +725,7 @@ internal partial class Module1
             {
                 // Each page receives the value at +136 of the view, the same one later used to
                 // register it.
-                result = xys(ptr, *(int*)((byte*)view + 136));
+                result = KM351ProzesswertePageCtor(ptr, *(int*)((byte*)view + 136));
                 b = true;
             }
             else
@@ -738,13 +738,13 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
 
         // Pages are registered in the order they are created: process values, then specialist
         // parameters, then fault history.
-        aava(*(int*)((byte*)view + 136), (CPropertyPage*)result);
+        PropertySheetAddPage(*(int*)((byte*)view + 136), (CPropertyPage*)result);
         CKM351FachmannparameterPage* ptr2 = (CKM351FachmannparameterPage*)@new(9536u);
         bool b2 = default(bool);
         CKM351FachmannparameterPage* result2;
@@ -752,7 +752,7 @@ internal partial class Module1
         {
             if (ptr2 != null)
             {
-                result2 = xwg(ptr2, *(int*)((byte*)view + 136));
+                result2 = KM351FachmannparameterPageCtor(ptr2, *(int*)((byte*)view + 136));
                 b2 = true;
             }
             else
@@ -765,11 +765,11 @@ internal partial class Module1
         {
             if (!b2)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr2);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr2);
             }
         }
 
-        aava(*(int*)((byte*)view + 136), (CPropertyPage*)result2);
+        PropertySheetAddPage(*(int*)((byte*)view + 136), (CPropertyPage*)result2);
         CKM351FehlerhistoriePage* ptr3 = (CKM351FehlerhistoriePage*)@new(2040u);
         bool b3 = default(bool);
         CKM351FehlerhistoriePage* result3;
@@ -777,7 +777,7 @@ internal partial class Module1
         {
             if (ptr3 != null)
             {
-                result3 = xws(ptr3, *(int*)((byte*)view + 136));
+                result3 = KM351FehlerhistoriePageCtor(ptr3, *(int*)((byte*)view + 136));
                 b3 = true;
             }
             else
@@ -790,17 +790,17 @@ internal partial class Module1
         {
             if (!b3)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr3);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr3);
             }
         }
 
-        aava(*(int*)((byte*)view + 136), (CPropertyPage*)result3);
+        PropertySheetAddPage(*(int*)((byte*)view + 136), (CPropertyPage*)result3);
         return true;
     }
 
-    internal static unsafe AFX_MSGMAP* xzp(CKmCICHDoc* doc)
+    internal static unsafe AFX_MSGMAP* KmCICHDocGetMessageMap(CKmCICHDoc* doc)
     {
-        return xzq();
+        return KmCICHDocGetThisMessageMap();
     }
 
     internal static unsafe void xzu(CKmCICHDoc* doc)
@@ -811,7 +811,7 @@ internal partial class Module1
     /// Returns 0 for software number 0. Software number 90 is accepted directly; everything else is
     /// checked against table category 9.
     /// </summary>
-    internal static unsafe int xzw(int softwareNr)
+    internal static unsafe int KmCICHSupportsSoftware(int softwareNr)
     {
         CParasoftApp* ptr = (CParasoftApp*)(*(int*)((byte*)AfxGetModuleState() + 4));
         if (softwareNr == 0)
@@ -825,7 +825,7 @@ internal partial class Module1
         }
 
         int result;
-        if (rkn(ptr, 9, softwareNr) == 0)
+        if (IsSoftwareNrInGroup(ptr, 9, softwareNr) == 0)
         {
             result = 0;
         }
@@ -842,7 +842,7 @@ internal partial class Module1
         rco((CParaPage*)page);
     }
 
-    internal static unsafe void yat(CKmCICHView* view, CDC* pDC)
+    internal static unsafe void KmCICHViewOnDraw(CKmCICHView* view, CDC* pDC)
     {
     }
 
@@ -850,7 +850,7 @@ internal partial class Module1
     /// Returns 0 only for the marker value -4711 and 1 for any other parameter. The heating-circuit
     /// argument is not used.
     /// </summary>
-    internal static unsafe int ybe(CLagoSD3Doc* doc, int parameter, byte heizkreis)
+    internal static unsafe int LagoSD3DocIsParameterAvailable(CLagoSD3Doc* doc, int parameter, byte heizkreis)
     {
         int result;
         if (parameter != -4711)
@@ -865,11 +865,11 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ybm(CLagoSD3View* view, CDC* pDC)
+    internal static unsafe void LagoSD3ViewOnDraw(CLagoSD3View* view, CDC* pDC)
     {
     }
 
-    internal static unsafe CObject* ybo()
+    internal static unsafe CObject* SolarPage1CreateObject()
     {
         CSolarPage1* ptr = (CSolarPage1*)@new(35368u);
         bool b = default(bool);
@@ -878,7 +878,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = ybr(ptr);
+                result = SolarPage1Ctor(ptr);
                 b = true;
             }
             else
@@ -891,13 +891,13 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
     }
 
-    internal static unsafe CObject* yca()
+    internal static unsafe CObject* SolarPage2CreateObject()
     {
         CSolarPage2* ptr = (CSolarPage2*)@new(10104u);
         bool b = default(bool);
@@ -906,7 +906,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = ycd(ptr);
+                result = SolarPage2Ctor(ptr);
                 b = true;
             }
             else
@@ -919,13 +919,13 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
     }
 
-    internal static unsafe CObject* ycl()
+    internal static unsafe CObject* LzmDocCreateObject()
     {
         CLzmDoc* ptr = (CLzmDoc*)@new(380u);
         bool b = default(bool);
@@ -934,7 +934,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = ycp(ptr);
+                result = LzmDocCtor(ptr);
                 b = true;
             }
             else
@@ -947,7 +947,7 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
@@ -957,7 +957,7 @@ internal partial class Module1
     /// Maps a number to a fixed result: 0→1, 1→2, 3→4. Every other value, including 2, gives 0. The
     /// bus argument does not affect the result.
     /// </summary>
-    internal static unsafe uint ycx(CLzmDoc* doc, uint nr, byte busk)
+    internal static unsafe uint LzmDocGetNumberFlag(CLzmDoc* doc, uint nr, byte busk)
     {
         switch (nr)
         {
@@ -986,7 +986,7 @@ internal partial class Module1
     /// Accepts every module type and bus ID without checking.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ycy(CLzmDoc* doc, byte modultype, byte buskennung)
+    internal static unsafe bool LzmDocIsModuleSupported(CLzmDoc* doc, byte modultype, byte buskennung)
     {
         return true;
     }
@@ -995,7 +995,7 @@ internal partial class Module1
     /// Software numbers 5 and 178 are accepted directly, 0 is rejected, and all others are looked
     /// up under table category 13.
     /// </summary>
-    internal static unsafe int yda(int softwareNr)
+    internal static unsafe int LzmSupportsSoftware(int softwareNr)
     {
         CParasoftApp* ptr = (CParasoftApp*)(*(int*)((byte*)AfxGetModuleState() + 4));
         if (softwareNr == 0)
@@ -1011,7 +1011,7 @@ internal partial class Module1
         default:
         {
             int result;
-            if (rkn(ptr, 13, softwareNr) == 0)
+            if (IsSoftwareNrInGroup(ptr, 13, softwareNr) == 0)
             {
                 result = 0;
             }
@@ -1025,7 +1025,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe CObject* ydt()
+    internal static unsafe CObject* LzmParaPage1CreateObject()
     {
         CLzmParaPage1* ptr = (CLzmParaPage1*)@new(352u);
         bool b = default(bool);
@@ -1034,7 +1034,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = ydw(ptr);
+                result = LzmParaPage1Ctor(ptr);
                 b = true;
             }
             else
@@ -1047,18 +1047,18 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
     }
 
-    internal static unsafe AFX_MSGMAP* yea(CLzmParaPage1* page)
+    internal static unsafe AFX_MSGMAP* LzmParaPage1GetMessageMap(CLzmParaPage1* page)
     {
-        return yeb();
+        return LzmParaPage1GetThisMessageMap();
     }
 
-    internal static unsafe CObject* yev()
+    internal static unsafe CObject* LzmParaPage2CreateObject()
     {
         CLzmParaPage2* ptr = (CLzmParaPage2*)@new(416u);
         bool b = default(bool);
@@ -1067,7 +1067,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = yey(ptr);
+                result = LzmParaPage2Ctor(ptr);
                 b = true;
             }
             else
@@ -1080,18 +1080,18 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
     }
 
-    internal static unsafe AFX_MSGMAP* yfc(CLzmParaPage2* page)
+    internal static unsafe AFX_MSGMAP* LzmParaPage2GetMessageMap(CLzmParaPage2* page)
     {
-        return yfd();
+        return LzmParaPage2GetThisMessageMap();
     }
 
-    internal static unsafe CObject* ygp()
+    internal static unsafe CObject* LZM2AllgemeineParameterPageCreateObject()
     {
         CLZM2AllgemeineParameterPage* ptr = (CLZM2AllgemeineParameterPage*)@new(9328u);
         bool b = default(bool);
@@ -1100,7 +1100,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = ygn(ptr);
+                result = LZM2AllgemeineParameterPageCtor(ptr);
                 b = true;
             }
             else
@@ -1113,7 +1113,7 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;
@@ -1123,13 +1123,13 @@ internal partial class Module1
     /// Loads the two date-time controls from the two CTime members at +9144 and +9152, then applies
     /// svf to each. Each control stays paired with its own stored time.
     /// </summary>
-    internal static unsafe void ygx(CLZM2AllgemeineParameterPage* page)
+    internal static unsafe void LZM2AllgemeineParameterPageLoadDateTimeControls(CLZM2AllgemeineParameterPage* page)
     {
         CDateTimeCtrl* ptr = (CDateTimeCtrl*)((byte*)page + 2980);
-        abac(ptr, (CTime*)((byte*)page + 9144));
+        DateTimeCtrlSetTime(ptr, (CTime*)((byte*)page + 9144));
         svf((CCSDateTimeCtrl*)ptr);
         CDateTimeCtrl* ptr2 = (CDateTimeCtrl*)((byte*)page + 3156);
-        abac(ptr2, (CTime*)((byte*)page + 9152));
+        DateTimeCtrlSetTime(ptr2, (CTime*)((byte*)page + 9152));
         svf((CCSDateTimeCtrl*)ptr2);
     }
 
@@ -1140,7 +1140,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool yhl(CLZM2Doc* doc, byte modultype, byte buskennung)
+    internal static unsafe bool LZM2DocIsModuleSupported(CLZM2Doc* doc, byte modultype, byte buskennung)
     {
         return true;
     }
@@ -1149,7 +1149,7 @@ internal partial class Module1
     /// Software number 221 is accepted directly, 0 is rejected, and all others are looked up under
     /// table category 24.
     /// </summary>
-    internal static unsafe int yhm(int softwareNr)
+    internal static unsafe int LZM2SupportsSoftware(int softwareNr)
     {
         CParasoftApp* ptr = (CParasoftApp*)(*(int*)((byte*)AfxGetModuleState() + 4));
         if (softwareNr == 0)
@@ -1163,7 +1163,7 @@ internal partial class Module1
         }
 
         int result;
-        if (rkn(ptr, 24, softwareNr) == 0)
+        if (IsSoftwareNrInGroup(ptr, 24, softwareNr) == 0)
         {
             result = 0;
         }
@@ -1175,7 +1175,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe CObject* yhp()
+    internal static unsafe CObject* LZM2Inbetriebnahme1PageCreateObject()
     {
         CLZM2Inbetriebnahme1Page* ptr = (CLZM2Inbetriebnahme1Page*)@new(12552u);
         bool b = default(bool);
@@ -1184,7 +1184,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = yhn(ptr);
+                result = LZM2Inbetriebnahme1PageCtor(ptr);
                 b = true;
             }
             else
@@ -1197,7 +1197,7 @@ internal partial class Module1
         {
             if (!b)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
             }
         }
         return (CObject*)result;

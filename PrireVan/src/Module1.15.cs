@@ -2,7 +2,7 @@ using System;
 
 internal partial class Module1
 {
-    internal static unsafe void yht(CLZM2Inbetriebnahme1Page *pThis, CDataExchange *pDX)
+    internal static unsafe void LZM2Inbetriebnahme1PageDoDataExchange(CLZM2Inbetriebnahme1Page *pThis, CDataExchange *pDX)
     {
         DDX_Control(pDX, 4076, (CWnd *)((nint)pThis + 300));
         DDX_Control(pDX, 4101, (CWnd *)((nint)pThis + 472));
@@ -39,7 +39,7 @@ internal partial class Module1
         DDX_Control(pDX, 4080, (CWnd *)((nint)pThis + 11796));
         // The base exchange runs after all controls are bound and before yhx, so yhx sees attached
         // controls.
-        rcq((CParaPage *)pThis, pDX);
+        ParaPageDoDataExchange((CParaPage *)pThis, pDX);
         yhx(pThis);
     }
 
@@ -52,11 +52,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Allocates the page and constructs it in place. If yid throws, constructed stays false and
-    /// the finally block releases the raw allocation through qia. A failed allocation returns null
+    /// Allocates the page and constructs it in place. If ConstructLZM2Inbetriebnahme2Page throws, constructed stays false and
+    /// the finally block releases the raw allocation through OperatorDelete. A failed allocation returns null
     /// without constructing. Every page factory below follows this pattern.
     /// </summary>
-    internal static unsafe CObject *yia()
+    internal static unsafe CObject *CreateLZM2Inbetriebnahme2Page()
 {
     CLZM2Inbetriebnahme2Page *page = (CLZM2Inbetriebnahme2Page *)@new(10208u);
     bool constructed = false;
@@ -65,9 +65,9 @@ internal partial class Module1
     {
         if (page != null)
         {
-            // constructed is set only after yid returns, so a throw from yid leaves it false for
+            // constructed is set only after ConstructLZM2Inbetriebnahme2Page returns, so a throw from ConstructLZM2Inbetriebnahme2Page leaves it false for
             // the finally block.
-            result = yid(page);
+            result = ConstructLZM2Inbetriebnahme2Page(page);
             constructed = true;
         }
         else
@@ -79,12 +79,12 @@ internal partial class Module1
     finally
     {
         if (!constructed)
-            qia(page);
+            OperatorDelete(page);
     }
     return (CObject *)result;
 }
 
-internal static unsafe void yig(CLZM2Inbetriebnahme2Page *pThis, CDataExchange *pDX)
+internal static unsafe void LZM2Inbetriebnahme2PageDoDataExchange(CLZM2Inbetriebnahme2Page *pThis, CDataExchange *pDX)
 {
         DDX_Control(pDX, 4099, (CWnd*)((nint)pThis + 304));
         DDX_Control(pDX, 4098, (CWnd*)((nint)pThis + 816));
@@ -111,7 +111,7 @@ internal static unsafe void yig(CLZM2Inbetriebnahme2Page *pThis, CDataExchange *
         DDX_Control(pDX, 4113, (CWnd*)((nint)pThis + 9096));
         DDX_Control(pDX, 4111, (CWnd*)((nint)pThis + 9272));
         DDX_Control(pDX, 4133, (CWnd*)((nint)pThis + 9448));
-        rcq((CParaPage *)pThis, pDX);
+        ParaPageDoDataExchange((CParaPage *)pThis, pDX);
         // The byte at offset 300 gates the range and combo setup. When it is nonzero the page only
         // binds its controls and leaves the edit range and the combo list as they are.
         if (*(byte *)((nint)pThis + 300) == 0)
@@ -121,7 +121,7 @@ internal static unsafe void yig(CLZM2Inbetriebnahme2Page *pThis, CDataExchange *
                 numEditControl = (CCSControl *)((nint)pThis + 1548);
             else
                 numEditControl = null;
-            // rcq runs before this point, so the device values read here come after the base
+            // ParaPageDoDataExchange runs before this point, so the device values read here come after the base
             // exchange. The edit's control part sits 220 bytes into the edit (1548 - 1328).
             CDocValue *docValue = stk(rde((CParaPage *)pThis, numEditControl), 40102);
             if (docValue != null)
@@ -129,9 +129,9 @@ internal static unsafe void yig(CLZM2Inbetriebnahme2Page *pThis, CDataExchange *
                 // The upper limit is 10 in both cases. A nonzero value 40102 raises only the lower
                 // limit, from 4 to 6.
                 if (qlk(docValue) != 0)
-                    tde((CCSNumEdit *)numEdit, 6.0, 10.0);
+                    CCSNumEdit_SetRange((CCSNumEdit *)numEdit, 6.0, 10.0);
                 else
-                    tde((CCSNumEdit *)numEdit, 4.0, 10.0);
+                    CCSNumEdit_SetRange((CCSNumEdit *)numEdit, 4.0, 10.0);
             }
             CCSControl *roomComboControl;
             if (roomCombo != null)
@@ -144,7 +144,7 @@ internal static unsafe void yig(CLZM2Inbetriebnahme2Page *pThis, CDataExchange *
                 // This runs only when value 3017 exists. Otherwise the combo entries are left
                 // untouched.
                 double raumist = qll(raumistValue);
-                yik(pThis, raumist);
+                LZM2Inbetriebnahme2PageApplyRaumist(pThis, raumist);
             }
         }
     }
@@ -153,16 +153,16 @@ internal static unsafe void yig(CLZM2Inbetriebnahme2Page *pThis, CDataExchange *
 /// Any value other than -3276.0 adds entry 32253 to the combo. Only that exact value removes the
 /// entry. The comparison is exact, so a value that merely rounds to -3276 adds the entry.
 /// </summary>
-internal static unsafe void yik(CLZM2Inbetriebnahme2Page *pThis, double raumist)
+internal static unsafe void LZM2Inbetriebnahme2PageApplyRaumist(CLZM2Inbetriebnahme2Page *pThis, double raumist)
 {
     if (raumist != -3276.0)
     {
-        sre((CCSComboBox *)((nint)pThis + 8920), 32253);
+        ComboBoxAddEntry((CCSComboBox *)((nint)pThis + 8920), 32253);
     }
     else
     {
         CCSComboBox *comboBox = (CCSComboBox *)((nint)pThis + 8920);
-        int value = srj(comboBox, 32253);
+        int value = ComboBoxFindEntry(comboBox, 32253);
         // A result of -1 means the entry is not in the list, and nothing is deleted then.
         // CB_DELETESTRING is sent to the window handle stored at offset 32 of the combo.
         if (value != -1)
@@ -170,7 +170,7 @@ internal static unsafe void yik(CLZM2Inbetriebnahme2Page *pThis, double raumist)
     }
 }
 
-internal static unsafe CObject *yim()
+internal static unsafe CObject *CreateLZM2Info1Page()
 {
     CLZM2Info1Page *page = (CLZM2Info1Page *)@new(13984u);
     bool constructed = false;
@@ -179,7 +179,7 @@ internal static unsafe CObject *yim()
     {
         if (page != null)
         {
-            result = yip(page);
+            result = ConstructLZM2Info1Page(page);
             constructed = true;
         }
         else
@@ -191,12 +191,12 @@ internal static unsafe CObject *yim()
     finally
     {
         if (!constructed)
-            qia(page);
+            OperatorDelete(page);
     }
     return (CObject *)result;
 }
 
-internal static unsafe void yis(CLZM2Info1Page *pThis, CDataExchange *pDX)
+internal static unsafe void LZM2Info1PageDoDataExchange(CLZM2Info1Page *pThis, CDataExchange *pDX)
 {
         DDX_Control(pDX, 4010, (CWnd*)((nint)pThis + 300));
         DDX_Control(pDX, 4009, (CWnd*)((nint)pThis + 472));
@@ -238,10 +238,10 @@ internal static unsafe void yis(CLZM2Info1Page *pThis, CDataExchange *pDX)
         DDX_Control(pDX, 4001, (CWnd*)((nint)pThis + 12448));
         DDX_Control(pDX, 4021, (CWnd*)((nint)pThis + 12960));
         DDX_Control(pDX, 4019, (CWnd*)((nint)pThis + 13472));
-        rcq((CParaPage *)pThis, pDX);
+        ParaPageDoDataExchange((CParaPage *)pThis, pDX);
     }
 
-internal static unsafe CObject *yix()
+internal static unsafe CObject *CreateLZM2Info2Page()
 {
     CLZM2Info2Page *page = (CLZM2Info2Page *)@new(4912u);
     bool constructed = false;
@@ -250,7 +250,7 @@ internal static unsafe CObject *yix()
     {
         if (page != null)
         {
-            result = yja(page);
+            result = ConstructLZM2Info2Page(page);
             constructed = true;
         }
         else
@@ -262,12 +262,12 @@ internal static unsafe CObject *yix()
     finally
     {
         if (!constructed)
-            qia(page);
+            OperatorDelete(page);
     }
     return (CObject *)result;
 }
 
-internal static unsafe void yjd(CLZM2Info2Page *pThis, CDataExchange *pDX)
+internal static unsafe void LZM2Info2PageDoDataExchange(CLZM2Info2Page *pThis, CDataExchange *pDX)
 {
     DDX_Control(pDX, 4049, (CWnd *)((nint)pThis + 304));
     DDX_Control(pDX, 4055, (CWnd *)((nint)pThis + 816));
@@ -278,10 +278,10 @@ internal static unsafe void yjd(CLZM2Info2Page *pThis, CDataExchange *pDX)
     DDX_Control(pDX, 4060, (CWnd *)((nint)pThis + 3376));
     DDX_Control(pDX, 4053, (CWnd *)((nint)pThis + 3888));
     DDX_Control(pDX, 4051, (CWnd *)((nint)pThis + 4400));
-    rcq((CParaPage *)pThis, pDX);
+    ParaPageDoDataExchange((CParaPage *)pThis, pDX);
 }
 
-internal static unsafe CObject *yji()
+internal static unsafe CObject *CreateLZM2StatusPage()
 {
     CLZM2StatusPage *page = (CLZM2StatusPage *)@new(4344u);
     bool constructed = false;
@@ -290,7 +290,7 @@ internal static unsafe CObject *yji()
     {
         if (page != null)
         {
-            result = yjl(page);
+            result = ConstructLZM2StatusPage(page);
             constructed = true;
         }
         else
@@ -302,7 +302,7 @@ internal static unsafe CObject *yji()
     finally
     {
         if (!constructed)
-            qia(page);
+            OperatorDelete(page);
     }
     return (CObject *)result;
 }
@@ -315,19 +315,19 @@ internal static unsafe bool yko(CMerlinDoc *pThis)
     return true;
 }
 
-internal static unsafe void ykx(CMerlinView *pThis, CDC *pDC)
+internal static unsafe void MerlinViewOnDraw(CMerlinView *pThis, CDC *pDC)
 {
 }
 
-internal static unsafe AFX_MSGMAP *ylf(CMischerDoc *pThis)
+internal static unsafe AFX_MSGMAP *GetMischerDocMessageMap(CMischerDoc *pThis)
 {
-    return ylg();
+    return GetMischerDocThisMessageMap();
 }
 
 /// <summary>
 /// Only module type 12 is accepted, whatever the bus id.
 /// </summary>
-internal static unsafe bool yli(CMischerDoc *pThis, byte modultype, byte buskennung)
+internal static unsafe bool MischerDocIsSupportedModule(CMischerDoc *pThis, byte modultype, byte buskennung)
 {
     return modultype == 12;
 }
@@ -337,20 +337,20 @@ internal static unsafe void ylj(CMischerDoc *pThis)
 }
 
 /// <summary>
-/// A software number of 0 is never supported and 65 always is. Any other number is decided by rkn
+/// A software number of 0 is never supported and 65 always is. Any other number is decided by IsSoftwareNrInGroup
 /// with table 4. The app pointer is read before these checks, even for the early returns.
 /// </summary>
-internal static unsafe int yll(int softwareNr)
+internal static unsafe int IsSoftwareOfGroup4(int softwareNr)
 {
     CParasoftApp *app = *(CParasoftApp **)((nint)AfxGetModuleState() + 4);
     if (softwareNr == 0)
         return 0;
     if (softwareNr == 65)
         return 1;
-    return rkn(app, 4, softwareNr) != 0 ? 1 : 0;
+    return IsSoftwareNrInGroup(app, 4, softwareNr) != 0 ? 1 : 0;
 }
 
-internal static unsafe CObject *ylm()
+internal static unsafe CObject *CreateMischerPage1()
 {
     CMischerPage1 *page = (CMischerPage1 *)@new(328u);
     bool constructed = false;
@@ -359,7 +359,7 @@ internal static unsafe CObject *ylm()
     {
         if (page != null)
         {
-            result = ylp(page);
+            result = ConstructMischerPage1(page);
             constructed = true;
         }
         else
@@ -371,20 +371,20 @@ internal static unsafe CObject *ylm()
     finally
     {
         if (!constructed)
-            qia(page);
+            OperatorDelete(page);
     }
     return (CObject *)result;
 }
 
-internal static unsafe void ymd(CMischerView *pThis, CDC *pDC)
+internal static unsafe void MischerViewOnDraw(CMischerView *pThis, CDC *pDC)
 {
 }
 
 /// <summary>
-/// Builds a fresh first page on each call and hands it to aava with the handle at offset 136. It
+/// Builds a fresh first page on each call and hands it to PropertySheetAddPage with the handle at offset 136. It
 /// returns true in every case.
 /// </summary>
-internal static unsafe bool yme(CMischerView *pThis)
+internal static unsafe bool MischerViewCreatePages(CMischerView *pThis)
 {
     CMischerPage1 *page = (CMischerPage1 *)@new(328u);
     bool constructed = false;
@@ -393,7 +393,7 @@ internal static unsafe bool yme(CMischerView *pThis)
     {
         if (page != null)
         {
-            result = ylp(page);
+            result = ConstructMischerPage1(page);
             constructed = true;
         }
         else
@@ -405,13 +405,13 @@ internal static unsafe bool yme(CMischerView *pThis)
     finally
     {
         if (!constructed)
-            qia(page);
+            OperatorDelete(page);
     }
-    aava(*(int *)((nint)pThis + 136), (CPropertyPage *)result);
+    PropertySheetAddPage(*(int *)((nint)pThis + 136), (CPropertyPage *)result);
     return true;
 }
 
-internal static unsafe CObject *ymf()
+internal static unsafe CObject *CreateRszKesselpage1()
 {
     CRszKesselpage1 *page = (CRszKesselpage1 *)@new(360u);
     bool constructed = false;
@@ -420,7 +420,7 @@ internal static unsafe CObject *ymf()
     {
         if (page != null)
         {
-            result = ymi(page, 0u);
+            result = ConstructRszKesselpage1(page, 0u);
             constructed = true;
         }
         else
@@ -432,60 +432,60 @@ internal static unsafe CObject *ymf()
     finally
     {
         if (!constructed)
-            qia(page);
+            OperatorDelete(page);
     }
     return (CObject *)result;
 }
 
-internal static unsafe AFX_MSGMAP *ymm(CRszKesselpage1 *pThis)
+internal static unsafe AFX_MSGMAP *GetRszKesselpage1MessageMap(CRszKesselpage1 *pThis)
 {
-    return ymn();
+    return GetRszKesselpage1ThisMessageMap();
 }
 
 /// <summary>
 /// Every handler on this page passes 287 to ymw, so they all share one action.
 /// </summary>
-internal static unsafe void ymx(CRszKesselpage1 *pThis)
+internal static unsafe void RszKesselpage1OnChange1(CRszKesselpage1 *pThis)
 {
     ymw(pThis, 287);
 }
 
-internal static unsafe void ymy(CRszKesselpage1 *pThis)
+internal static unsafe void RszKesselpage1OnChange2(CRszKesselpage1 *pThis)
 {
     ymw(pThis, 287);
 }
 
-internal static unsafe void ymz(CRszKesselpage1 *pThis)
+internal static unsafe void RszKesselpage1OnChange3(CRszKesselpage1 *pThis)
 {
     ymw(pThis, 287);
 }
 
-internal static unsafe void yna(CRszKesselpage1 *pThis)
+internal static unsafe void RszKesselpage1OnChange4(CRszKesselpage1 *pThis)
 {
     ymw(pThis, 287);
 }
 
-internal static unsafe void ynb(CRszKesselpage1 *pThis)
+internal static unsafe void RszKesselpage1OnChange5(CRszKesselpage1 *pThis)
 {
     ymw(pThis, 287);
 }
 
-internal static unsafe void ync(CRszKesselpage1 *pThis)
+internal static unsafe void RszKesselpage1OnChange6(CRszKesselpage1 *pThis)
 {
     ymw(pThis, 287);
 }
 
-internal static unsafe void ynd(CRszKesselpage1 *pThis)
+internal static unsafe void RszKesselpage1OnChange7(CRszKesselpage1 *pThis)
 {
     ymw(pThis, 287);
 }
 
-internal static unsafe void yne(CRszKesselpage1 *pThis)
+internal static unsafe void RszKesselpage1OnChange8(CRszKesselpage1 *pThis)
 {
     ymw(pThis, 287);
 }
 
-internal static unsafe int ynw(CRszOlympDoc *pThis, CDevice *pDevice)
+internal static unsafe int RszOlympDocIsDevice(CRszOlympDoc *pThis, CDevice *pDevice)
 {
     return 1;
 }
@@ -494,7 +494,7 @@ internal static unsafe int ynw(CRszOlympDoc *pThis, CDevice *pDevice)
 /// Maps nr to distinct single-bit values, with 7 giving 8 and 5 giving 16. Any other nr gives 0,
 /// and busk does not affect the result.
 /// </summary>
-internal static unsafe uint ynx(CRszOlympDoc *pThis, uint nr, byte busk)
+internal static unsafe uint RszOlympDocGetModuleBit(CRszOlympDoc *pThis, uint nr, byte busk)
 {
     switch (nr)
     {
@@ -513,10 +513,10 @@ internal static unsafe uint ynx(CRszOlympDoc *pThis, uint nr, byte busk)
 }
 
 /// <summary>
-/// This follows the same rule as yql for type 6, but checks only two slots (151/192 and 152/196)
+/// This follows the same rule as Wolf5WRxDocIsSupportedModule for type 6, but checks only two slots (151/192 and 152/196)
 /// and has no type 3 rule.
 /// </summary>
-internal static unsafe bool yny(CRszOlympDoc *pThis, byte modultype, byte buskennung)
+internal static unsafe bool RszOlympDocIsSupportedModule(CRszOlympDoc *pThis, byte modultype, byte buskennung)
 {
     bool result = true;
     if (modultype == 6)
@@ -530,29 +530,29 @@ internal static unsafe bool yny(CRszOlympDoc *pThis, byte modultype, byte busken
 }
 
 /// <summary>
-/// Same pattern as yll: 0 is rejected, 3 is accepted directly, and every other number is checked
-/// through rkn with table 11.
+/// Same pattern as IsSoftwareOfGroup4: 0 is rejected, 3 is accepted directly, and every other number is checked
+/// through IsSoftwareNrInGroup with table 11.
 /// </summary>
-internal static unsafe int ynz(int softwareNr)
+internal static unsafe int IsSoftwareOfGroup11(int softwareNr)
 {
     CParasoftApp *app = *(CParasoftApp **)((nint)AfxGetModuleState() + 4);
     if (softwareNr == 0)
         return 0;
     if (softwareNr == 3)
         return 1;
-    return rkn(app, 11, softwareNr) != 0 ? 1 : 0;
+    return IsSoftwareNrInGroup(app, 11, softwareNr) != 0 ? 1 : 0;
 }
 
-internal static unsafe AFX_MSGMAP *yoi(CRszOlympView *pThis)
+internal static unsafe AFX_MSGMAP *GetRszOlympViewMessageMap(CRszOlympView *pThis)
 {
-    return yoj();
+    return GetRszOlympViewThisMessageMap();
 }
 
-internal static unsafe void yok(CRszOlympView *pThis, CDC *pDC)
+internal static unsafe void RszOlympViewOnDraw(CRszOlympView *pThis, CDC *pDC)
 {
 }
 
-internal static unsafe CObject *yon()
+internal static unsafe CObject *CreateRszSonderpage()
 {
     CRszSonderpage *page = (CRszSonderpage *)@new(336u);
     bool constructed = false;
@@ -561,7 +561,7 @@ internal static unsafe CObject *yon()
     {
         if (page != null)
         {
-            result = yoq(page, 0u);
+            result = ConstructRszSonderpage(page, 0u);
             constructed = true;
         }
         else
@@ -573,60 +573,60 @@ internal static unsafe CObject *yon()
     finally
     {
         if (!constructed)
-            qia(page);
+            OperatorDelete(page);
     }
     return (CObject *)result;
 }
 
-internal static unsafe AFX_MSGMAP *you(CRszSonderpage *pThis)
+internal static unsafe AFX_MSGMAP *GetRszSonderpageMessageMap(CRszSonderpage *pThis)
 {
-    return yov();
+    return GetRszSonderpageThisMessageMap();
 }
 
 /// <summary>
 /// The handlers come in groups passing the same id: 343, 344, 284, then 287.
 /// </summary>
-internal static unsafe void yoy(CRszSonderpage *pThis)
+internal static unsafe void RszSonderpageOnChange1(CRszSonderpage *pThis)
 {
     yow(pThis, 343);
 }
 
-internal static unsafe void yoz(CRszSonderpage *pThis)
+internal static unsafe void RszSonderpageOnChange2(CRszSonderpage *pThis)
 {
     yow(pThis, 343);
 }
 
-internal static unsafe void ypa(CRszSonderpage *pThis)
+internal static unsafe void RszSonderpageOnChange3(CRszSonderpage *pThis)
 {
     yow(pThis, 344);
 }
 
-internal static unsafe void ypb(CRszSonderpage *pThis)
+internal static unsafe void RszSonderpageOnChange4(CRszSonderpage *pThis)
 {
     yow(pThis, 344);
 }
 
-internal static unsafe void ype(CRszSonderpage *pThis)
+internal static unsafe void RszSonderpageOnChange5(CRszSonderpage *pThis)
 {
     yow(pThis, 284);
 }
 
-internal static unsafe void ypf(CRszSonderpage *pThis)
+internal static unsafe void RszSonderpageOnChange6(CRszSonderpage *pThis)
 {
     yow(pThis, 284);
 }
 
-internal static unsafe void ypg(CRszSonderpage *pThis)
+internal static unsafe void RszSonderpageOnChange7(CRszSonderpage *pThis)
 {
     yow(pThis, 284);
 }
 
-internal static unsafe void ypi(CRszSonderpage *pThis)
+internal static unsafe void RszSonderpageOnChange8(CRszSonderpage *pThis)
 {
     yow(pThis, 287);
 }
 
-internal static unsafe void ypj(CRszSonderpage *pThis)
+internal static unsafe void RszSonderpageOnChange9(CRszSonderpage *pThis)
 {
     yow(pThis, 287);
 }
@@ -635,7 +635,7 @@ internal static unsafe void ypj(CRszSonderpage *pThis)
 /// Each combo index maps to the schedule index of the same name. indexError and any unlisted value
 /// both give indexError.
 /// </summary>
-internal static unsafe CWolfSchaltzeit.eIndexDays yqc(CWolf5WRxDoc *pThis, CWolf5WRxDoc.IndexDaysComboBox days)
+internal static unsafe CWolfSchaltzeit.eIndexDays Wolf5WRxDocComboDaysToIndexDays(CWolf5WRxDoc *pThis, CWolf5WRxDoc.IndexDaysComboBox days)
 {
     switch (days)
     {
@@ -671,15 +671,15 @@ internal static unsafe CWolfSchaltzeit.eIndexDays yqc(CWolf5WRxDoc *pThis, CWolf
 /// True when the bit selected by the field at 172 is clear in mask. With the field at 3, bit value
 /// 8 is tested. C# masks an int shift count to its low 5 bits, so a field of 33 would test bit 0.
 /// </summary>
-internal static unsafe bool yqh(CWolf5WRxDoc *pThis, int mask)
+internal static unsafe bool Wolf5WRxDocIsMaskBitClear(CWolf5WRxDoc *pThis, int mask)
 {
     return (mask & (1 << *(int *)((nint)pThis + 172))) == 0;
 }
 
 /// <summary>
-/// This is the exact inverse of yqh for the same mask and field.
+/// This is the exact inverse of Wolf5WRxDocIsMaskBitClear for the same mask and field.
 /// </summary>
-internal static unsafe bool yqi(CWolf5WRxDoc *pThis, int mask)
+internal static unsafe bool Wolf5WRxDocIsMaskBitSet(CWolf5WRxDoc *pThis, int mask)
 {
     return (mask & (1 << *(int *)((nint)pThis + 172))) != 0;
 }
@@ -688,7 +688,7 @@ internal static unsafe bool yqi(CWolf5WRxDoc *pThis, int mask)
 /// Both fields must match for a 1. The one at 172 is compared first, against the device's field at
 /// 28.
 /// </summary>
-internal static unsafe int yqk(CWolf5WRxDoc *pThis, CDevice *pDevice)
+internal static unsafe int Wolf5WRxDocIsDevice(CWolf5WRxDoc *pThis, CDevice *pDevice)
 {
     if (*(int *)((nint)pThis + 172) != *(int *)((nint)pDevice + 28))
         return 0;
@@ -699,7 +699,7 @@ internal static unsafe int yqk(CWolf5WRxDoc *pThis, CDevice *pDevice)
 /// Starts from accepted. Each check can only clear the result, so a later check never re-enables a
 /// module an earlier one refused. Module types other than 6 and 3 are always accepted.
 /// </summary>
-internal static unsafe bool yql(CWolf5WRxDoc *pThis, byte modultype, byte buskennung)
+internal static unsafe bool Wolf5WRxDocIsSupportedModule(CWolf5WRxDoc *pThis, byte modultype, byte buskennung)
 {
     bool result = true;
     switch (modultype)
@@ -725,16 +725,16 @@ internal static unsafe bool yql(CWolf5WRxDoc *pThis, byte modultype, byte busken
 }
 
 /// <summary>
-/// Same pattern, with 121 and 142 accepted directly and the rest checked through rkn with table 12.
+/// Same pattern, with 121 and 142 accepted directly and the rest checked through IsSoftwareNrInGroup with table 12.
 /// </summary>
-internal static unsafe int yqm(int softwareNr)
+internal static unsafe int IsSoftwareOfGroup12(int softwareNr)
 {
     CParasoftApp *app = *(CParasoftApp **)((nint)AfxGetModuleState() + 4);
     if (softwareNr == 0)
         return 0;
     if (softwareNr == 121 || softwareNr == 142)
         return 1;
-    return rkn(app, 12, softwareNr) != 0 ? 1 : 0;
+    return IsSoftwareNrInGroup(app, 12, softwareNr) != 0 ? 1 : 0;
 }
 
 /// <summary>
@@ -752,16 +752,16 @@ internal static unsafe int yqq(CWolf5WRxDoc *pThis, int valueAddress)
     return 0;
 }
 
-internal static unsafe bool yqs(CWolf5WRxDoc *pThis, int parameter)
+internal static unsafe bool Wolf5WRxDocHasRange(CWolf5WRxDoc *pThis, int parameter)
 {
     return parameter == 3019;
 }
 
 /// <summary>
-/// Parameter 3019 gives 10 and every other parameter gives -1. The parameter matches the one yqs
+/// Parameter 3019 gives 10 and every other parameter gives -1. The parameter matches the one Wolf5WRxDocHasRange
 /// reports.
 /// </summary>
-internal static unsafe int yqt(CWolf5WRxDoc *pThis, int parameter)
+internal static unsafe int Wolf5WRxDocGetRangeMin(CWolf5WRxDoc *pThis, int parameter)
 {
     if (parameter != 3019)
         return -1;
@@ -772,22 +772,22 @@ internal static unsafe int yqt(CWolf5WRxDoc *pThis, int parameter)
 /// Looks up the value for the exact kennung and module type first. If that misses, it retries with
 /// 0xFF for both. It returns null only when both lookups fail.
 /// </summary>
-internal static unsafe CDocValue *yrb(CWolf5WRxDoc *pThis, int tgrnummer, byte kennung, byte modultype)
+internal static unsafe CDocValue *Wolf5WRxDocFindDocValue(CWolf5WRxDoc *pThis, int tgrnummer, byte kennung, byte modultype)
 {
     CDocValue *Wert;
     CWolf5WRxDoc *values = (CWolf5WRxDoc *)((nint)pThis + 84);
 
-    Wert = qzl((ct *)values, tgrnummer, kennung, modultype);
+    Wert = FindDocTableValue((ct *)values, tgrnummer, kennung, modultype);
     if (Wert == null)
-        Wert = qzl((ct *)values, tgrnummer, 0xFF, 0xFF);
+        Wert = FindDocTableValue((ct *)values, tgrnummer, 0xFF, 0xFF);
     return Wert;
 }
 
-internal static unsafe void yrj(CWolf5WRxView *pThis, CDC *pDC)
+internal static unsafe void Wolf5WRxViewOnDraw(CWolf5WRxView *pThis, CDC *pDC)
 {
 }
 
-internal static unsafe CObject *yrl()
+internal static unsafe CObject *CreateWolfHeizprogPage1()
 {
     CWolfHeizprogPage1 *page = (CWolfHeizprogPage1 *)@new(5472u);
     bool constructed = false;
@@ -796,7 +796,7 @@ internal static unsafe CObject *yrl()
     {
         if (page != null)
         {
-            result = yro(page, 0u);
+            result = ConstructWolfHeizprogPage1(page, 0u);
             constructed = true;
         }
         else
@@ -808,7 +808,7 @@ internal static unsafe CObject *yrl()
     finally
     {
         if (!constructed)
-            qia(page);
+            OperatorDelete(page);
     }
     return (CObject *)result;
 }
@@ -818,7 +818,7 @@ internal static unsafe CObject *yrl()
 /// binds only that row. An index outside 0..13 matches no case, so only the three shared controls
 /// above get bound.
 /// </summary>
-internal static unsafe void yrr(CWolfHeizprogPage1 *pThis, CDataExchange *pDX, int index)
+internal static unsafe void WolfHeizprogPage1BindSchaltzeitRows(CWolfHeizprogPage1 *pThis, CDataExchange *pDX, int index)
 {
     // These three controls are bound on every call, including single-row refreshes.
     DDX_Control(pDX, 1625, (CWnd *)((nint)pThis + 1608));
@@ -932,15 +932,15 @@ internal static unsafe void yrr(CWolfHeizprogPage1 *pThis, CDataExchange *pDX, i
     }
 }
 
-internal static unsafe AFX_MSGMAP *yrt(CWolfHeizprogPage1 *pThis)
+internal static unsafe AFX_MSGMAP *GetWolfHeizprogPage1MessageMap(CWolfHeizprogPage1 *pThis)
 {
-    return yru();
+    return GetWolfHeizprogPage1ThisMessageMap();
 }
 
 /// <summary>
 /// Acts on the first row only, passing that row's combo (4216), its button (3040) and index 0.
 /// </summary>
-internal static unsafe void ysd(CWolfHeizprogPage1 *pThis)
+internal static unsafe void WolfHeizprogPage1HandleFirstRow(CWolfHeizprogPage1 *pThis)
 {
     yry(pThis, (CComboBox *)((nint)pThis + 4216), (CButton *)((nint)pThis + 3040), 0);
 }

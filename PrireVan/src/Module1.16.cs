@@ -435,7 +435,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delegate*<void*, void> deleter = &DeleteNativeObject;
+                delegate*<void*, void> deleter = &OperatorDelete;
                 ___CxxCallUnwindDelDtor(deleter, memory);
             }
         }
@@ -465,7 +465,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delegate*<void*, void> deleter = &DeleteNativeObject;
+                delegate*<void*, void> deleter = &OperatorDelete;
                 ___CxxCallUnwindDelDtor(deleter, memory);
             }
         }
@@ -551,7 +551,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delegate*<void*, void> deleter = &DeleteNativeObject;
+                delegate*<void*, void> deleter = &OperatorDelete;
                 ___CxxCallUnwindDelDtor(deleter, memory);
             }
         }
@@ -646,7 +646,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delegate*<void*, void> deleter = &DeleteNativeObject;
+                delegate*<void*, void> deleter = &OperatorDelete;
                 ___CxxCallUnwindDelDtor(deleter, memory);
             }
         }
@@ -711,7 +711,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delegate*<void*, void> deleter = &DeleteNativeObject;
+                delegate*<void*, void> deleter = &OperatorDelete;
                 ___CxxCallUnwindDelDtor(deleter, memory);
             }
         }
@@ -754,7 +754,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delegate*<void*, void> deleter = &DeleteNativeObject;
+                delegate*<void*, void> deleter = &OperatorDelete;
                 ___CxxCallUnwindDelDtor(deleter, memory);
             }
         }

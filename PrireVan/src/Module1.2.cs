@@ -7,7 +7,7 @@ internal unsafe partial class Module1
     /// Binds the seven weekday checkboxes, then copies them into the day table. The offsets are not
     /// in weekday order, so each day is read by its control ID.
     /// </summary>
-    internal static void qjn(CDlgSelectCopyDay* dialog, CDataExchange* pDX)
+    internal static void DlgSelectCopyDayDoDataExchange(CDlgSelectCopyDay* dialog, CDataExchange* pDX)
     {
         DDX_Check(pDX, 3450, (int*)((nint)(dialog) + 116));
         DDX_Check(pDX, 3454, (int*)((nint)(dialog) + 120));
@@ -18,31 +18,31 @@ internal unsafe partial class Module1
         DDX_Check(pDX, 3460, (int*)((nint)(dialog) + 140));
         int monday, tuesday, wednesday, thursday, friday, saturday, sunday;
         ft* days = (ft*)((nint)(dialog) + 148);
-        // Control 3448 is Monday. It must match the ID that qjp picks for source day 0.
+        // Control 3448 is Monday. It must match the ID that DlgSelectCopyDayOnInitDialog picks for source day 0.
         monday = *(int*)((nint)(dialog) + 136);
-        *qjv(days, Day.Monday) = monday;
+        *DayTableAt(days, Day.Monday) = monday;
         tuesday = *(int*)((nint)(dialog) + 116);
-        *qjv(days, Day.Tuesday) = tuesday;
+        *DayTableAt(days, Day.Tuesday) = tuesday;
         wednesday = *(int*)((nint)(dialog) + 128);
-        *qjv(days, Day.Wednesday) = wednesday;
+        *DayTableAt(days, Day.Wednesday) = wednesday;
         thursday = *(int*)((nint)(dialog) + 120);
-        *qjv(days, Day.Thursday) = thursday;
+        *DayTableAt(days, Day.Thursday) = thursday;
         friday = *(int*)((nint)(dialog) + 124);
-        *qjv(days, Day.Friday) = friday;
+        *DayTableAt(days, Day.Friday) = friday;
         saturday = *(int*)((nint)(dialog) + 132);
-        *qjv(days, Day.Saturday) = saturday;
+        *DayTableAt(days, Day.Saturday) = saturday;
         sunday = *(int*)((nint)(dialog) + 140);
-        *qjv(days, Day.Sunday) = sunday;
+        *DayTableAt(days, Day.Sunday) = sunday;
         return;
     }
 
     /// <summary>
     /// Picks the checkbox of the source day at offset 144 (0 = Monday up to 6 = Sunday) and passes
-    /// 0 to aaik for it. Any other value leaves all boxes untouched.
+    /// 0 to WndEnableWindow for it. Any other value leaves all boxes untouched.
     /// </summary>
-    internal static int qjp(CDlgSelectCopyDay* dialog)
+    internal static int DlgSelectCopyDayOnInitDialog(CDlgSelectCopyDay* dialog)
     {
-        aaeo((CDialog*)(dialog));
+        DialogOnInitDialog((CDialog*)(dialog));
         int nID;
         int sourceDay = *(int*)((nint)(dialog) + 144);
         if (sourceDay == 0)
@@ -94,7 +94,7 @@ internal unsafe partial class Module1
                 }
             }
         }
-        aaik(aaeq((CWnd*)(dialog), nID), 0);
+        WndEnableWindow(WndGetDlgItem((CWnd*)(dialog), nID), 0);
         return 1;
     }
 
@@ -102,7 +102,7 @@ internal unsafe partial class Module1
     /// Stores or loads nCount ints in one shared routine. Bit 1 of the mode word at offset 24 set
     /// means loading. A null buffer is accepted only when nCount is 0.
     /// </summary>
-    internal static void qjt(CArchive* ar, int* pElements, int nCount)
+    internal static void SerializeInts(CArchive* ar, int* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
             AfxThrowInvalidArgException();
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
                     chunk = remaining;
                 else
                     chunk = 536870911;
-                aabh(ar, (void*)pb, chunk * 4u);
+                ArchiveWrite(ar, (void*)pb, chunk * 4u);
                 pb = (int*)((int)(chunk * 4u) + (nint)pb);
             }
         }
@@ -135,7 +135,7 @@ internal unsafe partial class Module1
                 uint bytes = chunk * 4u;
                 // A short read means the archive ended early, so it raises archive exception 3.
                 // The break after it is never reached, because the call throws.
-                if (aabe(ar, (void*)pb, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)pb, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -147,9 +147,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same chunked transfer as qjt, for Day values, 4 bytes each.
+    /// Same chunked transfer as SerializeInts, for Day values, 4 bytes each.
     /// </summary>
-    internal static void qju(CArchive* ar, Day* pElements, int nCount)
+    internal static void SerializeDays(CArchive* ar, Day* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
             AfxThrowInvalidArgException();
@@ -163,7 +163,7 @@ internal unsafe partial class Module1
                     chunk = remaining;
                 else
                     chunk = 536870911;
-                aabh(ar, (void*)pb, chunk * 4u);
+                ArchiveWrite(ar, (void*)pb, chunk * 4u);
                 pb = (Day*)((int)(chunk * 4u) + (nint)pb);
             }
         }
@@ -178,7 +178,7 @@ internal unsafe partial class Module1
                 else
                     chunk = 536870911;
                 uint bytes = chunk * 4u;
-                if (aabe(ar, (void*)pb, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)pb, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -190,9 +190,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Binds eight program checkboxes. Controls 3458 and 3460 are also used as day IDs in qjn.
+    /// Binds eight program checkboxes. Controls 3458 and 3460 are also used as day IDs in DlgSelectCopyDayDoDataExchange.
     /// </summary>
-    internal static void qke(CDlgSelectCopyProgram* dialog, CDataExchange* pDX)
+    internal static void DlgSelectCopyProgramDoDataExchange(CDlgSelectCopyProgram* dialog, CDataExchange* pDX)
     {
         DDX_Check(pDX, 3449, (int*)((nint)(dialog) + 116));
         DDX_Check(pDX, 3451, (int*)((nint)(dialog) + 120));
@@ -206,27 +206,27 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// The count comes first and the elements after it, in both directions. When loading, the array
-    /// is resized to the stored count before qkr reads into its buffer, so the buffer must be the
+    /// is resized to the stored count before SerializeCSTimeIntervalPrograms reads into its buffer, so the buffer must be the
     /// one left after the resize.
     /// </summary>
-    internal static void qkk(gy* array, CArchive* ar)
+    internal static void CSTimeIntervalProgramArraySerialize(gy* array, CArchive* ar)
     {
         if ((*(int*)((nint)(ar) + 24) & 1) == 0)
         {
-            aaii(ar, (uint)(*(int*)((nint)(array) + 8)));
+            ArchiveWriteCount(ar, (uint)(*(int*)((nint)(array) + 8)));
         }
         else
         {
-            uint size = aaih(ar);
-            qkq(array, (int)(size), -1);
+            uint size = ArchiveReadCount(ar);
+            CSTimeIntervalProgramArraySetSize(array, (int)(size), -1);
         }
-        qkr(ar, (CCSTimeInterval.Program*)(*(int*)((nint)(array) + 4)), *(int*)((nint)(array) + 8));
+        SerializeCSTimeIntervalPrograms(ar, (CCSTimeInterval.Program*)(*(int*)((nint)(array) + 4)), *(int*)((nint)(array) + 8));
     }
 
     /// <summary>
-    /// Same chunked transfer as qjt, for Program values, 4 bytes each.
+    /// Same chunked transfer as SerializeInts, for Program values, 4 bytes each.
     /// </summary>
-    internal static void qkr(CArchive* ar, CCSTimeInterval.Program* pElements, int nCount)
+    internal static void SerializeCSTimeIntervalPrograms(CArchive* ar, CCSTimeInterval.Program* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
             AfxThrowInvalidArgException();
@@ -240,7 +240,7 @@ internal unsafe partial class Module1
                     chunk = remaining;
                 else
                     chunk = 536870911;
-                aabh(ar, (void*)pb, chunk * 4u);
+                ArchiveWrite(ar, (void*)pb, chunk * 4u);
                 pb = (CCSTimeInterval.Program*)((int)(chunk * 4u) + (nint)pb);
             }
         }
@@ -255,7 +255,7 @@ internal unsafe partial class Module1
                 else
                     chunk = 536870911;
                 uint bytes = chunk * 4u;
-                if (aabe(ar, (void*)pb, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)pb, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -270,7 +270,7 @@ internal unsafe partial class Module1
     /// memcpy_s results: 0 and 80 (truncation) count as success. 12 raises a memory exception.
     /// Every other code falls through to an invalid-argument exception.
     /// </summary>
-    internal static void qkx(void* _S1, uint _S1max, void* _S2, uint _N)
+    internal static void CheckedMemcpy(void* _S1, uint _S1max, void* _S2, uint _N)
     {
         switch (memcpy_s(_S1, _S1max, _S2, _N))
         {
@@ -287,7 +287,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Always reports success. The count arguments are not used.
     /// </summary>
-    internal static int qky(CSyncObject* syncObject, int lCount, int* lpPrevCount)
+    internal static int SyncObjectUnlock(CSyncObject* syncObject, int lCount, int* lpPrevCount)
     {
         return 1;
     }
@@ -295,7 +295,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns 0 only for that one structured exception code. Any other exception propagates.
     /// </summary>
-    internal static int qkz(CCriticalSection* section)
+    internal static int CriticalSectionInit(CCriticalSection* section)
     {
         try
         {
@@ -311,7 +311,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The same exception code is turned into an MFC memory exception instead of being returned.
     /// </summary>
-    internal static int qlc(CCriticalSection* section)
+    internal static int CriticalSectionLock(CCriticalSection* section)
     {
         try
         {
@@ -328,12 +328,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// The timeout is ignored, so this waits without limit like the overload without it.
     /// </summary>
-    internal static int qlc(CCriticalSection* section, uint dwTimeout)
+    internal static int CriticalSectionLock(CCriticalSection* section, uint dwTimeout)
     {
-        return qlc(section);
+        return CriticalSectionLock(section);
     }
 
-    internal static int qld(CCriticalSection* section)
+    internal static int CriticalSectionUnlock(CCriticalSection* section)
     {
         LeaveCriticalSection((_RTL_CRITICAL_SECTION*)((nint)(section) + 8));
         return 1;
@@ -344,7 +344,7 @@ internal unsafe partial class Module1
     /// in the values is compared.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool qlo(CDocValue* value, CBasicValue* rhs)
+    internal static bool DocValueMatchesTransmitData(CDocValue* value, CBasicValue* rhs)
     {
         bool match;
         if
@@ -394,14 +394,14 @@ internal unsafe partial class Module1
         return flag != 0;
     }
 
-    internal static ushort qlx(CDocValue* value)
+    internal static ushort DocValueGetTgrId(CDocValue* value)
     {
         return *(ushort*)((nint)(value) + 20);
     }
 
-    internal static void qma(std.he* vec)
+    internal static void DocValueVectorDtor(std.he* vec)
     {
-        qmf(vec);
+        DocValueVectorTidy(vec);
         return;
     }
 
@@ -409,7 +409,7 @@ internal unsafe partial class Module1
     /// Elements are 120 bytes each. An unallocated vector (begin is 0) counts as empty, for example
     /// (end - begin) 360 gives 3.
     /// </summary>
-    internal static uint qmb(std.he* vec)
+    internal static uint DocValueVectorSize(std.he* vec)
     {
         uint _First = (uint)(*(int*)((nint)(vec) + 4));
         int count;
@@ -428,7 +428,7 @@ internal unsafe partial class Module1
     /// An out-of-range position calls the invalid-parameter handler. If that handler returns, the
     /// address is still computed as begin + pos * 120.
     /// </summary>
-    internal static CDocValue* qmc(std.he* vec, uint _Pos)
+    internal static CDocValue* DocValueVectorAt(std.he* vec, uint _Pos)
     {
         uint _First = (uint)(*(int*)((nint)(vec) + 4));
         bool inRange = false;
@@ -447,7 +447,7 @@ internal unsafe partial class Module1
     /// Destroys every element before freeing the block. Zeroing all three pointers makes a second
     /// call do nothing.
     /// </summary>
-    internal static void qmf(std.he* vec)
+    internal static void DocValueVectorTidy(std.he* vec)
     {
         uint _First = (uint)(*(int*)((nint)(vec) + 4));
         if (_First != 0)
@@ -455,7 +455,7 @@ internal unsafe partial class Module1
             CDocValue* _Last = (CDocValue*)(*(int*)((nint)(vec) + 8));
             CDocValue* p;
             for (p = (CDocValue*)(_First); p != _Last; p = (CDocValue*)((nint)(p) + 120))
-                qlg(p);
+                DocValueDtor(p);
             delete((void*)(*(int*)((nint)(vec) + 4)));
         }
         *(int*)((nint)(vec) + 4) = 0;
@@ -467,32 +467,32 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys elements only. The storage itself is not freed here.
     /// </summary>
-    internal static void qmh(std.he* vec, CDocValue* _First, CDocValue* _Last)
+    internal static void DocValueVectorDestroyRange(std.he* vec, CDocValue* _First, CDocValue* _Last)
     {
         if (_First != _Last)
         {
             for (CDocValue* p = _First; p != _Last; p = (CDocValue*)((nint)(p) + 120))
-                qlg(p);
+                DocValueDtor(p);
         }
     }
 
-    internal static void qmk(std.hf* allocator, CDocValue* _Ptr, uint __unnamed001)
+    internal static void DocValueAllocatorDeallocate(std.hf* allocator, CDocValue* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static void qmp(ap* array, CArchive* ar)
+    internal static void IntArraySerialize(ap* array, CArchive* ar)
     {
         if ((*(int*)((nint)(ar) + 24) & 1) == 0)
         {
-            aaii(ar, (uint)(*(int*)((nint)(array) + 8)));
+            ArchiveWriteCount(ar, (uint)(*(int*)((nint)(array) + 8)));
         }
         else
         {
-            uint size = aaih(ar);
-            qmt(array, (int)(size), -1);
+            uint size = ArchiveReadCount(ar);
+            IntArraySetSize(array, (int)(size), -1);
         }
-        qjt(ar, (int*)(*(int*)((nint)(array) + 4)), *(int*)((nint)(array) + 8));
+        SerializeInts(ar, (int*)(*(int*)((nint)(array) + 4)), *(int*)((nint)(array) + 8));
         return;
     }
 
@@ -501,7 +501,7 @@ internal unsafe partial class Module1
     /// is not overwritten before it is read. Returns the start of the destination range: 3 elements
     /// give _Dest - 360.
     /// </summary>
-    internal static CDocValue* qmr(CDocValue* _First, CDocValue* _Last, CDocValue* _Dest)
+    internal static CDocValue* DocValueCopyBackward(CDocValue* _First, CDocValue* _Last, CDocValue* _Dest)
     {
         CDocValue* source;
         int offset;
@@ -513,7 +513,7 @@ internal unsafe partial class Module1
             do
             {
                 source = (CDocValue*)((nint)(source) - 120);
-                qln((CDocValue*)(offset + (nint)(source)), source);
+                DocValueAssign((CDocValue*)(offset + (nint)(source)), source);
             }
             while (source != _First);
         }
@@ -524,7 +524,7 @@ internal unsafe partial class Module1
     /// Copy-constructs in place only when _Ptr is non-null. If the copy throws, the storage is
     /// released.
     /// </summary>
-    internal static void qmw(std.hf* allocator, CDocValue* _Ptr, CDocValue* _Val)
+    internal static void DocValueAllocatorConstruct(std.hf* allocator, CDocValue* _Ptr, CDocValue* _Val)
     {
         CDocValue* target;
         void* memory = (void*)(_Ptr);
@@ -534,7 +534,7 @@ internal unsafe partial class Module1
         {
             if (_Ptr != null)
             {
-                qlf(_Ptr, _Val);
+                DocValueCopyCtor(_Ptr, _Val);
             }
             initialized = true;
         }
@@ -552,7 +552,7 @@ internal unsafe partial class Module1
     /// The old palette is reselected only when both it and the device context are set. Both are
     /// cleared afterwards, so a repeated call is harmless.
     /// </summary>
-    internal static void qmy(LocalHPalette* localPalette)
+    internal static void LocalHPaletteRelease(LocalHPalette* localPalette)
     {
         uint oldPalette = (uint)(*(int*)((nint)(localPalette) + 4));
         if (oldPalette != 0)
@@ -569,7 +569,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Unlocks only if a pointer is held, then forgets both the pointer and the handle.
     /// </summary>
-    internal static void qmz(GLock* globalLock)
+    internal static void GLockRelease(GLock* globalLock)
     {
         if (*(int*)((nint)(globalLock) + 0) != 0)
             GlobalUnlock(*(int*)((nint)(globalLock) + 4));
@@ -582,7 +582,7 @@ internal unsafe partial class Module1
     /// Releases any earlier lock before taking the new handle. A null handle leaves the object
     /// empty.
     /// </summary>
-    internal static void qna(GLock* globalLock, void* handle)
+    internal static void GLockAttach(GLock* globalLock, void* handle)
     {
         if (*(int*)((nint)(globalLock) + 0) != 0)
             GlobalUnlock(*(int*)((nint)(globalLock) + 4));
@@ -595,7 +595,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static void qnb(GHandle* globalHandle)
+    internal static void GHandleFree(GHandle* globalHandle)
     {
         uint handle = (uint)(*(int*)((nint)(globalHandle) + 0));
         if (handle != 0)
@@ -649,22 +649,22 @@ internal unsafe partial class Module1
         throw new System.ArgumentException("Type geht nicht");
     }
 
-    internal static CLogFile* qng(CParasoftApp* app)
+    internal static CLogFile* ParasoftAppGetLogFile(CParasoftApp* app)
     {
         return *(CLogFile**)((nint)(app) + 996);
     }
 
-    internal static void qni(CGeraeteId* dialog)
+    internal static void GeraeteIdCallBase(CGeraeteId* dialog)
     {
         aaev((CDialog*)(dialog));
         return;
     }
 
-    internal static void qnj(CGeraeteId* dialog, CDataExchange* pDX)
+    internal static void GeraeteIdDoDataExchange(CGeraeteId* dialog, CDataExchange* pDX)
     {
     }
 
-    internal static DDXBase.DDXInfo* qnn(DDXBase.DDXInfo* info, int value)
+    internal static DDXBase.DDXInfo* DDXInfoAssignAddress(DDXBase.DDXInfo* info, int value)
     {
         *(int*)((nint)(info) + 0) = value;
         return info;
@@ -673,7 +673,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Only indices 0 to 2 are valid, stored at offsets 8, 12 and 16. Any other index gives null.
     /// </summary>
-    internal static DDXBase* qno(ProgrammParameter* parameter, int ix)
+    internal static DDXBase* ProgrammParameterGetConnector(ProgrammParameter* parameter, int ix)
     {
         if (ix == 0)
         {
@@ -693,7 +693,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Indices outside 0 to 2 are silently ignored.
     /// </summary>
-    internal static void qnp(ProgrammParameter* parameter, int ix, DDXBase* ddx)
+    internal static void ProgrammParameterSetConnector(ProgrammParameter* parameter, int ix, DDXBase* ddx)
     {
         if (ix == 0)
         {
@@ -719,7 +719,7 @@ internal unsafe partial class Module1
     /// Allocates 4072 bytes and constructs the page in them. If the constructor throws, the unwind
     /// helper frees the block. A failed allocation returns null.
     /// </summary>
-    internal static CObject* qnr()
+    internal static CObject* CreateHeizprogrammePage()
     {
         CHeizprogrammePage* p = (CHeizprogrammePage*)(@new(4072u));
         bool initialized = false;
@@ -728,7 +728,7 @@ internal unsafe partial class Module1
         {
             if (p != null)
             {
-                result = qnq(p);
+                result = ConstructHeizprogrammePage(p);
             }
             else
             {
@@ -740,7 +740,7 @@ internal unsafe partial class Module1
         {
             if (!initialized)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)(p));
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)(p));
             }
         }
         return (CObject*)(result);
@@ -750,7 +750,7 @@ internal unsafe partial class Module1
     /// Controls and the radio group are bound first, then the base page's exchange runs, and the
     /// button state is refreshed last so it sees the exchanged values.
     /// </summary>
-    internal static void qnv(CHeizprogrammePage* page, CDataExchange* pDX)
+    internal static void HeizprogrammePageDoDataExchange(CHeizprogrammePage* page, CDataExchange* pDX)
     {
         DDX_Control(pDX, 3447, (CWnd*)((nint)(page) + 300));
         DDX_Control(pDX, 3446, (CWnd*)((nint)(page) + 472));
@@ -769,33 +769,33 @@ internal unsafe partial class Module1
         DDX_Control(pDX, 3414, (CWnd*)((nint)(page) + 3752));
         // The radio group starts at control 3424, and its selected index is stored at offset 3924.
         DDX_Radio(pDX, 3424, (int*)((nint)(page) + 3924));
-        rcq((CParaPage*)(page), pDX);
-        qoq(page);
+        ParaPageDoDataExchange((CParaPage*)(page), pDX);
+        HeizprogrammePageUpdateButtonState(page);
         return;
     }
 
-    internal static AFX_MSGMAP* qnw(CHeizprogrammePage* page)
+    internal static AFX_MSGMAP* GetHeizprogrammePageMessageMap(CHeizprogrammePage* page)
     {
-        return qnx();
+        return GetHeizprogrammePageThisMessageMap();
     }
 
     /// <summary>
     /// Message 240 asks the control at offset 2556 whether it is checked. If it is, 0 is passed to
-    /// aaik for button 3434. If not, 1 is passed only when the flag at offset 4064 is set.
+    /// WndEnableWindow for button 3434. If not, 1 is passed only when the flag at offset 4064 is set.
     /// Otherwise the button is left as it is.
     /// </summary>
-    internal static void qoq(CHeizprogrammePage* page)
+    internal static void HeizprogrammePageUpdateButtonState(CHeizprogrammePage* page)
     {
-        CButton* button = (CButton*)(aaeq((CWnd*)(page), 3434));
+        CButton* button = (CButton*)(WndGetDlgItem((CWnd*)(page), 3434));
         if (SendMessageA(*(int*)((nint)(page) + 2556), 240u, 0u, 0) != 0)
         {
-            aaik((CWnd*)(button), 0);
+            WndEnableWindow((CWnd*)(button), 0);
         }
         else
         {
             if (*(byte*)((nint)(page) + 4064) != 0)
             {
-                aaik((CWnd*)(button), 1);
+                WndEnableWindow((CWnd*)(button), 1);
             }
         }
     }
@@ -803,37 +803,37 @@ internal unsafe partial class Module1
     /// <summary>
     /// The current program at offset 4040 is applied before the base page handles the event.
     /// </summary>
-    internal static int qos(CHeizprogrammePage* page)
+    internal static int HeizprogrammePageOnSetActive(CHeizprogrammePage* page)
     {
         qom(page, (CCSTimeInterval.Program)(*(int*)((nint)(page) + 4040)));
-        return aaqd((CPropertyPage*)(page));
+        return PropertyPageOnSetActive((CPropertyPage*)(page));
     }
 
     /// <summary>
-    /// All three handlers forward wParam to qow and always report the message as handled.
+    /// All three handlers forward wParam to HandleHeizprogrammePageCommand and always report the message as handled.
     /// </summary>
-    internal static int qot(CHeizprogrammePage* page, uint wParam, int lParam)
+    internal static int OnHeizprogrammePageCommandOne(CHeizprogrammePage* page, uint wParam, int lParam)
     {
-        qow(page, wParam);
+        HandleHeizprogrammePageCommand(page, wParam);
         return 1;
     }
 
-    internal static int qou(CHeizprogrammePage* page, uint wParam, int lParam)
+    internal static int OnHeizprogrammePageCommandTwo(CHeizprogrammePage* page, uint wParam, int lParam)
     {
-        qow(page, wParam);
+        HandleHeizprogrammePageCommand(page, wParam);
         return 1;
     }
 
-    internal static int qov(CHeizprogrammePage* page, uint wParam, int lParam)
+    internal static int OnHeizprogrammePageCommandThree(CHeizprogrammePage* page, uint wParam, int lParam)
     {
-        qow(page, wParam);
+        HandleHeizprogrammePageCommand(page, wParam);
         return 1;
     }
 
     /// <summary>
     /// Elements are not destroyed one by one before the block is freed.
     /// </summary>
-    internal static void qpc(std.hk* vec)
+    internal static void TimeIValVectorTidy(std.hk* vec)
     {
         uint first = (uint)(*(int*)((nint)(vec) + 4));
         if (first != 0)
@@ -849,7 +849,7 @@ internal unsafe partial class Module1
     /// Elements are 16 bytes each, hence the shift by 4. An out-of-range position calls the
     /// invalid-parameter handler.
     /// </summary>
-    internal static TimeIVal* qpd(std.hk* vec, uint _Pos)
+    internal static TimeIVal* TimeIValVectorAt(std.hk* vec, uint _Pos)
     {
         uint _First = (uint)(*(int*)((nint)(vec) + 4));
         bool inRange = false;
@@ -867,7 +867,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Element count = (end - begin) / 16. An unallocated vector counts as empty.
     /// </summary>
-    internal static uint qpf(std.hk* vec)
+    internal static uint TimeIValVectorSize(std.hk* vec)
     {
         uint _First = (uint)(*(int*)((nint)(vec) + 4));
         int count;
@@ -882,7 +882,7 @@ internal unsafe partial class Module1
         return (uint)(count);
     }
 
-    internal static void qpk(std.hl* allocator, TimeIVal* _Ptr, uint __unnamed001)
+    internal static void TimeIValAllocatorDeallocate(std.hl* allocator, TimeIVal* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
@@ -890,7 +890,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Valid indices are 0 to count - 1. Anything else throws an invalid-argument exception.
     /// </summary>
-    internal static CCSNumEdit** qqd(ge* array, int nIndex)
+    internal static CCSNumEdit** NumEditArrayAt(ge* array, int nIndex)
     {
         if (nIndex >= 0 && nIndex < *(int*)((nint)(array) + 8))
             return (CCSNumEdit**)(nIndex * 4 + *(int*)((nint)(array) + 4));
@@ -899,26 +899,26 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same count-then-elements layout as qkk, for CCSNumEdit pointers.
+    /// Same count-then-elements layout as CSTimeIntervalProgramArraySerialize, for CCSNumEdit pointers.
     /// </summary>
-    internal static void qqg(ge* array, CArchive* ar)
+    internal static void NumEditArraySerialize(ge* array, CArchive* ar)
     {
         if ((*(int*)((nint)(ar) + 24) & 1) == 0)
         {
-            aaii(ar, (uint)(*(int*)((nint)(array) + 8)));
+            ArchiveWriteCount(ar, (uint)(*(int*)((nint)(array) + 8)));
         }
         else
         {
-            uint size = aaih(ar);
-            qre(array, (int)(size), -1);
+            uint size = ArchiveReadCount(ar);
+            NumEditArraySetSize(array, (int)(size), -1);
         }
-        qrf(ar, (CCSNumEdit**)(*(int*)((nint)(array) + 4)), *(int*)((nint)(array) + 8));
+        SerializeNumEditPointers(ar, (CCSNumEdit**)(*(int*)((nint)(array) + 4)), *(int*)((nint)(array) + 8));
     }
 
     /// <summary>
     /// Stores or loads the raw 4-byte pointer values themselves, not the objects they point to.
     /// </summary>
-    internal static void qqs(CArchive* ar, CCSTimeInterval.DDX** pElements, int nCount)
+    internal static void SerializeCSTimeIntervalDdxPointers(CArchive* ar, CCSTimeInterval.DDX** pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
             AfxThrowInvalidArgException();
@@ -932,7 +932,7 @@ internal unsafe partial class Module1
                     chunk = remaining;
                 else
                     chunk = 536870911;
-                aabh(ar, (void*)pb, chunk * 4u);
+                ArchiveWrite(ar, (void*)pb, chunk * 4u);
                 pb = (CCSTimeInterval.DDX**)((int)(chunk * 4u) + (nint)pb);
             }
         }
@@ -947,7 +947,7 @@ internal unsafe partial class Module1
                 else
                     chunk = 536870911;
                 uint bytes = chunk * 4u;
-                if (aabe(ar, (void*)pb, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)pb, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -958,7 +958,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static void qqw(CArchive* ar, CCSTimeInterval** pElements, int nCount)
+    internal static void SerializeCSTimeIntervalPointers(CArchive* ar, CCSTimeInterval** pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
             AfxThrowInvalidArgException();
@@ -972,7 +972,7 @@ internal unsafe partial class Module1
                     chunk = remaining;
                 else
                     chunk = 536870911;
-                aabh(ar, (void*)pb, chunk * 4u);
+                ArchiveWrite(ar, (void*)pb, chunk * 4u);
                 pb = (CCSTimeInterval**)((int)(chunk * 4u) + (nint)pb);
             }
         }
@@ -987,7 +987,7 @@ internal unsafe partial class Module1
                 else
                     chunk = 536870911;
                 uint bytes = chunk * 4u;
-                if (aabe(ar, (void*)pb, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)pb, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -998,7 +998,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static void qqz(CArchive* ar, uint* pElements, int nCount)
+    internal static void SerializeUInts(CArchive* ar, uint* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
             AfxThrowInvalidArgException();
@@ -1012,7 +1012,7 @@ internal unsafe partial class Module1
                     chunk = remaining;
                 else
                     chunk = 536870911;
-                aabh(ar, (void*)pb, chunk * 4u);
+                ArchiveWrite(ar, (void*)pb, chunk * 4u);
                 pb = (uint*)((int)(chunk * 4u) + (nint)pb);
             }
         }
@@ -1027,7 +1027,7 @@ internal unsafe partial class Module1
                 else
                     chunk = 536870911;
                 uint bytes = chunk * 4u;
-                if (aabe(ar, (void*)pb, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)pb, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -1042,7 +1042,7 @@ internal unsafe partial class Module1
     /// Elements are 24 bytes each, so chunks are capped at 89478485 (89478485 * 24 = 2147483640) to
     /// keep the byte count in range.
     /// </summary>
-    internal static void qrd(CArchive* ar, ProgrammParameter* pElements, int nCount)
+    internal static void SerializeProgrammParameterRecords(CArchive* ar, ProgrammParameter* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
             AfxThrowInvalidArgException();
@@ -1057,7 +1057,7 @@ internal unsafe partial class Module1
                 else
                     chunk = 89478485;
                 uint bytes = chunk * 24u;
-                aabh(ar, (void*)pb, bytes);
+                ArchiveWrite(ar, (void*)pb, bytes);
                 pb = (ProgrammParameter*)((int)(bytes) + (nint)pb);
             }
         }
@@ -1072,7 +1072,7 @@ internal unsafe partial class Module1
                 else
                     chunk = 89478485;
                 uint bytes = chunk * 24u;
-                if (aabe(ar, (void*)pb, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)pb, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -1083,7 +1083,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static void qrf(CArchive* ar, CCSNumEdit** pElements, int nCount)
+    internal static void SerializeNumEditPointers(CArchive* ar, CCSNumEdit** pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
             AfxThrowInvalidArgException();
@@ -1097,7 +1097,7 @@ internal unsafe partial class Module1
                     chunk = remaining;
                 else
                     chunk = 536870911;
-                aabh(ar, (void*)pb, chunk * 4u);
+                ArchiveWrite(ar, (void*)pb, chunk * 4u);
                 pb = (CCSNumEdit**)((int)(chunk * 4u) + (nint)pb);
             }
         }
@@ -1112,7 +1112,7 @@ internal unsafe partial class Module1
                 else
                     chunk = 536870911;
                 uint bytes = chunk * 4u;
-                if (aabe(ar, (void*)pb, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)pb, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -1126,7 +1126,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Null-safe: a null window gives a null handle instead of a fault.
     /// </summary>
-    internal static HWND__* qrr(CWnd* wnd)
+    internal static HWND__* WndGetSafeHwnd(CWnd* wnd)
     {
         HWND__* result;
         if (wnd == null)
@@ -1143,7 +1143,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The key is cleared after it is handed to aaam, so a second call does not pass it again.
     /// </summary>
-    internal static void qrs(CKeyFile* keyFile)
+    internal static void KeyFileRelease(CKeyFile* keyFile)
     {
         uint key = (uint)(*(int*)((nint)(keyFile) + 0));
         if (key != 0)

@@ -6,7 +6,7 @@ using log4net;
 
 internal partial class Module1
 {
-    internal static unsafe void rbq(ATL.ji* self, uint nBytes)
+    internal static unsafe void WideTempBufferAllocateHeap(ATL.ji* self, uint nBytes)
     {
         char* buffer = (char*)malloc(nBytes);
         // A failed allocation is reported through qgj with this error code. The pointer is stored
@@ -18,7 +18,7 @@ internal partial class Module1
         *(int*)self = (int)buffer;
     }
 
-    internal static unsafe void rbr(ATL.jh* self, uint nBytes)
+    internal static unsafe void AnsiTempBufferAllocateHeap(ATL.jh* self, uint nBytes)
     {
         sbyte* buffer = (sbyte*)malloc(nBytes);
         if (buffer == null)
@@ -28,40 +28,40 @@ internal partial class Module1
         *(int*)self = (int)buffer;
     }
 
-    internal static unsafe void rbs(ATL.ji* self)
+    internal static unsafe void WideTempBufferDtor(ATL.ji* self)
     {
         // The heap buffer is freed only when the pointer differs from the storage that sits right
         // after it, 4 bytes into the object. That inline storage must never be freed.
         if (*(int*)self != (nint)self + 4)
         {
-            rbt(self);
+            WideTempBufferFreeHeap(self);
         }
     }
 
-    internal static unsafe void rbt(ATL.ji* self)
+    internal static unsafe void WideTempBufferFreeHeap(ATL.ji* self)
     {
         free((void*)(*(int*)self));
     }
 
-    internal static unsafe void rbu(ATL.jh* self)
+    internal static unsafe void AnsiTempBufferDtor(ATL.jh* self)
     {
         if (*(int*)self != (nint)self + 4)
         {
-            rbv(self);
+            AnsiTempBufferFreeHeap(self);
         }
     }
 
-    internal static unsafe void rbv(ATL.jh* self)
+    internal static unsafe void AnsiTempBufferFreeHeap(ATL.jh* self)
     {
         free((void*)(*(int*)self));
     }
 
-    internal static unsafe int rbw(CWnd* self, uint message, uint wParam, int lParam)
+    internal static unsafe int WndPostMessage(CWnd* self, uint message, uint wParam, int lParam)
     {
         return PostMessageA(*(int*)((nint)self + 32), message, wParam, lParam);
     }
 
-    internal static unsafe int rby(CPtrArray* self)
+    internal static unsafe int PtrArrayGetSize(CPtrArray* self)
     {
         return *(int*)((nint)self + 8);
     }
@@ -77,7 +77,7 @@ internal partial class Module1
         return *(byte*)((nint)self + 213) != 0;
     }
 
-    internal static unsafe CObject* rci()
+    internal static unsafe CObject* ParaPageCreateObject()
     {
         CParaPage* page = (CParaPage*)@new(300u);
         bool constructed = false;
@@ -91,7 +91,7 @@ internal partial class Module1
             }
             else
             {
-                result = rcm(page);
+                result = ParaPageCtor(page);
                 constructed = true;
             }
         }
@@ -101,15 +101,15 @@ internal partial class Module1
             // returns null rather than throwing.
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)page);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)page);
             }
         }
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* rcj()
+    internal static unsafe CRuntimeClass* ParaPageGetBaseClass()
     {
-        return aaqg();
+        return GetPropertyPageRuntimeClass();
     }
 
     internal static void rcl(int mode)
@@ -121,14 +121,14 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void rcs(CParaPage* self, CParaSheet* sheet)
+    internal static unsafe void ParaPageSetSheet(CParaPage* self, CParaSheet* sheet)
     {
         *(int*)((nint)self + 140) = (int)sheet;
     }
 
-    internal static unsafe AFX_MSGMAP* rcu(CParaPage* self)
+    internal static unsafe AFX_MSGMAP* ParaPageGetMessageMap(CParaPage* self)
     {
-        return rcv();
+        return ParaPageGetThisMessageMap();
     }
 
     internal static unsafe byte rcw(CParaPage* self)
@@ -136,12 +136,12 @@ internal partial class Module1
         return *(byte*)((nint)self + 138);
     }
 
-    internal static unsafe int rcy(CParaPage* self)
+    internal static unsafe int ParaPageOnSetActive(CParaPage* self)
     {
-        return aaqd((CPropertyPage*)self);
+        return PropertyPageOnSetActive((CPropertyPage*)self);
     }
 
-    internal static unsafe int rda(CParaPage* self, tagMSG* pMsg)
+    internal static unsafe int ParaPagePreTranslateMessage(CParaPage* self, tagMSG* pMsg)
     {
         // Tooltip activation is checked only while the flag at offset 204 is set. The message
         // always goes on to the base handler.
@@ -152,12 +152,12 @@ internal partial class Module1
         return aaqc((CPropertyPage*)self, pMsg);
     }
 
-    internal static unsafe void rdb(CParaPage* self, CWnd* pWnd)
+    internal static unsafe void ParaPageInitToolTip(CParaPage* self, CWnd* pWnd)
     {
         InitToolTip(pWnd, (CToolTipCtrl*)((nint)self + 172), (std.iz*)((nint)self + 284));
     }
 
-    internal static unsafe void rdo(CParaPage.Groupbox* self)
+    internal static unsafe void GroupboxDtor(CParaPage.Groupbox* self)
     {
         std.iz* windows = (std.iz*)((nint)self + 4);
         uint buffer = (uint)(*(int*)((nint)windows + 4));
@@ -170,7 +170,7 @@ internal partial class Module1
         *(int*)((nint)windows + 12) = 0;
     }
 
-    internal static unsafe CWnd** rdw(std.iz* self, uint _Pos)
+    internal static unsafe CWnd** WndPtrVectorAt(std.iz* self, uint _Pos)
     {
         uint first = (uint)(*(int*)((nint)self + 4));
         // The position must be below the element count, which is the byte span divided by 4. It is
@@ -182,13 +182,13 @@ internal partial class Module1
         return (CWnd**)((int)(_Pos * 4u) + *(int*)((nint)self + 4));
     }
 
-    internal static unsafe void rdx(std.jn* self)
+    internal static unsafe void GroupboxVectorTidy(std.jn* self)
     {
         uint first = (uint)(*(int*)((nint)self + 4));
         if (first != 0u)
         {
             std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-            res((CParaPage.Groupbox*)first, (CParaPage.Groupbox*)(*(int*)((nint)self + 8)), (std.jp*)self, tag);
+            GroupboxDestroy((CParaPage.Groupbox*)first, (CParaPage.Groupbox*)(*(int*)((nint)self + 8)), (std.jp*)self, tag);
             // The elements are cleaned up first, and then the block that holds them is freed.
             // Finally the pointers are cleared so the vector reads as empty.
             delete((void*)(*(int*)((nint)self + 4)));
@@ -198,7 +198,7 @@ internal partial class Module1
         *(int*)((nint)self + 12) = 0;
     }
 
-    internal static unsafe uint rdy(std.jn* self)
+    internal static unsafe uint GroupboxVectorSize(std.jn* self)
     {
         uint first = (uint)(*(int*)((nint)self + 4));
         int result;
@@ -215,36 +215,36 @@ internal partial class Module1
         return (uint)result;
     }
 
-    internal static unsafe void rec(std.jn* self, CParaPage.Groupbox* _First, CParaPage.Groupbox* _Last)
+    internal static unsafe void GroupboxDestroyRange(std.jn* self, CParaPage.Groupbox* _First, CParaPage.Groupbox* _Last)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        res(_First, _Last, (std.jp*)self, tag);
+        GroupboxDestroy(_First, _Last, (std.jp*)self, tag);
     }
 
-    internal static unsafe void reg(std.jp* self, CParaPage.Groupbox* _Ptr, uint count)
+    internal static unsafe void GroupboxAllocatorDeallocate(std.jp* self, CParaPage.Groupbox* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void rej(au* self, CArchive* pLoadArchive)
+    internal static unsafe void DdxBaseArraySerialize(au* self, CArchive* pLoadArchive)
     {
         // When bit 0 of the archive flags is clear, the element count is written. Otherwise the
         // count is read back.
         if ((*(int*)((nint)pLoadArchive + 24) & 1) == 0)
         {
-            aaii(pLoadArchive, (uint)(*(int*)((nint)self + 8)));
+            ArchiveWriteCount(pLoadArchive, (uint)(*(int*)((nint)self + 8)));
         }
         else
         {
-            uint nMaxSize = aaih(pLoadArchive);
+            uint nMaxSize = ArchiveReadCount(pLoadArchive);
             // The array must be resized to the loaded count before the buffer pointer and size are
             // read below. Otherwise the elements would go into the old storage.
-            ren(self, (int)nMaxSize, -1);
+            DdxBaseArraySetSize(self, (int)nMaxSize, -1);
         }
-        reo(pLoadArchive, (DDXBase**)(*(int*)((nint)self + 4)), *(int*)((nint)self + 8));
+        SerializeDdxBasePointers(pLoadArchive, (DDXBase**)(*(int*)((nint)self + 4)), *(int*)((nint)self + 8));
     }
 
-    internal static unsafe CParaPage.Groupbox* rel(CParaPage.Groupbox* _First, CParaPage.Groupbox* _Last, CParaPage.Groupbox* _Dest)
+    internal static unsafe CParaPage.Groupbox* GroupboxCopyBackward(CParaPage.Groupbox* _First, CParaPage.Groupbox* _Last, CParaPage.Groupbox* _Dest)
     {
         // The result is the start of the destination block, n*20 bytes before _Dest.
         CParaPage.Groupbox* result = (CParaPage.Groupbox*)((nint)_Dest - ((nint)_Last - (nint)_First) / 20 * 20);
@@ -259,14 +259,14 @@ internal partial class Module1
                 current = (CParaPage.Groupbox*)((nint)current - 20);
                 *(int*)(offset + (nint)current) = *(int*)current;
                 CParaPage.Groupbox* windows = (CParaPage.Groupbox*)((nint)current + 4);
-                qwz((std.iz*)(offset + (nint)windows), (std.iz*)windows);
+                WndPtrVectorAssign((std.iz*)(offset + (nint)windows), (std.iz*)windows);
             }
             while (current != _First);
         }
         return result;
     }
 
-    internal static unsafe void reo(CArchive* ar, DDXBase** pElements, int nCount)
+    internal static unsafe void SerializeDdxBasePointers(CArchive* ar, DDXBase** pElements, int nCount)
     {
         // A null buffer is accepted only when the count is 0. An empty array then reads and writes
         // nothing.
@@ -285,7 +285,7 @@ internal partial class Module1
                 do
                 {
                     uint chunk = ((remaining < 536870911u) ? remaining : 536870911u);
-                    aabh(ar, (void*)current, chunk * 4u);
+                    ArchiveWrite(ar, (void*)current, chunk * 4u);
                     remaining -= chunk;
                     current = (DDXBase**)((int)(chunk * 4u) + (nint)current);
                 }
@@ -303,7 +303,7 @@ internal partial class Module1
                 uint size = chunk * 4u;
                 // A short read means the archive ended before all elements were read. It raises an
                 // archive exception and does not return partial data.
-                if (aabe(ar, (void*)target, size) != size)
+                if (ArchiveRead(ar, (void*)target, size) != size)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -315,7 +315,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void res(CParaPage.Groupbox* _First, CParaPage.Groupbox* _Last, std.jp* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void GroupboxDestroy(CParaPage.Groupbox* _First, CParaPage.Groupbox* _Last, std.jp* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {
@@ -338,7 +338,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void reu(std.jp* _Al, CParaPage.Groupbox* _Ptr, CParaPage.Groupbox* _Val)
+    internal static unsafe void GroupboxAllocatorConstruct(std.jp* _Al, CParaPage.Groupbox* _Ptr, CParaPage.Groupbox* _Val)
     {
         void* place = (void*)_Ptr;
         CParaPage.Groupbox* target = _Ptr;
@@ -350,7 +350,7 @@ internal partial class Module1
             if (_Ptr != null)
             {
                 *(int*)_Ptr = *(int*)_Val;
-                qwx((std.iz*)((nint)_Ptr + 4), (std.iz*)((nint)_Val + 4));
+                WndPtrVectorCopyConstruct((std.iz*)((nint)_Ptr + 4), (std.iz*)((nint)_Val + 4));
             }
             constructed = true;
         }
@@ -363,7 +363,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void rev(std.jp* _Al, CParaPage.Groupbox* _Ptr)
+    internal static unsafe void GroupboxAllocatorDestroy(std.jp* _Al, CParaPage.Groupbox* _Ptr)
     {
         std.iz* windows = (std.iz*)((nint)_Ptr + 4);
         uint buffer = (uint)(*(int*)((nint)windows + 4));
@@ -376,7 +376,7 @@ internal partial class Module1
         *(int*)((nint)windows + 12) = 0;
     }
 
-    internal static unsafe void rfa(CWnd** _First, CWnd** _Mid, CWnd** _Last, DimensionSorter _Pred)
+    internal static unsafe void DimensionSortMedian(CWnd** _First, CWnd** _Mid, CWnd** _Last, DimensionSorter _Pred)
     {
         int count = (int)((nint)_Last - (nint)_First >> 2);
         // Larger ranges use three medians of three, and then the median of those. This gives a
@@ -386,26 +386,26 @@ internal partial class Module1
             // step sets the spacing of the samples around _First, _Mid and _Last.
             uint step = (uint)((count + 1) / 8);
             CWnd** lowMid = (CWnd**)((nint)_First + (int)(step * 4u));
-            rfh(_First, lowMid, (CWnd**)((int)(step * 8u) + (nint)_First), _Pred);
-            rfh((CWnd**)((nint)_Mid - (int)(step * 4u)), _Mid, (CWnd**)((int)(step * 4u) + (nint)_Mid), _Pred);
+            DimensionSortMedianOfThree(_First, lowMid, (CWnd**)((int)(step * 8u) + (nint)_First), _Pred);
+            DimensionSortMedianOfThree((CWnd**)((nint)_Mid - (int)(step * 4u)), _Mid, (CWnd**)((int)(step * 4u) + (nint)_Mid), _Pred);
             CWnd** highMid = (CWnd**)((nint)_Last - (int)(step * 4u));
-            rfh((CWnd**)((nint)_Last - (int)(step * 8u)), highMid, _Last, _Pred);
-            rfh(lowMid, _Mid, highMid, _Pred);
+            DimensionSortMedianOfThree((CWnd**)((nint)_Last - (int)(step * 8u)), highMid, _Last, _Pred);
+            DimensionSortMedianOfThree(lowMid, _Mid, highMid, _Pred);
         }
         else
         {
-            rfh(_First, _Mid, _Last, _Pred);
+            DimensionSortMedianOfThree(_First, _Mid, _Last, _Pred);
         }
     }
 
-    internal static unsafe void rfb(CWnd** _Left, CWnd** _Right)
+    internal static unsafe void SwapWndPointers(CWnd** _Left, CWnd** _Right)
     {
         CWnd* temp = *_Left;
         *_Left = *_Right;
         *_Right = temp;
     }
 
-    internal static unsafe void rfc(CWnd** _First, CWnd** _Last, DimensionSorter _Pred, int* distanceTag, CWnd** valueTag)
+    internal static unsafe void DimensionSortMakeHeap(CWnd** _First, CWnd** _Last, DimensionSorter _Pred, int* distanceTag, CWnd** valueTag)
     {
         int count = (int)((nint)_Last - (nint)_First >> 2);
         // The heap is built by sifting each parent down, from index count/2-1 back to 0. Leaves
@@ -416,13 +416,13 @@ internal partial class Module1
             do
             {
                 hole--;
-                rfi(_First, hole, count, *(CWnd**)(hole * 4 + (nint)_First), _Pred);
+                DimensionSortAdjustHeap(_First, hole, count, *(CWnd**)(hole * 4 + (nint)_First), _Pred);
             }
             while (hole > 0);
         }
     }
 
-    internal static unsafe void rfd(CWnd** _First, CWnd** _Last, DimensionSorter _Pred)
+    internal static unsafe void DimensionSortHeapSort(CWnd** _First, CWnd** _Last, DimensionSorter _Pred)
     {
         int byteCount = (int)((nint)_Last - (nint)_First);
         int count = byteCount >> 2;
@@ -440,7 +440,7 @@ internal partial class Module1
                     // The last element is saved before it is overwritten by the heap top.
                     CWnd* value = *(CWnd**)(end + ((nint)_First - 4));
                     *(CWnd**)(end + ((nint)_First - 4)) = *_First;
-                    rfi(_First, 0, end - 4 >> 2, value, pred);
+                    DimensionSortAdjustHeap(_First, 0, end - 4 >> 2, value, pred);
                 }
                 end -= 4;
                 count = end >> 2;
@@ -449,26 +449,26 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void rfe(CWnd** _First, CWnd** _Mid, CWnd** _Last, PositionSorter _Pred)
+    internal static unsafe void PositionSortMedian(CWnd** _First, CWnd** _Mid, CWnd** _Last, PositionSorter _Pred)
     {
         int count = (int)((nint)_Last - (nint)_First >> 2);
         if (40 < count)
         {
             uint step = (uint)((count + 1) / 8);
             CWnd** lowMid = (CWnd**)((nint)_First + (int)(step * 4u));
-            rfj(_First, lowMid, (CWnd**)((int)(step * 8u) + (nint)_First), _Pred);
-            rfj((CWnd**)((nint)_Mid - (int)(step * 4u)), _Mid, (CWnd**)((int)(step * 4u) + (nint)_Mid), _Pred);
+            PositionSortMedianOfThree(_First, lowMid, (CWnd**)((int)(step * 8u) + (nint)_First), _Pred);
+            PositionSortMedianOfThree((CWnd**)((nint)_Mid - (int)(step * 4u)), _Mid, (CWnd**)((int)(step * 4u) + (nint)_Mid), _Pred);
             CWnd** highMid = (CWnd**)((nint)_Last - (int)(step * 4u));
-            rfj((CWnd**)((nint)_Last - (int)(step * 8u)), highMid, _Last, _Pred);
-            rfj(lowMid, _Mid, highMid, _Pred);
+            PositionSortMedianOfThree((CWnd**)((nint)_Last - (int)(step * 8u)), highMid, _Last, _Pred);
+            PositionSortMedianOfThree(lowMid, _Mid, highMid, _Pred);
         }
         else
         {
-            rfj(_First, _Mid, _Last, _Pred);
+            PositionSortMedianOfThree(_First, _Mid, _Last, _Pred);
         }
     }
 
-    internal static unsafe void rff(CWnd** _First, CWnd** _Last, PositionSorter _Pred, int* distanceTag, CWnd** valueTag)
+    internal static unsafe void PositionSortMakeHeap(CWnd** _First, CWnd** _Last, PositionSorter _Pred, int* distanceTag, CWnd** valueTag)
     {
         int count = (int)((nint)_Last - (nint)_First >> 2);
         int hole = count / 2;
@@ -477,13 +477,13 @@ internal partial class Module1
             do
             {
                 hole--;
-                rfk(_First, hole, count, *(CWnd**)(hole * 4 + (nint)_First), _Pred);
+                PositionSortAdjustHeap(_First, hole, count, *(CWnd**)(hole * 4 + (nint)_First), _Pred);
             }
             while (hole > 0);
         }
     }
 
-    internal static unsafe void rfg(CWnd** _First, CWnd** _Last, PositionSorter _Pred)
+    internal static unsafe void PositionSortHeapSort(CWnd** _First, CWnd** _Last, PositionSorter _Pred)
     {
         int byteCount = (int)((nint)_Last - (nint)_First);
         int count = byteCount >> 2;
@@ -497,7 +497,7 @@ internal partial class Module1
                     PositionSorter pred = _Pred;
                     CWnd* value = *(CWnd**)(end + ((nint)_First - 4));
                     *(CWnd**)(end + ((nint)_First - 4)) = *_First;
-                    rfk(_First, 0, end - 4 >> 2, value, pred);
+                    PositionSortAdjustHeap(_First, 0, end - 4 >> 2, value, pred);
                 }
                 end -= 4;
                 count = end >> 2;
@@ -506,9 +506,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void rfn(CWnd** _First, CWnd** _Mid, CWnd** _Last, int* distanceTag, CWnd** valueTag)
+    internal static unsafe void RotateWndPointers(CWnd** _First, CWnd** _Mid, CWnd** _Last, int* distanceTag, CWnd** valueTag)
     {
-        // rfn rotates the range so that the elements from _Mid to _Last move to the front, and the
+        // RotateWndPointers rotates the range so that the elements from _Mid to _Last move to the front, and the
         // elements from _First to _Mid follow them in their original order. shift is the length of
         // the leading part.
         int shift = (int)((nint)_Mid - (nint)_First >> 2);
@@ -583,45 +583,45 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int rfq(CWnd* self, CWnd* pWnd, uint nHitTest, uint message)
+    internal static unsafe int WndOnMouseActivate(CWnd* self, CWnd* pWnd, uint nHitTest, uint message)
     {
-        return aaqf(self);
+        return WndDefault(self);
     }
 
-    internal static unsafe void rfr(CWnd* self, int bShow, uint nStatus)
+    internal static unsafe void WndOnShowWindow(CWnd* self, int bShow, uint nStatus)
     {
-        aaqf(self);
+        WndDefault(self);
     }
 
     internal static unsafe CRuntimeClass* rfs()
     {
-        return aarc();
+        return GetPropertySheetRuntimeClass();
     }
 
-    internal static unsafe AFX_MSGMAP* rfx(CParaSheet* self)
+    internal static unsafe AFX_MSGMAP* ParaSheetGetMessageMap(CParaSheet* self)
     {
-        return rfy();
+        return ParaSheetGetThisMessageMap();
     }
 
-    internal static unsafe void rgb(CParaSheet* self, int mode)
+    internal static unsafe void ParaSheetEnableControls(CParaSheet* self, int mode)
     {
         // Each control is handled only when the value checked for it is nonzero.
         if (*(int*)((nint)self + 216) != 0)
         {
-            aaik((CWnd*)((nint)self + 184), mode);
+            WndEnableWindow((CWnd*)((nint)self + 184), mode);
         }
         if (*(int*)((nint)self + 300) != 0)
         {
-            aaik((CWnd*)((nint)self + 268), mode);
+            WndEnableWindow((CWnd*)((nint)self + 268), mode);
         }
     }
 
-    internal static unsafe CParaView* rge(CParaSheet* self)
+    internal static unsafe CParaView* ParaSheetGetView(CParaSheet* self)
     {
         return (CParaView*)(*(int*)((nint)self + 172));
     }
 
-    internal static unsafe void rgi(CWnd* self, CFont* pFont, int bRedraw)
+    internal static unsafe void WndSetFont(CWnd* self, CFont* pFont, int bRedraw)
     {
         void* fontHandle;
         // A null font sends a null handle.
@@ -664,14 +664,14 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe void rgu(CWEHeizprogramme.CProgrammParameter* self)
+    internal static unsafe void WEProgrammParameterDtor(CWEHeizprogramme.CProgrammParameter* self)
     {
-        aabm((ATL.ah*)self);
+        StringDestroy((ATL.ah*)self);
     }
 
-    internal static unsafe AFX_MSGMAP* rgv(CParasoftApp* self)
+    internal static unsafe AFX_MSGMAP* ParasoftAppGetMessageMap(CParasoftApp* self)
     {
-        return rgw();
+        return ParasoftAppGetThisMessageMap();
     }
 
     internal static unsafe void rhb(kf* self)
@@ -683,21 +683,21 @@ internal partial class Module1
     /// Logs the exception, shows it to the user and ends the process with exit code 1. This handler
     /// does not return.
     /// </summary>
-    internal static void rhi(Exception ex)
+    internal static void ReportFatalExceptionAndExit(Exception ex)
     {
         LogManager.GetLogger(typeof(CParasoftApp)).Error((object)ex);
         new NorlaFen.Library.Management.Exceptions.ExceptionDialog.ExceptionDialog().ShowDialog(ex, false, false);
         exit(1);
     }
 
-    internal static void rhj(object sender, ThreadExceptionEventArgs e)
+    internal static void OnAppThreadException(object sender, ThreadExceptionEventArgs e)
     {
-        rhi(e.Exception);
+        ReportFatalExceptionAndExit(e.Exception);
     }
 
-    internal static void rhk(object sender, UnhandledExceptionEventArgs e)
+    internal static void OnAppUnhandledException(object sender, UnhandledExceptionEventArgs e)
     {
-        rhi((Exception)e.ExceptionObject);
+        ReportFatalExceptionAndExit((Exception)e.ExceptionObject);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -711,9 +711,9 @@ internal partial class Module1
         aaev((CDialog*)self);
     }
 
-    internal static unsafe void rib(CMyNewTypeDlg* self)
+    internal static unsafe void MyNewTypeDlgOnOK(CMyNewTypeDlg* self)
     {
-        CListBox* list = (CListBox*)aaeq((CWnd*)self, 100);
+        CListBox* list = (CListBox*)WndGetDlgItem((CWnd*)self, 100);
         int selection = SendMessageA(*(int*)((nint)list + 32), 392u, 0u, 0);
         // With no selection, 0 is stored. Otherwise the item data of the selected entry is stored.
         // Either way the dialog then closes through the base handler.
@@ -726,10 +726,10 @@ internal partial class Module1
             HWND__* hWnd = (HWND__*)(*(int*)((nint)list + 32));
             *(int*)((nint)self + 120) = SendMessageA(hWnd, 409u, (uint)selection, 0);
         }
-        aabp((CDialog*)self);
+        DialogOnOK((CDialog*)self);
     }
 
-    internal static unsafe int ric(CParasoftApp* self, int lCount)
+    internal static unsafe int ParasoftAppOnIdle(CParasoftApp* self, int lCount)
     {
         // Temporary maps are unlocked before the base idle processing runs.
         AfxUnlockTempMaps(1);
@@ -746,29 +746,29 @@ internal partial class Module1
         rjz(self);
     }
 
-    internal static unsafe int rky(CParasoftApp* self)
+    internal static unsafe int ParasoftAppRun(CParasoftApp* self)
     {
-        // Any managed exception from the run loop ends in rhi and terminates the process.
+        // Any managed exception from the run loop ends in ReportFatalExceptionAndExit and terminates the process.
         try
         {
             return aase((CWinApp*)self);
         }
         catch (Exception ex)
         {
-            rhi(ex);
+            ReportFatalExceptionAndExit(ex);
         }
         return 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool rkz(ATL.ah* str1, ATL.ah* str2)
+    internal static unsafe bool CStringNotEqual(ATL.ah* str1, ATL.ah* str2)
     {
         // Returns true when the comparison is nonzero, that is when the strings differ.
         int result = ((aaaw(str1, aabk((ATL.ai*)str2)) != 0) ? 1 : 0);
         return (byte)result != 0;
     }
 
-    internal static unsafe CParasoftApp.delegate_proxy_type rlb(msclr.delegate_map.@internal.dp* self, CParasoftApp* pNativeTarget)
+    internal static unsafe CParasoftApp.delegate_proxy_type GetOrCreateParasoftAppDelegateProxy(msclr.delegate_map.@internal.dp* self, CParasoftApp* pNativeTarget)
     {
         // The proxy is created on the first call only and kept in the GC handle. Later calls
         // return the same instance.
@@ -783,7 +783,7 @@ internal partial class Module1
         return (CParasoftApp.delegate_proxy_type)resultHandle.Target;
     }
 
-    internal static unsafe std.kd.iterator* rle(std.kd* self, std.kd.iterator* result)
+    internal static unsafe std.kd.iterator* StringTreeEnd(std.kd* self, std.kd.iterator* result)
     {
         *(int*)((nint)result + 4) = *(int*)((nint)self + 4);
         *(int*)result = (int)self;
@@ -791,7 +791,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static unsafe void rli(dq* self)
+    internal static unsafe void FreeGCHandleSlot(dq* self)
     {
         // The handle is cleared after it is freed, so that a second call does not free a stale
         // handle.
@@ -800,13 +800,13 @@ internal partial class Module1
         *(int*)self = 0;
     }
 
-    internal static unsafe ATL.ah* rlj(std.km._Node* _Pnode)
+    internal static unsafe ATL.ah* StringTreeNodeKey(std.km._Node* _Pnode)
     {
         return (ATL.ah*)((nint)_Pnode + 12);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool rln(std.ke* self, ATL.ah* _Left, ATL.ah* _Right)
+    internal static unsafe bool StringTreeKeyLess(std.ke* self, ATL.ah* _Left, ATL.ah* _Right)
     {
         // Returns true when the left string compares before the right one, giving a strict
         // ordering.
@@ -821,7 +821,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool rlp(std.kd.const_iterator* self, std.kd.const_iterator* _Right)
+    internal static unsafe bool StringTreeIteratorEqual(std.kd.const_iterator* self, std.kd.const_iterator* _Right)
     {
         // Both iterators must refer to the same non-null container. If they don't,
         // invalid-parameter handling runs before the nodes are compared.
@@ -834,42 +834,42 @@ internal partial class Module1
         return (byte)result != 0;
     }
 
-    internal static unsafe std.km._Node* rlq(std.kd.const_iterator* self)
+    internal static unsafe std.km._Node* StringTreeIteratorNode(std.kd.const_iterator* self)
     {
         return (std.km._Node*)(*(int*)((nint)self + 4));
     }
 
-    internal static unsafe sbyte* rlr(std.km._Node* _Pnode)
+    internal static unsafe sbyte* StringTreeNodeIsNil(std.km._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 21);
     }
 
-    internal static unsafe std.km._Node** rls(std.km._Node* _Pnode)
+    internal static unsafe std.km._Node** StringTreeNodeLeft(std.km._Node* _Pnode)
     {
         return (std.km._Node**)_Pnode;
     }
 
-    internal static unsafe std.km._Node** rlt(std.km._Node* _Pnode)
+    internal static unsafe std.km._Node** StringTreeNodeParent(std.km._Node* _Pnode)
     {
         return (std.km._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.km._Node** rlu(std.km._Node* _Pnode)
+    internal static unsafe std.km._Node** StringTreeNodeRight(std.km._Node* _Pnode)
     {
         return (std.km._Node**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.km._Node** rma(std.kd* self)
+    internal static unsafe std.km._Node** StringTreeRoot(std.kd* self)
     {
         return (std.km._Node**)(*(int*)((nint)self + 4) + 4);
     }
 
-    internal static unsafe ATL.ah* rmc(std.kj* _Val)
+    internal static unsafe ATL.ah* StringTreeKeyOf(std.kj* _Val)
     {
         return (ATL.ah*)_Val;
     }
 
-    internal static unsafe void rmd(std.ko* self, std.km._Node* _Ptr, uint count)
+    internal static unsafe void StringTreeDeallocateNode(std.ko* self, std.km._Node* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
@@ -880,26 +880,26 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe sbyte* rmf(std.km._Node* _Pnode)
+    internal static unsafe sbyte* StringTreeNodeColor(std.km._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 20);
     }
 
-    internal static unsafe void rmp(kr* self, CArchive* pLoadArchive)
+    internal static unsafe void WEProgrammParameterArraySerialize(kr* self, CArchive* pLoadArchive)
     {
         if ((*(int*)((nint)pLoadArchive + 24) & 1) == 0)
         {
-            aaii(pLoadArchive, (uint)(*(int*)((nint)self + 8)));
+            ArchiveWriteCount(pLoadArchive, (uint)(*(int*)((nint)self + 8)));
         }
         else
         {
-            uint nMaxSize = aaih(pLoadArchive);
-            rmr(self, (int)nMaxSize, -1);
+            uint nMaxSize = ArchiveReadCount(pLoadArchive);
+            WEProgrammParameterArraySetSize(self, (int)nMaxSize, -1);
         }
-        rmt(pLoadArchive, (CWEHeizprogramme.CProgrammParameter*)(*(int*)((nint)self + 4)), *(int*)((nint)self + 8));
+        SerializeWEProgrammParameters(pLoadArchive, (CWEHeizprogramme.CProgrammParameter*)(*(int*)((nint)self + 4)), *(int*)((nint)self + 8));
     }
 
-    internal static unsafe void rmt(CArchive* ar, CWEHeizprogramme.CProgrammParameter* pElements, int nCount)
+    internal static unsafe void SerializeWEProgrammParameters(CArchive* ar, CWEHeizprogramme.CProgrammParameter* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -917,7 +917,7 @@ internal partial class Module1
                     // each chunk within the int used to advance the pointer.
                     uint chunk = ((remaining < 107374182u) ? remaining : 107374182u);
                     uint size = chunk * 20u;
-                    aabh(ar, (void*)current, size);
+                    ArchiveWrite(ar, (void*)current, size);
                     remaining -= chunk;
                     current = (CWEHeizprogramme.CProgrammParameter*)((int)size + (nint)current);
                 }
@@ -933,7 +933,7 @@ internal partial class Module1
             {
                 uint chunk = ((left < 107374182u) ? left : 107374182u);
                 uint size = chunk * 20u;
-                if (aabe(ar, (void*)target, size) != size)
+                if (ArchiveRead(ar, (void*)target, size) != size)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -945,7 +945,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe CDevice* rmu(CDevice* self, CDevice* source)
+    internal static unsafe CDevice* CopyDeviceFrom(CDevice* self, CDevice* source)
     {
         *(byte*)((nint)self + 4) = *(byte*)((nint)source + 4);
         *(byte*)((nint)self + 5) = *(byte*)((nint)source + 5);
@@ -961,7 +961,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe int rmv(CStringArray* self, ATL.ah* newElement)
+    internal static unsafe int StringArrayAdd(CStringArray* self, ATL.ah* newElement)
     {
         // The new element goes in at the current size, so the call appends. The returned index is
         // its position.
@@ -970,17 +970,17 @@ internal partial class Module1
         return index;
     }
 
-    internal static unsafe void rmw(CWnd* self)
+    internal static unsafe void WndUpdateWindow(CWnd* self)
     {
         UpdateWindow(*(int*)((nint)self + 32));
     }
 
-    internal static unsafe void rmx(CWnd* self, int bAccept)
+    internal static unsafe void WndDragAcceptFiles(CWnd* self, int bAccept)
     {
         DragAcceptFiles(*(int*)((nint)self + 32), bAccept);
     }
 
-    internal static unsafe HICON__* rmy(CWnd* self, HICON__* hIcon, int bBigIcon)
+    internal static unsafe HICON__* WndSetIcon(CWnd* self, HICON__* hIcon, int bBigIcon)
     {
         return (HICON__*)SendMessageA(*(int*)((nint)self + 32), 128u, (uint)bBigIcon, (int)hIcon);
     }
@@ -990,9 +990,9 @@ internal partial class Module1
         return aauw();
     }
 
-    internal static unsafe AFX_MSGMAP* rnf(CParaView* self)
+    internal static unsafe AFX_MSGMAP* ParaViewGetMessageMap(CParaView* self)
     {
-        return rng();
+        return ParaViewGetThisMessageMap();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1006,7 +1006,7 @@ internal partial class Module1
         aaun((CScrollView*)self, 0);
     }
 
-    internal static unsafe int rnr(CParaView* self, uint id, tagNMHDR* pNMHDR, int* pResult)
+    internal static unsafe int ParaViewOnToolTipNeedText(CParaView* self, uint id, tagNMHDR* pNMHDR, int* pResult)
     {
         uint controlId = (uint)(*(int*)((nint)pNMHDR + 4));
         // The ID is converted only when bit 0 of the flags at offset 100 is set. A window without
@@ -1041,7 +1041,7 @@ internal partial class Module1
         aaue((CView*)self, pDC, pInfo);
     }
 
-    internal static unsafe CObject* rog()
+    internal static unsafe CObject* RecordDocCreateObject()
     {
         CRecordDoc* document = (CRecordDoc*)@new(400u);
         bool constructed = false;
@@ -1055,7 +1055,7 @@ internal partial class Module1
             }
             else
             {
-                result = rok(document);
+                result = RecordDocCtor(document);
                 constructed = true;
             }
         }
@@ -1065,7 +1065,7 @@ internal partial class Module1
             // null.
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)document);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)document);
             }
         }
         return (CObject*)result;
@@ -1076,9 +1076,9 @@ internal partial class Module1
         aaov((CPtrArray*)self);
     }
 
-    internal static unsafe AFX_MSGMAP* rop(CRecordDoc* self)
+    internal static unsafe AFX_MSGMAP* RecordDocGetMessageMap(CRecordDoc* self)
     {
-        return roq();
+        return RecordDocGetThisMessageMap();
     }
 
     internal static unsafe void ros(CRecordDoc* self)
@@ -1115,14 +1115,14 @@ internal partial class Module1
         rpp(self);
     }
 
-    internal static unsafe int rps(lg* self, CBasicValue* newElement)
+    internal static unsafe int BasicValueArrayAdd(lg* self, CBasicValue* newElement)
     {
         int index = *(int*)((nint)self + 8);
         aaoe((CPtrArray*)self, index, (void*)newElement);
         return index;
     }
 
-    internal static unsafe CTgrInfo.enEinheit* rpu(kp* self, int nIndex)
+    internal static unsafe CTgrInfo.enEinheit* EinheitArrayElementAt(kp* self, int nIndex)
     {
         // An index outside 0..size-1 throws instead of returning a pointer.
         if (nIndex >= 0 && nIndex < *(int*)((nint)self + 8))
@@ -1133,16 +1133,16 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void rpw(kp* self, CArchive* pLoadArchive)
+    internal static unsafe void EinheitArraySerialize(kp* self, CArchive* pLoadArchive)
     {
         if ((*(int*)((nint)pLoadArchive + 24) & 1) == 0)
         {
-            aaii(pLoadArchive, (uint)(*(int*)((nint)self + 8)));
+            ArchiveWriteCount(pLoadArchive, (uint)(*(int*)((nint)self + 8)));
         }
         else
         {
-            uint nMaxSize = aaih(pLoadArchive);
-            rpt(self, (int)nMaxSize, -1);
+            uint nMaxSize = ArchiveReadCount(pLoadArchive);
+            EinheitArraySetSize(self, (int)nMaxSize, -1);
         }
         rpy(pLoadArchive, (CTgrInfo.enEinheit*)(*(int*)((nint)self + 4)), *(int*)((nint)self + 8));
     }

@@ -17,7 +17,7 @@ internal partial class Module1
                 // The elements go in chunks of at most 536870911, so count * 4 still fits in a
                 // uint. For example, 536870911 * 4 = 2147483644 bytes.
                 uint count = remaining < 536870911u ? remaining : 536870911u;
-                aabh(ar, cursor, count * 4u);
+                ArchiveWrite(ar, cursor, count * 4u);
                 remaining -= count;
                 cursor += count * 4u;
             }
@@ -30,7 +30,7 @@ internal partial class Module1
                 uint size = count * 4u;
                 // A short read means the archive ended early. It raises an archive exception
                 // instead of leaving part of the buffer unfilled.
-                if (aabe(ar, cursor, size) != size)
+                if (ArchiveRead(ar, cursor, size) != size)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -79,7 +79,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetViewBaseClass()
     {
-        return aarc();
+        return GetPropertySheetRuntimeClass();
     }
 
     internal static unsafe CObject* RecordValuePageCreateObject()
@@ -97,14 +97,14 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                ___CxxCallUnwindDelDtor(&qia, memory);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, memory);
         }
         return (CObject*)page;
     }
 
     internal static unsafe CRuntimeClass* RecordValuePageGetBaseClass()
     {
-        return aaqg();
+        return GetPropertyPageRuntimeClass();
     }
 
     internal static unsafe void RecordValuePageDoDataExchange(CRecordValuePage* page, CDataExchange* pDX)
@@ -139,11 +139,11 @@ internal partial class Module1
             && SendMessageA(*(int*)((nint)page + 588), 327u, 0u, 0) != -1
             && SendMessageA(*(int*)((nint)page + 336), 327u, 0u, 0) != -1)
         {
-            aaik((CWnd*)((nint)page + 724), 1);
+            WndEnableWindow((CWnd*)((nint)page + 724), 1);
         }
         else
         {
-            aaik((CWnd*)((nint)page + 724), 0);
+            WndEnableWindow((CWnd*)((nint)page + 724), 0);
         }
     }
 
@@ -154,7 +154,7 @@ internal partial class Module1
 
     internal static unsafe byte RecordValuePageGetSelection1597(CRecordValuePage* page)
     {
-        aahp((CWnd*)page, 1);
+        WndUpdateData((CWnd*)page, 1);
         int selection = SendMessageA(*(int*)((nint)page + 336), 327u, 0u, 0);
         // 255 is returned when nothing is selected. Otherwise the item data is narrowed to a byte.
         if (selection == -1)
@@ -165,7 +165,7 @@ internal partial class Module1
 
     internal static unsafe ushort RecordValuePageGetSelection1592(CRecordValuePage* page)
     {
-        aahp((CWnd*)page, 1);
+        WndUpdateData((CWnd*)page, 1);
         int selection = SendMessageA(*(int*)((nint)page + 588), 327u, 0u, 0);
         // This one returns 65535 when nothing is selected and keeps 16 bits of the item data.
         if (selection == -1)
@@ -175,7 +175,7 @@ internal partial class Module1
 
     internal static unsafe byte RecordValuePageGetSelection1594(CRecordValuePage* page)
     {
-        aahp((CWnd*)page, 1);
+        WndUpdateData((CWnd*)page, 1);
         int selection = SendMessageA(*(int*)((nint)page + 420), 327u, 0u, 0);
         if (selection == -1)
             return 255;
@@ -189,7 +189,7 @@ internal partial class Module1
         // cache is rewritten only when update is non-zero.
         if (update == 0)
             return *cached;
-        aahp((CWnd*)page, 1);
+        WndUpdateData((CWnd*)page, 1);
         int selection = SendMessageA(*(int*)((nint)page + 252), 327u, 0u, 0);
         if (selection == -1)
             *cached = 255;
@@ -200,7 +200,7 @@ internal partial class Module1
 
     internal static unsafe void RecordValuePageEnableControl1601(CRecordValuePage* page)
     {
-        aaik((CWnd*)((nint)page + 640), 1);
+        WndEnableWindow((CWnd*)((nint)page + 640), 1);
     }
 
     internal static unsafe void RecordValuePageOnOK(CRecordValuePage* page)
@@ -282,7 +282,7 @@ internal partial class Module1
     internal static unsafe void TgrInfoInit(CTgrInfo* info, ATL.ah* name, ushort transmit_dataType, byte substitute_telegrnr, CTgrInfo.enEinheit valueEinheit)
     {
         *(sbyte*)((nint)info + 372) = 0;
-        aabl((ATL.ah*)((nint)info + 384), name);
+        StringAssign((ATL.ah*)((nint)info + 384), name);
         *(ushort*)((nint)info + 326) = transmit_dataType;
         *(byte*)((nint)info + 324) = substitute_telegrnr;
         *(int*)((nint)info + 392) = 0;
@@ -460,7 +460,7 @@ internal partial class Module1
                 // Each element is one byte, so a chunk can be as large as int.MaxValue and the
                 // byte count equals the element count.
                 uint count = remaining < 2147483647u ? remaining : 2147483647u;
-                aabh(ar, cursor, count);
+                ArchiveWrite(ar, cursor, count);
                 remaining -= count;
                 cursor += count;
             }
@@ -471,7 +471,7 @@ internal partial class Module1
             {
                 uint count = remaining < 2147483647u ? remaining : 2147483647u;
                 // A short read raises an archive exception, just as in the 4-byte element version.
-                if (aabe(ar, cursor, count) != count)
+                if (ArchiveRead(ar, cursor, count) != count)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -484,7 +484,7 @@ internal partial class Module1
 
     internal static unsafe void AssocDestroyValue(dr.CAssoc* assoc)
     {
-        aabm((ATL.ah*)((nint)assoc + 4));
+        StringDestroy((ATL.ah*)((nint)assoc + 4));
     }
 
     internal static unsafe AFX_MSGMAP* TimeDocGetMessageMap(CTimeDoc* doc)
@@ -519,7 +519,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                ___CxxCallUnwindDelDtor(&qia, memory);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, memory);
         }
         return (CObject*)view;
     }
@@ -545,7 +545,7 @@ internal partial class Module1
 
     internal static unsafe int TimeViewsOnUpdateData(CTimeViews* view, uint wParam, int lParam)
     {
-        aahp((CWnd*)view, 0);
+        WndUpdateData((CWnd*)view, 0);
         return 1;
     }
 
@@ -665,17 +665,17 @@ internal partial class Module1
 
     internal static unsafe int AnlagenuebersichtOnInitDialog(CAnlagenuebersicht* dialog)
     {
-        aaeo((CDialog*)dialog);
+        DialogOnInitDialog((CDialog*)dialog);
         // full row select and grid lines for the list
         int style = SendMessageA(*(int*)((nint)dialog + 148), 4151u, 0u, 0) | 33;
         SendMessageA(*(int*)((nint)dialog + 148), 4150u, 0u, style);
         rxv(dialog);
-        CWnd* first = aaeq((CWnd*)dialog, 2440);
+        CWnd* first = WndGetDlgItem((CWnd*)dialog, 2440);
         if (first != null)
-            aaqu(first, 268435456u, 0u, 0u);
-        CWnd* second = aaeq((CWnd*)dialog, 2446);
+            WndModifyStyle(first, 268435456u, 0u, 0u);
+        CWnd* second = WndGetDlgItem((CWnd*)dialog, 2446);
         if (second != null)
-            aaqu(second, 268435456u, 0u, 0u);
+            WndModifyStyle(second, 268435456u, 0u, 0u);
         return 1;
     }
 
@@ -711,14 +711,14 @@ internal partial class Module1
 
     internal static unsafe int Ask4StringOnInitDialog(CAsk4String* dialog)
     {
-        aaeo((CDialog*)dialog);
+        DialogOnInitDialog((CDialog*)dialog);
         return 1;
     }
 
     internal static unsafe void Ask4StringOnOK(CAsk4String* dialog)
     {
-        aahp((CWnd*)dialog, 1);
-        aabp((CDialog*)dialog);
+        WndUpdateData((CWnd*)dialog, 1);
+        DialogOnOK((CDialog*)dialog);
     }
 
     internal static unsafe void ChoiceDialogDoDataExchange(CChoiceDialog* dialog, CDataExchange* pDX)
@@ -732,8 +732,8 @@ internal partial class Module1
         // If nothing is selected, the stored value keeps its previous content and the dialog still
         // closes.
         if (selection != -1)
-            aabl((ATL.ah*)((nint)dialog + 204), SendMessageA(*(int*)((nint)dialog + 148), 336u, (uint)selection, 0));
-        aabp((CDialog*)dialog);
+            StringAssign((ATL.ah*)((nint)dialog + 204), SendMessageA(*(int*)((nint)dialog + 148), 336u, (uint)selection, 0));
+        DialogOnOK((CDialog*)dialog);
     }
 
     internal static unsafe CObject* ChildPropertyPageCreateObject()
@@ -750,14 +750,14 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                ___CxxCallUnwindDelDtor(&qia, memory);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, memory);
         }
         return (CObject*)page;
     }
 
     internal static unsafe CRuntimeClass* ChildPropertyPageGetBaseClass()
     {
-        return aaqg();
+        return GetPropertyPageRuntimeClass();
     }
 
     internal static unsafe void ChildPropertyPageOnCancel(CChildPropertyPage* page)
@@ -765,7 +765,7 @@ internal partial class Module1
         // The sheet button is pressed only when the count at offset 324 is positive.
         if (*(int*)((nint)page + 324) > 0)
             SendMessageA(*(int*)((nint)page + 168), 1137u, 3u, 0);
-        aaid((CPropertyPage*)page);
+        PropertyPageOnOK((CPropertyPage*)page);
     }
 
     internal static unsafe void ChildPropertyPageOnOK(CChildPropertyPage* page)
@@ -781,7 +781,7 @@ internal partial class Module1
         // Otherwise the result is 0.
         if (*(int*)((nint)page + 324) > 0)
         {
-            CPropertyPage* activePage = aaqx((CPropertySheet*)((nint)page + 136));
+            CPropertyPage* activePage = PropertySheetGetActivePage((CPropertySheet*)((nint)page + 136));
             if (activePage != null)
                 return aayp(activePage, wParam, lParam);
         }
@@ -795,11 +795,11 @@ internal partial class Module1
         // length.
         if ((*(int*)((nint)ar + 24) & 1) == 0)
         {
-            aaii(ar, (uint)(*(int*)((nint)array + 8)));
+            ArchiveWriteCount(ar, (uint)(*(int*)((nint)array + 8)));
         }
         else
         {
-            uint count = aaih(ar);
+            uint count = ArchiveReadCount(ar);
             rzp(array, (int)count, -1);
         }
         SerializePageElements(ar, *(CPropertyPage***)((nint)array + 4), *(int*)((nint)array + 8));
@@ -818,7 +818,7 @@ internal partial class Module1
                 // Page pointers are 4 bytes each here, so the chunk limit keeps count * 4 within a
                 // uint, the same as for the unit elements.
                 uint count = remaining < 536870911u ? remaining : 536870911u;
-                aabh(ar, cursor, count * 4u);
+                ArchiveWrite(ar, cursor, count * 4u);
                 remaining -= count;
                 cursor += count * 4u;
             }
@@ -829,7 +829,7 @@ internal partial class Module1
             {
                 uint count = remaining < 536870911u ? remaining : 536870911u;
                 uint size = count * 4u;
-                if (aabe(ar, cursor, size) != size)
+                if (ArchiveRead(ar, cursor, size) != size)
                 {
                     AfxThrowArchiveException(3, 0);
                     break;
@@ -890,14 +890,14 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* GetViewBaseClassOther()
     {
-        return aarc();
+        return GetPropertySheetRuntimeClass();
     }
 
     internal static unsafe int ExtPropertySheetOnInitDialog(CExtPropertySheet* sheet)
     {
         int result = aaqw((CPropertySheet*)sheet);
-        aaqu(aalr(SendMessageA(*(int*)((nint)sheet + 32), 1140u, 0u, 0)), 0u, 2u, 0u);
-        aaqu((CWnd*)sheet, 0u, 2u, 0u);
+        WndModifyStyle(WndFromHandle(SendMessageA(*(int*)((nint)sheet + 32), 1140u, 0u, 0)), 0u, 2u, 0u);
+        WndModifyStyle((CWnd*)sheet, 0u, 2u, 0u);
         return result;
     }
 

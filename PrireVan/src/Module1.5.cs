@@ -45,7 +45,7 @@ internal partial class Module1
                 // A short read means the archive ended before all elements arrived. That is
                 // reported as an end-of-file archive exception rather than leaving the tail of the
                 // buffer unfilled.
-                if (aabe(archive, elements, bytes) != bytes)
+                if (ArchiveRead(archive, elements, bytes) != bytes)
                 {
                     AfxThrowArchiveException(ArchiveEndOfFile, null);
                     return;
@@ -53,7 +53,7 @@ internal partial class Module1
             }
             else
             {
-                aabh(archive, elements, bytes);
+                ArchiveWrite(archive, elements, bytes);
             }
             // The count and the pointer both advance by the block just handled, so the loop ends
             // exactly when every element has been read or written.
@@ -76,7 +76,7 @@ internal partial class Module1
     /// becomes 2.35 MWh with two decimals, 4500 Wh becomes 4.5 kWh with two decimals, and 999 Wh
     /// stays 999 Wh with no decimals.
     /// </summary>
-    internal static unsafe void tev(CCSNumEdit.DDXManyToDouble.SkaliereErtrag* self, double* v, CCSNumEdit.Suffix* suffix, int* anzahlNachkommaStellen)
+    internal static unsafe void SkaliereErtragScale(CCSNumEdit.DDXManyToDouble.SkaliereErtrag* self, double* v, CCSNumEdit.Suffix* suffix, int* anzahlNachkommaStellen)
     {
         // The thresholds are inclusive, so exactly 1000000 Wh shows as 1 MWh and exactly 1000 Wh
         // as 1 kWh.
@@ -99,7 +99,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void tew(CCSNumEdit.DDXManyToDouble.SkaliereNull* self, double* v, CCSNumEdit.Suffix* suffix, int* anzahlNachkommaStellen)
+    internal static unsafe void SkaliereNullScale(CCSNumEdit.DDXManyToDouble.SkaliereNull* self, double* v, CCSNumEdit.Suffix* suffix, int* anzahlNachkommaStellen)
     {
     }
 
@@ -107,7 +107,7 @@ internal partial class Module1
     /// This frees the buffer and zeroes all three pointers (first, last, end). Later size queries
     /// then return 0 instead of reading freed memory.
     /// </summary>
-    internal static unsafe void tex(std.nw* self)
+    internal static unsafe void DoubleVectorTidy(std.nw* self)
     {
         double* first = *(double**)((byte*)self + 4);
         if (first != null)
@@ -119,7 +119,7 @@ internal partial class Module1
         *(int*)((byte*)self + 12) = 0;
     }
 
-    internal static unsafe uint tez(std.nw* self)
+    internal static unsafe uint DoubleVectorSize(std.nw* self)
     {
         double* first = *(double**)((byte*)self + 4);
         // An empty vector has a null first pointer. It reports size 0 without touching the last
@@ -138,7 +138,7 @@ internal partial class Module1
     /// This writes _Count copies of *_Val starting at _Ptr and returns the position one past the
     /// last copy. With a count of zero nothing is written and _Ptr is returned.
     /// </summary>
-    internal static unsafe double* tfb(std.nw* self, double* _Ptr, uint _Count, double* _Val)
+    internal static unsafe double* DoubleVectorFill(std.nw* self, double* _Ptr, uint _Count, double* _Val)
     {
         double* current = _Ptr;
         for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -149,7 +149,7 @@ internal partial class Module1
         return _Ptr + _Count;
     }
 
-    internal static unsafe void tfe(std.nx* self, double* _Ptr, uint count)
+    internal static unsafe void DoubleAllocatorDeallocate(std.nx* self, double* _Ptr, uint count)
     {
         @delete(_Ptr);
     }
@@ -159,69 +159,69 @@ internal partial class Module1
     /// array is resized to that count before the raw elements are read into it. The same order must
     /// hold on both sides or the archive will not read back.
     /// </summary>
-    internal static unsafe void tfh(fv* self, CArchive* archive)
+    internal static unsafe void ConditionArraySerialize(fv* self, CArchive* archive)
     {
         if (!ArchiveIsLoading(archive))
         {
-            aaii(archive, (uint)(*(int*)((byte*)self + 8)));
+            ArchiveWriteCount(archive, (uint)(*(int*)((byte*)self + 8)));
         }
         else
         {
-            uint count = aaih(archive);
-            tga(self, (int)count, -1);
+            uint count = ArchiveReadCount(archive);
+            ConditionArraySetSize(self, (int)count, -1);
         }
         // The raw element step always uses the array's current size. After a load that is the size
         // just set from the archive.
-        tgb(archive, *(CCSNumEdit.Condition***)((byte*)self + 4), *(int*)((byte*)self + 8));
+        SerializeConditionPointers(archive, *(CCSNumEdit.Condition***)((byte*)self + 4), *(int*)((byte*)self + 8));
     }
 
-    internal static unsafe void tfj(fw* self, CArchive* archive)
+    internal static unsafe void DisplayArraySerialize(fw* self, CArchive* archive)
     {
         if (!ArchiveIsLoading(archive))
         {
-            aaii(archive, (uint)(*(int*)((byte*)self + 8)));
+            ArchiveWriteCount(archive, (uint)(*(int*)((byte*)self + 8)));
         }
         else
         {
-            uint count = aaih(archive);
-            tgc(self, (int)count, -1);
+            uint count = ArchiveReadCount(archive);
+            DisplayArraySetSize(self, (int)count, -1);
         }
-        tgd(archive, *(CCSNumEdit.Display**)((byte*)self + 4), *(int*)((byte*)self + 8));
+        SerializeDisplayElements(archive, *(CCSNumEdit.Display**)((byte*)self + 4), *(int*)((byte*)self + 8));
     }
 
-    internal static unsafe void tfq(fy* self, CArchive* archive)
+    internal static unsafe void DoubleArraySerialize(fy* self, CArchive* archive)
     {
         if (!ArchiveIsLoading(archive))
         {
-            aaii(archive, (uint)(*(int*)((byte*)self + 8)));
+            ArchiveWriteCount(archive, (uint)(*(int*)((byte*)self + 8)));
         }
         else
         {
-            uint count = aaih(archive);
-            tgi(self, (int)count, -1);
+            uint count = ArchiveReadCount(archive);
+            DoubleArraySetSize(self, (int)count, -1);
         }
-        tgj(archive, *(double**)((byte*)self + 4), *(int*)((byte*)self + 8));
+        SerializeDoubleElements(archive, *(double**)((byte*)self + 4), *(int*)((byte*)self + 8));
     }
 
-    internal static unsafe void tfs(fz* self, CArchive* archive)
+    internal static unsafe void SuffixArraySerialize(fz* self, CArchive* archive)
     {
         if (!ArchiveIsLoading(archive))
         {
-            aaii(archive, (uint)(*(int*)((byte*)self + 8)));
+            ArchiveWriteCount(archive, (uint)(*(int*)((byte*)self + 8)));
         }
         else
         {
-            uint count = aaih(archive);
-            tgk(self, (int)count, -1);
+            uint count = ArchiveReadCount(archive);
+            SuffixArraySetSize(self, (int)count, -1);
         }
-        tgl(archive, *(CCSNumEdit.Suffix**)((byte*)self + 4), *(int*)((byte*)self + 8));
+        SerializeSuffixElements(archive, *(CCSNumEdit.Suffix**)((byte*)self + 4), *(int*)((byte*)self + 8));
     }
 
     /// <summary>
     /// The copy runs forward into _Ptr and returns the end of the copied range. memmove_s is used
     /// so that overlapping ranges still copy correctly.
     /// </summary>
-    internal static unsafe double* tft(std.nw* self, double* _First, double* _Last, double* _Ptr)
+    internal static unsafe double* DoubleVectorCopyForward(std.nw* self, double* _First, double* _Last, double* _Ptr)
     {
         uint count = (uint)(_Last - _First);
         uint bytes = count * 8u;
@@ -236,7 +236,7 @@ internal partial class Module1
     /// This is a backward copy: the range is placed so that it ends at _Dest. The return value is
     /// the new start, which is _Dest minus the element count.
     /// </summary>
-    internal static unsafe double* tfu(double* _First, double* _Last, double* _Dest)
+    internal static unsafe double* DoubleCopyBackward(double* _First, double* _Last, double* _Dest)
     {
         int count = (int)(_Last - _First);
         uint bytes = (uint)(count * 8);
@@ -252,7 +252,7 @@ internal partial class Module1
     /// A null element pointer is only accepted when nCount is zero. Any other count with a null
     /// pointer throws an invalid-argument exception before any data is touched.
     /// </summary>
-    internal static unsafe void tgb(CArchive* ar, CCSNumEdit.Condition** pElements, int nCount)
+    internal static unsafe void SerializeConditionPointers(CArchive* ar, CCSNumEdit.Condition** pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -261,7 +261,7 @@ internal partial class Module1
         SerializeRawElements(ar, (byte*)pElements, nCount, 4u);
     }
 
-    internal static unsafe void tgd(CArchive* ar, CCSNumEdit.Display* pElements, int nCount)
+    internal static unsafe void SerializeDisplayElements(CArchive* ar, CCSNumEdit.Display* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -273,7 +273,7 @@ internal partial class Module1
     /// <summary>
     /// Doubles are archived as raw 8-byte images in native byte order.
     /// </summary>
-    internal static unsafe void tgj(CArchive* ar, double* pElements, int nCount)
+    internal static unsafe void SerializeDoubleElements(CArchive* ar, double* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -282,7 +282,7 @@ internal partial class Module1
         SerializeRawElements(ar, (byte*)pElements, nCount, 8u);
     }
 
-    internal static unsafe void tgl(CArchive* ar, CCSNumEdit.Suffix* pElements, int nCount)
+    internal static unsafe void SerializeSuffixElements(CArchive* ar, CCSNumEdit.Suffix* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -293,38 +293,38 @@ internal partial class Module1
 
     internal static unsafe void tgm(fx.CAssoc* self)
     {
-        aabm((ATL.ah*)((byte*)self + 4));
+        StringDestroy((ATL.ah*)((byte*)self + 4));
     }
 
-    internal static unsafe CCSControl* tgo(CCSRadioBox.DDXToInt* self)
+    internal static unsafe CCSControl* RadioBoxDdxGetControl(CCSRadioBox.DDXToInt* self)
     {
         return *(CCSControl**)((byte*)self + 72);
     }
 
-    internal static unsafe void thd(CCSRadioBox.DDXToInt* self, CCSRadioButton* button, int id)
+    internal static unsafe void RadioBoxDdxSetButtonValue(CCSRadioBox.DDXToInt* self, CCSRadioButton* button, int id)
     {
-        *thq((jr*)((byte*)self + 76), button) = id;
+        *RadioButtonValueMapAt((jr*)((byte*)self + 76), button) = id;
     }
 
     /// <summary>
     /// This uses the same count-then-elements layout as the other array serializers. The stored
     /// values are raw pointer images.
     /// </summary>
-    internal static unsafe void thh(jq* self, CArchive* archive)
+    internal static unsafe void RadioButtonArraySerialize(jq* self, CArchive* archive)
     {
         if (!ArchiveIsLoading(archive))
         {
-            aaii(archive, (uint)(*(int*)((byte*)self + 8)));
+            ArchiveWriteCount(archive, (uint)(*(int*)((byte*)self + 8)));
         }
         else
         {
-            uint count = aaih(archive);
-            tho(self, (int)count, -1);
+            uint count = ArchiveReadCount(archive);
+            RadioButtonArraySetSize(self, (int)count, -1);
         }
-        thp(archive, *(CCSRadioButton***)((byte*)self + 4), *(int*)((byte*)self + 8));
+        SerializeRadioButtonPointers(archive, *(CCSRadioButton***)((byte*)self + 4), *(int*)((byte*)self + 8));
     }
 
-    internal static unsafe void thp(CArchive* ar, CCSRadioButton** pElements, int nCount)
+    internal static unsafe void SerializeRadioButtonPointers(CArchive* ar, CCSRadioButton** pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -336,7 +336,7 @@ internal partial class Module1
     /// <summary>
     /// The owning radio box is notified only when one is set. The return value is always 0.
     /// </summary>
-    internal static unsafe int thy(CCSRadioButton* self)
+    internal static unsafe int RadioButtonNotifyOwner(CCSRadioButton* self)
     {
         CCSRadioBox* owner = *(CCSRadioBox**)((byte*)self + 84);
         if (owner != null)
@@ -350,7 +350,7 @@ internal partial class Module1
     /// BM_SETCHECK is sent only when the state actually changes. This avoids redundant repaints and
     /// notifications.
     /// </summary>
-    internal static unsafe void thz(CCSRadioButton* self)
+    internal static unsafe void RadioButtonCheck(CCSRadioButton* self)
     {
         int handle = *(int*)((byte*)self + 32);
         if (SendMessageA(handle, BM_GETCHECK, 0u, 0) != BST_CHECKED)
@@ -359,7 +359,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void tia(CCSRadioButton* self)
+    internal static unsafe void RadioButtonUncheck(CCSRadioButton* self)
     {
         int handle = *(int*)((byte*)self + 32);
         if (SendMessageA(handle, BM_GETCHECK, 0u, 0) != BST_UNCHECKED)
@@ -368,17 +368,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int tib(CCSStatic* self)
+    internal static unsafe int CSStaticGetWindowId(CCSStatic* self)
     {
         return aazw((CWnd*)((byte*)self - 84));
     }
 
-    internal static unsafe CWnd* tic(CCSStatic* self)
+    internal static unsafe CWnd* CSStaticGetParentWindow(CCSStatic* self)
     {
-        return aalr(GetParent(*(int*)((byte*)self - 52)));
+        return WndFromHandle(GetParent(*(int*)((byte*)self - 52)));
     }
 
-    internal static unsafe CWnd* tid(CCSStatic* self)
+    internal static unsafe CWnd* CSStaticGetWindow(CCSStatic* self)
     {
         return (CWnd*)((byte*)self - 84);
     }
@@ -387,7 +387,7 @@ internal partial class Module1
     /// Default and Parent contexts are not recorded in the per-context table. The other contexts
     /// store their requested state before the combined enabled state is evaluated.
     /// </summary>
-    internal static unsafe bool tih(CCSStatic* self, bool enable, CCSControl.EnableContext context)
+    internal static unsafe bool CSStaticEnableControl(CCSStatic* self, bool enable, CCSControl.EnableContext context)
     {
         if (context != CCSControl.EnableContext.Default && context != CCSControl.EnableContext.Parent)
         {
@@ -396,7 +396,7 @@ internal partial class Module1
         bool enabled = sss((CCSControl*)self);
         // The window's enabled state always follows the combined result, not just the requested
         // value.
-        aaik((CWnd*)((byte*)self - 84), enabled ? 1 : 0);
+        WndEnableWindow((CWnd*)((byte*)self - 84), enabled ? 1 : 0);
         return enabled;
     }
 
@@ -405,7 +405,7 @@ internal partial class Module1
         return aacc((CWnd*)self, cs);
     }
 
-    internal static unsafe int tij(CCSStatic* self, tagMSG* pMsg)
+    internal static unsafe int CSStaticPreTranslateMessage(CCSStatic* self, tagMSG* pMsg)
     {
         return aagj((CWnd*)self, pMsg);
     }
@@ -413,37 +413,37 @@ internal partial class Module1
     /// <summary>
     /// SS_NOTIFY is added so the static control sends click notifications to its parent.
     /// </summary>
-    internal static unsafe void til(CCSStatic* self)
+    internal static unsafe void CSStaticEnableNotify(CCSStatic* self)
     {
-        aaqu((CWnd*)self, 0u, SS_NOTIFY, 0u);
+        WndModifyStyle((CWnd*)self, 0u, SS_NOTIFY, 0u);
         aadv((CWnd*)self);
     }
 
-    internal static unsafe int tio(CCSStaticOnOff* self)
+    internal static unsafe int StaticOnOffGetWindowId(CCSStaticOnOff* self)
     {
         return aazw((CWnd*)((byte*)self + 88));
     }
 
-    internal static unsafe CWnd* tip(CCSStaticOnOff* self)
+    internal static unsafe CWnd* StaticOnOffGetParentWindow(CCSStaticOnOff* self)
     {
-        return aalr(GetParent(*(int*)((byte*)self + 120)));
+        return WndFromHandle(GetParent(*(int*)((byte*)self + 120)));
     }
 
-    internal static unsafe CWnd* tiq(CCSStaticOnOff* self)
+    internal static unsafe CWnd* StaticOnOffGetWindow(CCSStaticOnOff* self)
     {
         return (CWnd*)((byte*)self + 88);
     }
 
-    internal static unsafe CCSControl* tir(CCSStaticOnOff.DDXToInt* self)
+    internal static unsafe CCSControl* StaticOnOffDdxGetControl(CCSStaticOnOff.DDXToInt* self)
     {
         return *(CCSControl**)((byte*)self + 72);
     }
 
-    internal static unsafe bool tiv(CCSStaticOnOff* self, bool enable, CCSControl.EnableContext context)
+    internal static unsafe bool StaticOnOffEnableControl(CCSStaticOnOff* self, bool enable, CCSControl.EnableContext context)
     {
         bool enabled = sso((CCSControl*)self, enable, context);
         CKCBusyProgressCtrl* indicator = (CKCBusyProgressCtrl*)((byte*)self + 88);
-        aaik((CWnd*)indicator, enabled ? 1 : 0);
+        WndEnableWindow((CWnd*)indicator, enabled ? 1 : 0);
         // A disabled control is forced to position 1 of its indicator. The invalidate runs only
         // when the position actually changes.
         if (!enabled && *(int*)((byte*)indicator + 96) != 1)
@@ -475,24 +475,24 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void tiz(CCSStaticOnOff* self)
+    internal static unsafe void StaticOnOffSetupIndicatorDefault(CCSStaticOnOff* self)
     {
-        tja(self, 0u, 2);
+        StaticOnOffSetupIndicator(self, 0u, 2);
     }
 
     /// <summary>
     /// The step count is set to 1 and the offset at 116 is cleared, each followed by a
     /// recalculation. The indicator then starts at position 1.
     /// </summary>
-    internal static unsafe void tja(CCSStaticOnOff* self, uint col, int innerMargin)
+    internal static unsafe void StaticOnOffSetupIndicator(CCSStaticOnOff* self, uint col, int innerMargin)
     {
         *(CCSStaticOnOff**)((byte*)self + 172) = self;
         CKCBusyProgressCtrl* indicator = (CKCBusyProgressCtrl*)((byte*)self + 88);
         *(int*)((byte*)indicator + 88) = 1;
-        tmc(indicator);
+        BusyProgressRecalculate(indicator);
         *(uint*)((byte*)self + 264) = col;
         *(int*)((byte*)indicator + 116) = 0;
-        tmc(indicator);
+        BusyProgressRecalculate(indicator);
         *(int*)((byte*)self + 248) = innerMargin;
         if (*(int*)((byte*)indicator + 96) != 1)
         {
@@ -505,95 +505,95 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe int tjg(CCSStatusDisplay* self)
+    internal static unsafe int StatusDisplayGetWindowId(CCSStatusDisplay* self)
     {
         return aazw((CWnd*)((byte*)self + 88));
     }
 
-    internal static unsafe CWnd* tjh(CCSStatusDisplay* self)
+    internal static unsafe CWnd* StatusDisplayGetParentWindow(CCSStatusDisplay* self)
     {
-        return aalr(GetParent(*(int*)((byte*)self + 120)));
+        return WndFromHandle(GetParent(*(int*)((byte*)self + 120)));
     }
 
-    internal static unsafe CWnd* tji(CCSStatusDisplay* self)
+    internal static unsafe CWnd* StatusDisplayGetWindow(CCSStatusDisplay* self)
     {
         return (CWnd*)((byte*)self + 88);
     }
 
-    internal static unsafe bool tjl(CCSStatusDisplay* self, bool enable, CCSControl.EnableContext context)
+    internal static unsafe bool StatusDisplayEnableControl(CCSStatusDisplay* self, bool enable, CCSControl.EnableContext context)
     {
         bool enabled = sso((CCSControl*)self, enable, context);
-        aaik((CWnd*)((byte*)self + 88), enabled ? 1 : 0);
+        WndEnableWindow((CWnd*)((byte*)self + 88), enabled ? 1 : 0);
         return enabled;
     }
 
-    internal static unsafe int tjn(CCSTextbox* self)
+    internal static unsafe int TextboxGetWindowId(CCSTextbox* self)
     {
         return aazw((CWnd*)((byte*)self - 84));
     }
 
-    internal static unsafe CWnd* tjo(CCSTextbox* self)
+    internal static unsafe CWnd* TextboxGetParentWindow(CCSTextbox* self)
     {
-        return aalr(GetParent(*(int*)((byte*)self - 52)));
+        return WndFromHandle(GetParent(*(int*)((byte*)self - 52)));
     }
 
-    internal static unsafe CWnd* tjp(CCSTextbox* self)
+    internal static unsafe CWnd* TextboxGetWindow(CCSTextbox* self)
     {
         return (CWnd*)((byte*)self - 84);
     }
 
-    internal static unsafe CCSControl* tjq(CCSTextbox.DDXToInt* self)
+    internal static unsafe CCSControl* TextboxDdxGetControl(CCSTextbox.DDXToInt* self)
     {
         byte* textbox = *(byte**)((byte*)self + 72);
         return textbox != null ? (CCSControl*)(textbox + 84) : null;
     }
 
-    internal static unsafe void tju(CCSTextbox* self)
+    internal static unsafe void TextboxSetReadOnly(CCSTextbox* self)
     {
         SendMessageA(*(int*)((byte*)self + 32), EM_SETREADONLY, 1u, 0);
     }
 
-    internal static unsafe bool tjv(CCSTextbox* self, bool enable, CCSControl.EnableContext context)
+    internal static unsafe bool TextboxEnableControl(CCSTextbox* self, bool enable, CCSControl.EnableContext context)
     {
         bool enabled = sso((CCSControl*)self, enable, context);
-        aaik((CWnd*)((byte*)self - 84), enabled ? 1 : 0);
+        WndEnableWindow((CWnd*)((byte*)self - 84), enabled ? 1 : 0);
         return enabled;
     }
 
-    internal static unsafe void tkb(CCSTextbox.DDXToInt* self, int StringID, int value)
+    internal static unsafe void TextboxDdxSetValueString(CCSTextbox.DDXToInt* self, int StringID, int value)
     {
-        *ssa((hs*)((byte*)self + 76), value) = StringID;
+        *TextboxValueStringMapAt((hs*)((byte*)self + 76), value) = StringID;
     }
 
     internal static unsafe void tkc(CCSTextbox.DDXToInt* self, CDataExchange* pDX)
     {
     }
 
-    internal static unsafe int tkf(CCSTimeInterval* self)
+    internal static unsafe int CSTimeIntervalGetWindowId(CCSTimeInterval* self)
     {
         return aazw((CWnd*)((byte*)self - 84));
     }
 
-    internal static unsafe CWnd* tkg(CCSTimeInterval* self)
+    internal static unsafe CWnd* CSTimeIntervalGetParentWindow(CCSTimeInterval* self)
     {
-        return aalr(GetParent(*(int*)((byte*)self - 52)));
+        return WndFromHandle(GetParent(*(int*)((byte*)self - 52)));
     }
 
-    internal static unsafe CWnd* tkh(CCSTimeInterval* self)
+    internal static unsafe CWnd* CSTimeIntervalGetWindow(CCSTimeInterval* self)
     {
         return (CWnd*)((byte*)self - 84);
     }
 
-    internal static unsafe CCSControl* tki(CCSTimeInterval.DDX* self)
+    internal static unsafe CCSControl* CSTimeIntervalDdxGetControl(CCSTimeInterval.DDX* self)
     {
         byte* interval = *(byte**)((byte*)self + 72);
         return interval != null ? (CCSControl*)(interval + 84) : null;
     }
 
-    internal static unsafe bool tkp(CCSTimeInterval* self, bool enable, CCSControl.EnableContext context)
+    internal static unsafe bool CSTimeIntervalEnableControl(CCSTimeInterval* self, bool enable, CCSControl.EnableContext context)
     {
         bool enabled = sso((CCSControl*)self, enable, context);
-        aaik((CWnd*)((byte*)self - 84), enabled ? 1 : 0);
+        WndEnableWindow((CWnd*)((byte*)self - 84), enabled ? 1 : 0);
         return enabled;
     }
 
@@ -601,42 +601,42 @@ internal partial class Module1
     /// Time-interval events are forwarded to the parent window as messages 1046 to 1050, with this
     /// control as wParam. If there is no parent, the handle is 0.
     /// </summary>
-    internal static unsafe void tks(CCSTimeInterval* self, short szNr)
+    internal static unsafe void CSTimeIntervalNotifySwitchTime1(CCSTimeInterval* self, short szNr)
     {
-        CWnd* parent = aalr(GetParent(*(int*)((byte*)self + 32)));
+        CWnd* parent = WndFromHandle(GetParent(*(int*)((byte*)self + 32)));
         int parentHandle = parent == null ? 0 : *(int*)((byte*)parent + 32);
         SendMessageA(parentHandle, 1046u, (uint)self, 0);
     }
 
-    internal static unsafe void tkt(CCSTimeInterval* self, short szNr)
+    internal static unsafe void CSTimeIntervalNotifySwitchTime2(CCSTimeInterval* self, short szNr)
     {
-        CWnd* parent = aalr(GetParent(*(int*)((byte*)self + 32)));
+        CWnd* parent = WndFromHandle(GetParent(*(int*)((byte*)self + 32)));
         int parentHandle = parent == null ? 0 : *(int*)((byte*)parent + 32);
         SendMessageA(parentHandle, 1047u, (uint)self, 0);
     }
 
-    internal static unsafe void tkv(CCSTimeInterval* self, short index, double FromTime, double ToTime)
+    internal static unsafe void CSTimeIntervalNotifyInterval1(CCSTimeInterval* self, short index, double FromTime, double ToTime)
     {
-        CWnd* parent = aalr(GetParent(*(int*)((byte*)self + 32)));
+        CWnd* parent = WndFromHandle(GetParent(*(int*)((byte*)self + 32)));
         int parentHandle = parent == null ? 0 : *(int*)((byte*)parent + 32);
         SendMessageA(parentHandle, 1048u, (uint)self, 0);
     }
 
-    internal static unsafe void tkw(CCSTimeInterval* self, short index, double FromTime, double ToTime)
+    internal static unsafe void CSTimeIntervalNotifyInterval2(CCSTimeInterval* self, short index, double FromTime, double ToTime)
     {
-        CWnd* parent = aalr(GetParent(*(int*)((byte*)self + 32)));
+        CWnd* parent = WndFromHandle(GetParent(*(int*)((byte*)self + 32)));
         int parentHandle = parent == null ? 0 : *(int*)((byte*)parent + 32);
         SendMessageA(parentHandle, 1049u, (uint)self, 0);
     }
 
-    internal static unsafe void tkx(CCSTimeInterval* self, double FromTime, double ToTime)
+    internal static unsafe void CSTimeIntervalNotifyRange(CCSTimeInterval* self, double FromTime, double ToTime)
     {
-        CWnd* parent = aalr(GetParent(*(int*)((byte*)self + 32)));
+        CWnd* parent = WndFromHandle(GetParent(*(int*)((byte*)self + 32)));
         int parentHandle = parent == null ? 0 : *(int*)((byte*)parent + 32);
         SendMessageA(parentHandle, 1050u, (uint)self, 0);
     }
 
-    internal static unsafe void tlq(CArchive* ar, CCSTimeInterval.DDX.IntervalKey* pElements, int nCount)
+    internal static unsafe void SerializeCSIntervalKeys(CArchive* ar, CCSTimeInterval.DDX.IntervalKey* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -645,24 +645,24 @@ internal partial class Module1
         SerializeRawElements(ar, (byte*)pElements, nCount, 8u);
     }
 
-    internal static unsafe AFX_MSGMAP* tly(CKCBusyProgressCtrl* self)
+    internal static unsafe AFX_MSGMAP* BusyProgressGetMessageMap(CKCBusyProgressCtrl* self)
     {
-        return tlz();
+        return BusyProgressGetThisMessageMap();
     }
 
     internal static unsafe void tma(CKCBusyProgressCtrl* self)
     {
-        aaqb((CWnd*)self);
+        WndGetStyle((CWnd*)self);
         aadv((CWnd*)self);
-        tmc(self);
+        BusyProgressRecalculate(self);
     }
 
-    internal static unsafe void tme(CKCBusyProgressCtrl* self, CDC* dc, CRect* rect)
+    internal static unsafe void BusyProgressFillRect(CKCBusyProgressCtrl* self, CDC* dc, CRect* rect)
     {
         aayt(dc, (tagRECT*)rect, *(uint*)((byte*)self + 164));
     }
 
-    internal static unsafe void tmg(CKCBusyProgressCtrl* self, CDC* dc, CRect* rect)
+    internal static unsafe void BusyProgressDrawRectangle(CKCBusyProgressCtrl* self, CDC* dc, CRect* rect)
     {
         int* bounds = (int*)rect;
         Rectangle(*(int*)((byte*)dc + 4), bounds[0], bounds[1], bounds[2], bounds[3]);
@@ -672,9 +672,9 @@ internal partial class Module1
     /// When a memory DC exists, its old bitmap is restored before the bitmap and DC are released.
     /// This lets the next paint rebuild them at the new client size.
     /// </summary>
-    internal static unsafe void tmj(CKCBusyProgressCtrl* self, uint nType, int cx, int cy)
+    internal static unsafe void BusyProgressOnSize(CKCBusyProgressCtrl* self, uint nType, int cx, int cy)
     {
-        aaqf((CWnd*)self);
+        WndDefault((CWnd*)self);
         GetClientRect(*(int*)((byte*)self + 32), (tagRECT*)((byte*)self + 100));
         uint memoryDc = *(uint*)((byte*)self + 188);
         if (memoryDc != 0u)
@@ -691,7 +691,7 @@ internal partial class Module1
     /// In bounce mode (bit 0 at offset 148), the step direction flips to -1 at the last position
     /// and to +1 at position 0. The position then moves back and forth across the range.
     /// </summary>
-    internal static unsafe void tmk(CKCBusyProgressCtrl* self)
+    internal static unsafe void BusyProgressStep(CKCBusyProgressCtrl* self)
     {
         byte* control = (byte*)self;
         if ((*(int*)(control + 148) & 1) != 0)
@@ -715,7 +715,7 @@ internal partial class Module1
     /// keeps advancing and repainting every Sleep interval until the flag at offset 140 is cleared
     /// from outside, then returns 0.
     /// </summary>
-    internal static unsafe uint tmn(void* pParam)
+    internal static unsafe uint BusyProgressThreadProc(void* pParam)
     {
         if (pParam == null)
         {
@@ -745,15 +745,15 @@ internal partial class Module1
         return 0u;
     }
 
-    internal static unsafe int tmo(CKCBusyProgressCtrl* self, uint wParam, int lParam)
+    internal static unsafe int BusyProgressOnSetNumSteps(CKCBusyProgressCtrl* self, uint wParam, int lParam)
     {
         *(int*)((byte*)self + 88) = (int)wParam;
-        tmc(self);
+        BusyProgressRecalculate(self);
         InvalidateRect(*(int*)((byte*)self + 32), null, 1);
         return 1;
     }
 
-    internal static unsafe int tmp(CKCBusyProgressCtrl* self, uint wParam, int lParam)
+    internal static unsafe int BusyProgressOnSetPos(CKCBusyProgressCtrl* self, uint wParam, int lParam)
     {
         *(int*)((byte*)self + 96) = (int)wParam;
         InvalidateRect(*(int*)((byte*)self + 32), null, 1);
@@ -764,12 +764,12 @@ internal partial class Module1
     internal static unsafe int tmq(CKCBusyProgressCtrl* self, uint wParam, int lParam)
     {
         *(int*)((byte*)self + 116) = (int)wParam;
-        tmc(self);
+        BusyProgressRecalculate(self);
         InvalidateRect(*(int*)((byte*)self + 32), null, 1);
         return 1;
     }
 
-    internal static unsafe int tmr(CKCBusyProgressCtrl* self, uint wParam, int lParam)
+    internal static unsafe int BusyProgressOnSetInterval(CKCBusyProgressCtrl* self, uint wParam, int lParam)
     {
         *(int*)((byte*)self + 144) = (int)wParam;
         return 1;
@@ -788,9 +788,9 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe int tmw(CKCBusyProgressCtrl* self, uint wParam, int lParam)
+    internal static unsafe int BusyProgressOnStepIt(CKCBusyProgressCtrl* self, uint wParam, int lParam)
     {
-        tmk(self);
+        BusyProgressStep(self);
         InvalidateRect(*(int*)((byte*)self + 32), null, 1);
         return 1;
     }
@@ -800,12 +800,12 @@ internal partial class Module1
         return aacc((CWnd*)self, cs);
     }
 
-    internal static unsafe void tnb(CNTGraph* self)
+    internal static unsafe void NTGraphDtor(CNTGraph* self)
     {
         aagu((CWnd*)self);
     }
 
-    internal static unsafe CRuntimeClass* tnc()
+    internal static unsafe CRuntimeClass* NTGraphGetBaseClass()
     {
         return aazq();
     }
@@ -844,25 +844,25 @@ internal partial class Module1
     /// The window is hidden and WS_VISIBLE is cleared only when it is a live window that is
     /// currently visible.
     /// </summary>
-    internal static unsafe void tns(CProgressWnd* self)
+    internal static unsafe void ProgressWndHide(CProgressWnd* self)
     {
         int handle = self == null ? 0 : *(int*)((byte*)self + 32);
         if (IsWindow(handle) != 0 && IsWindowVisible(*(int*)((byte*)self + 32)) != 0)
         {
-            aasw((CWnd*)self, SW_HIDE);
-            aaqu((CWnd*)self, WS_VISIBLE, 0u, 0u);
+            WndShowWindow((CWnd*)self, SW_HIDE);
+            WndModifyStyle((CWnd*)self, WS_VISIBLE, 0u, 0u);
         }
     }
 
-    internal static unsafe void tnt(CProgressWnd* self)
+    internal static unsafe void ProgressWndShow(CProgressWnd* self)
     {
         int handle = self == null ? 0 : *(int*)((byte*)self + 32);
         // SW_SHOWNA shows the window without activating it. The full redraw paints it immediately
         // rather than waiting for the next paint cycle.
         if (IsWindow(handle) != 0 && IsWindowVisible(*(int*)((byte*)self + 32)) == 0)
         {
-            aaqu((CWnd*)self, 0u, WS_VISIBLE, 0u);
-            aasw((CWnd*)self, SW_SHOWNA);
+            WndModifyStyle((CWnd*)self, 0u, WS_VISIBLE, 0u);
+            WndShowWindow((CWnd*)self, SW_SHOWNA);
             RedrawWindow(*(int*)((byte*)self + 32), null, null, RDW_INVALIDATE | RDW_ERASE | RDW_UPDATENOW | RDW_FRAME);
         }
     }
@@ -871,7 +871,7 @@ internal partial class Module1
     /// The range and step go to the progress bar and are also cached here. This happens only while
     /// the window exists.
     /// </summary>
-    internal static unsafe void tnu(CProgressWnd* self, int nLower, int nUpper, int nStep)
+    internal static unsafe void ProgressWndSetRange(CProgressWnd* self, int nLower, int nUpper, int nStep)
     {
         int handle = self == null ? 0 : *(int*)((byte*)self + 32);
         if (IsWindow(handle) != 0)
@@ -885,8 +885,8 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe AFX_MSGMAP* tnw(CProgressWnd* self)
+    internal static unsafe AFX_MSGMAP* ProgressWndGetMessageMap(CProgressWnd* self)
     {
-        return tnx();
+        return ProgressWndGetThisMessageMap();
     }
 }

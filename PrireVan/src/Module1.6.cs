@@ -26,22 +26,22 @@ internal partial class Module1
     internal static unsafe void tov(CXrNumericData* this_)
     {
     }
-    internal static unsafe CObject* tow()
+    internal static unsafe CObject* XrNumericEditCreateObject()
     {
         CXrNumericEdit* edit = (CXrNumericEdit*)@new(220u);
         if (edit == null)
             return null;
         try
         {
-            return (CObject*)toz(edit);
+            return (CObject*)XrNumericEditCtor(edit);
         }
         catch
         {
-            qia(edit);
+            OperatorDelete(edit);
             throw;
         }
     }
-    internal static unsafe CRuntimeClass* tox()
+    internal static unsafe CRuntimeClass* XrNumericEditGetBaseClass()
     {
         return abam();
     }
@@ -53,11 +53,11 @@ internal partial class Module1
     {
         abba((CObList*)this_);
     }
-    internal static unsafe AFX_MSGMAP* tpe(CXrNumericEdit* this_)
+    internal static unsafe AFX_MSGMAP* XrNumericEditGetMessageMap(CXrNumericEdit* this_)
     {
-        return tpf();
+        return XrNumericEditGetThisMessageMap();
     }
-    internal static unsafe int tpo(CXrNumericEdit* this_, uint wParam, int lParam)
+    internal static unsafe int XrNumericEditOnSetSel(CXrNumericEdit* this_, uint wParam, int lParam)
     {
         // A wParam of 0xFFFFFFFF (-1) means "from the start", so it is treated as position 0.
         int start = (int)wParam;
@@ -65,31 +65,31 @@ internal partial class Module1
         int end = lParam;
         // An end of -1 or one past the last input position is clamped to the display position of
         // the last input slot at offset 136.
-        if (lParam == -1 || lParam >= tqh(this_, *(int*)((IntPtr)this_ + 136)))
-            end = tqh(this_, *(int*)((IntPtr)this_ + 136));
+        if (lParam == -1 || lParam >= XrNumericEditSlotToPos(this_, *(int*)((IntPtr)this_ + 136)))
+            end = XrNumericEditSlotToPos(this_, *(int*)((IntPtr)this_ + 136));
         // Both ends are mapped back to input slots so the selection always covers whole slots,
         // never part of a fixed character.
-        int nFirstChar = tqg(this_, start);
-        int nLastChar = tqg(this_, end);
+        int nFirstChar = XrNumericEditPosToSlot(this_, start);
+        int nLastChar = XrNumericEditPosToSlot(this_, end);
         if (nFirstChar < 0) nFirstChar = 0;
         // If the requested range already lines up with slot boundaries, the default handling is
         // used unchanged.
-        if (start == tqh(this_, nFirstChar) && end == tqh(this_, nLastChar))
-            return aaqf((CWnd*)this_);
-        int selectionEnd = tqh(this_, nLastChar);
-        int selectionStart = tqh(this_, nFirstChar);
+        if (start == XrNumericEditSlotToPos(this_, nFirstChar) && end == XrNumericEditSlotToPos(this_, nLastChar))
+            return WndDefault((CWnd*)this_);
+        int selectionEnd = XrNumericEditSlotToPos(this_, nLastChar);
+        int selectionStart = XrNumericEditSlotToPos(this_, nFirstChar);
         // 0xB1 is EM_SETSEL and 0xB7 is EM_SCROLLCARET; the snapped range is applied and scrolled
         // into view instead of the raw one.
         SendMessageA(*(int*)((IntPtr)this_ + 32), 0xB1u, (uint)selectionStart, selectionEnd);
         SendMessageA(*(int*)((IntPtr)this_ + 32), 0xB7u, 0u, 0);
         return 0;
     }
-    internal static unsafe void tpq(CXrNumericEdit* this_, uint nChar, uint nRepCnt, uint nFlags)
+    internal static unsafe void XrNumericEditOnChar(CXrNumericEdit* this_, uint nChar, uint nRepCnt, uint nFlags)
     {
         // Style bit 0x800 is ES_READONLY; a read-only field passes every key to the default
         // handler so no custom editing happens.
-        if ((aaqb((CWnd*)this_) & 0x800u) == 0x800u)
-            aaqf((CWnd*)this_);
+        if ((WndGetStyle((CWnd*)this_) & 0x800u) == 0x800u)
+            WndDefault((CWnd*)this_);
         else
         {
             // Only digits, sign, both decimal separators and backspace are handled; every other
@@ -98,12 +98,12 @@ internal partial class Module1
             {
                 case 8u:   // backspace
                     {
-                        tqt(this_, nChar, nRepCnt, nFlags);
+                        XrNumericEditOnBackspaceChar(this_, nChar, nRepCnt, nFlags);
                         break;
                     }
                 case 43u:  // '+'
                     {
-                        tqr(this_, nChar, nRepCnt, nFlags);
+                        XrNumericEditOnPlusChar(this_, nChar, nRepCnt, nFlags);
                         break;
                     }
                 // Comma and period both go to the same handler, so either key works as the decimal
@@ -111,12 +111,12 @@ internal partial class Module1
                 case 44u:  // ','
                 case 46u:  // '.'
                     {
-                        tqq(this_, nChar, nRepCnt, nFlags);
+                        XrNumericEditOnSeparatorChar(this_, nChar, nRepCnt, nFlags);
                         break;
                     }
                 case 45u:  // '-'
                     {
-                        tqs(this_, nChar, nRepCnt, nFlags);
+                        XrNumericEditOnMinusChar(this_, nChar, nRepCnt, nFlags);
                         break;
                     }
                 case 48u:  // '0'
@@ -130,7 +130,7 @@ internal partial class Module1
                 case 56u:
                 case 57u:  // '9'
                     {
-                        tqi(this_, nChar, nRepCnt, nFlags);
+                        XrNumericEditOnDigitChar(this_, nChar, nRepCnt, nFlags);
                         break;
                     }
                 default:
@@ -140,22 +140,22 @@ internal partial class Module1
     }
     internal static unsafe void tpt(CXrNumericEdit* this_, uint nFlags, CPoint point)
     {
-        aaqf((CWnd*)this_);
+        WndDefault((CWnd*)this_);
         *(int*)((IntPtr)this_ + 92) = -1;
     }
-    internal static unsafe void tpu(CXrNumericEdit* this_, uint nFlags, CPoint point)
+    internal static unsafe void XrNumericEditSelectAllOnClick(CXrNumericEdit* this_, uint nFlags, CPoint point)
     {
         // Any click selects from the first to the last input slot, so typing replaces the whole
         // value.
-        int selectionEnd = tqh(this_, *(int*)((IntPtr)this_ + 136));
-        SendMessageA(*(int*)((IntPtr)this_ + 32), 0xB1u, (uint)tqh(this_, 0), selectionEnd);
+        int selectionEnd = XrNumericEditSlotToPos(this_, *(int*)((IntPtr)this_ + 136));
+        SendMessageA(*(int*)((IntPtr)this_ + 32), 0xB1u, (uint)XrNumericEditSlotToPos(this_, 0), selectionEnd);
         SendMessageA(*(int*)((IntPtr)this_ + 32), 0xB7u, 0u, 0);
     }
     /// <summary>
     /// Moves the caret after an edit; with DWNEXT and the flag at offset 164 set, reaching the last
     /// slot moves focus to the next tab stop instead.
     /// </summary>
-    internal static unsafe void tpx(CXrNumericEdit* this_, int nSelectionStart, enumDMCPDataType enumDirection)
+    internal static unsafe void XrNumericEditMoveCaret(CXrNumericEdit* this_, int nSelectionStart, enumDMCPDataType enumDirection)
     {
         CWnd* parent;
         CWnd* nextItem;
@@ -174,14 +174,14 @@ internal partial class Module1
             int lastPosition = *(int*)((IntPtr)this_ + 136);
             // Focus only advances when the caret is on the last input slot; elsewhere it moves
             // inside the field.
-            if (tqg(this_, nSelectionStart) == lastPosition)
+            if (XrNumericEditPosToSlot(this_, nSelectionStart) == lastPosition)
             {
-                parent = aalr(GetParent(*(int*)((IntPtr)this_ + 32)));
-                nextItem = aalr(GetNextDlgTabItem(*(int*)((IntPtr)parent + 32), (HWND__*)*(int*)((IntPtr)this_ + 32), 0));
+                parent = WndFromHandle(GetParent(*(int*)((IntPtr)this_ + 32)));
+                nextItem = WndFromHandle(GetNextDlgTabItem(*(int*)((IntPtr)parent + 32), (HWND__*)*(int*)((IntPtr)this_ + 32), 0));
                 // A dialog with this field as its only tab stop returns the field itself, which is
                 // skipped so focus is not set to itself again.
                 if (nextItem != null && nextItem != (CWnd*)this_)
-                    aazt(nextItem);
+                    WndSetFocus(nextItem);
                 return;
             }
         }
@@ -210,7 +210,7 @@ internal partial class Module1
         }
         return *(int*)((IntPtr)this_ + 172) != 0 && allDefault == 0 ? 1 : 0;
     }
-    internal static unsafe int tqm(CXrNumericEdit* this_, sbyte chNewChar)
+    internal static unsafe int XrNumericEditIsValidInput(CXrNumericEdit* this_, sbyte chNewChar)
     {
         // Accepts a digit, the separator at offset 201, or '#' (35); the byte cast makes
         // characters below '0' wrap above 9 and fail too.
@@ -223,7 +223,7 @@ internal partial class Module1
     /// pass the single-character check and the separator may appear at most once. For example
     /// "12.5" passes and "1.2.3" fails when '.' is the separator.
     /// </summary>
-    internal static unsafe int tqm(CXrNumericEdit* this_, sbyte* pszInputData)
+    internal static unsafe int XrNumericEditIsValidInput(CXrNumericEdit* this_, sbyte* pszInputData)
     {
         if (pszInputData != null)
         {
@@ -236,7 +236,7 @@ internal partial class Module1
                 {
                     if (current == separator)
                         ++separatorCount;
-                    if (tqm(this_, current) == 0)
+                    if (XrNumericEditIsValidInput(this_, current) == 0)
                         return 0;
 
                     ++pszInputData;
@@ -258,7 +258,7 @@ internal partial class Module1
     {
         // The prefix steps at offset 152 run only when that string is not empty, and the suffix
         // steps at offset 156 likewise.
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 152)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 152)))
         {
             tqx(this_);
             tra(this_);
@@ -266,7 +266,7 @@ internal partial class Module1
         trc(this_, 1);
         trb(this_);
         trc(this_, 0);
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 156)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 156)))
         {
             tra(this_);
             tqy(this_);
@@ -275,14 +275,14 @@ internal partial class Module1
     internal static unsafe void tre(CXrNumericEdit* this_)
     {
         trc(this_, 1);
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 152)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 152)))
         {
             tqx(this_);
             tra(this_);
         }
         trb(this_);
         trc(this_, 0);
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 156)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 156)))
         {
             tra(this_);
             tqy(this_);
@@ -291,13 +291,13 @@ internal partial class Module1
     internal static unsafe void trf(CXrNumericEdit* this_)
     {
         trc(this_, 1);
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 152)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 152)))
         {
             tqx(this_);
             tra(this_);
         }
         trb(this_);
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 156)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 156)))
         {
             tra(this_);
             tqy(this_);
@@ -306,14 +306,14 @@ internal partial class Module1
     }
     internal static unsafe void trg(CXrNumericEdit* this_)
     {
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 152)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 152)))
         {
             tqx(this_);
             tra(this_);
         }
         trc(this_, 1);
         trb(this_);
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 156)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 156)))
         {
             tra(this_);
             tqy(this_);
@@ -322,14 +322,14 @@ internal partial class Module1
     }
     internal static unsafe void trh(CXrNumericEdit* this_)
     {
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 152)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 152)))
         {
             tqx(this_);
             tra(this_);
         }
         trc(this_, 1);
         trb(this_);
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 156)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 156)))
         {
             tra(this_);
             tqy(this_);
@@ -338,13 +338,13 @@ internal partial class Module1
     internal static unsafe void tri(CXrNumericEdit* this_)
     {
         trc(this_, 1);
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 152)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 152)))
         {
             tqx(this_);
             tra(this_);
         }
         trb(this_);
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 156)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 156)))
         {
             tra(this_);
             tqy(this_);
@@ -352,13 +352,13 @@ internal partial class Module1
     }
     internal static unsafe void trj(CXrNumericEdit* this_)
     {
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 152)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 152)))
         {
             tqx(this_);
             tra(this_);
         }
         trb(this_);
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 156)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 156)))
         {
             tra(this_);
             tqy(this_);
@@ -367,20 +367,20 @@ internal partial class Module1
     }
     internal static unsafe void trk(CXrNumericEdit* this_)
     {
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 152)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 152)))
         {
             tqx(this_);
             tra(this_);
         }
         trb(this_);
         trc(this_, 1);
-        if (!aakc((ATL.ai*)((IntPtr)this_ + 156)))
+        if (!AtlStringIsEmpty((ATL.ai*)((IntPtr)this_ + 156)))
         {
             tra(this_);
             tqy(this_);
         }
     }
-    internal static unsafe CPoint* trv(CEdit* this_, CPoint* result, uint nChar)
+    internal static unsafe CPoint* EditPosFromChar(CEdit* this_, CPoint* result, uint nChar)
     {
         int lParam;
         // 0xD6 is EM_POSFROMCHAR; the reply packs x in the low word and y in the high word, and
@@ -391,27 +391,27 @@ internal partial class Module1
         *(int*)((IntPtr)result + 4) = (short)(lParam >> 16);
         return result;
     }
-    internal static unsafe std.ot._Node** tsi(std.ot._Node* _Pnode)
+    internal static unsafe std.ot._Node** OtTreeNodeLeft(std.ot._Node* _Pnode)
     {
         return (std.ot._Node**)_Pnode;
     }
-    internal static unsafe std.ot._Node** tsj(std.ot._Node* _Pnode)
+    internal static unsafe std.ot._Node** OtTreeNodeRight(std.ot._Node* _Pnode)
     {
         return (std.ot._Node**)((IntPtr)_Pnode + 8);
     }
-    internal static unsafe std.ot._Node** tsl(std.oo* this_)
+    internal static unsafe std.ot._Node** OtTreeRoot(std.oo* this_)
     {
         return (std.ot._Node**)(*(int*)((IntPtr)this_ + 4) + 4);
     }
-    internal static unsafe sbyte* tsm(std.ot._Node* _Pnode)
+    internal static unsafe sbyte* OtTreeNodeColor(std.ot._Node* _Pnode)
     {
         return (sbyte*)((IntPtr)_Pnode + 20);
     }
-    internal static unsafe std.ot._Node** tsn(std.ot._Node* _Pnode)
+    internal static unsafe std.ot._Node** OtTreeNodeParent(std.ot._Node* _Pnode)
     {
         return (std.ot._Node**)((IntPtr)_Pnode + 4);
     }
-    internal static unsafe void tst(std.ou* this_, std.ot._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void OtTreeDeallocateNode(std.ou* this_, std.ot._Node* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
@@ -420,41 +420,41 @@ internal partial class Module1
     /// loop, which keeps recursion depth to the right spine only. The byte at offset 21 marks the
     /// sentinel node, where the walk stops.
     /// </summary>
-    internal static unsafe void tsx(std.oo* this_, std.ot._Node* _Rootnode)
+    internal static unsafe void OtTreeErase(std.oo* this_, std.ot._Node* _Rootnode)
     {
         std.ot._Node* node = _Rootnode;
         if (*(sbyte*)((IntPtr)_Rootnode + 21) == 0)
         {
             do
             {
-                tsx(this_, *(std.ot._Node**)((IntPtr)node + 8));
+                OtTreeErase(this_, *(std.ot._Node**)((IntPtr)node + 8));
                 node = *(std.ot._Node**)node;
                 delete((void*)_Rootnode);
                 _Rootnode = node;
             } while (*(sbyte*)((IntPtr)node + 21) == 0);
         }
     }
-    internal static unsafe void tte(CMSChart* this_)
+    internal static unsafe void MSChartDtor(CMSChart* this_)
     {
         aagu((CWnd*)this_);
     }
-    internal static unsafe CRuntimeClass* ttf()
+    internal static unsafe CRuntimeClass* MSChartGetBaseClass()
     {
         return aazq();
     }
-    internal static unsafe void tti(CVcPlot* this_)
+    internal static unsafe void VcPlotDtor(CVcPlot* this_)
     {
         abak((COleDispatchDriver*)this_);
     }
-    internal static unsafe void ttk(CVcTick* this_)
+    internal static unsafe void VcTickDtor(CVcTick* this_)
     {
         abak((COleDispatchDriver*)this_);
     }
-    internal static unsafe void ttm(CVcValueScale* this_)
+    internal static unsafe void VcValueScaleDtor(CVcValueScale* this_)
     {
         abak((COleDispatchDriver*)this_);
     }
-    internal static unsafe void tto(CVcAxis* this_)
+    internal static unsafe void VcAxisDtor(CVcAxis* this_)
     {
         abak((COleDispatchDriver*)this_);
     }
@@ -462,7 +462,7 @@ internal partial class Module1
     /// Maps entries 0..5 to single bit masks 4, 2, 1, 8, 32 and 64; any other number gives 0, so
     /// the caller's mask test fails. busk is not used.
     /// </summary>
-    internal static unsafe uint tty(CBedienDoc* this_, uint nr, byte busk)
+    internal static unsafe uint BedienDocGetNumberFlag(CBedienDoc* this_, uint nr, byte busk)
     {
         switch (nr)
         {
@@ -482,15 +482,15 @@ internal partial class Module1
                 return 0;
         }
     }
-    internal static unsafe bool ttz(CBedienDoc* this_, byte modultype, byte buskennung)
+    internal static unsafe bool BedienDocIsModuleSupported(CBedienDoc* this_, byte modultype, byte buskennung)
     {
         return modultype == 6;
     }
     /// <summary>
     /// Software number 0 is never valid; 64, 80 and 81 are always accepted, and every other number
-    /// is checked by rkn with group 1.
+    /// is checked by IsSoftwareNrInGroup with group 1.
     /// </summary>
-    internal static unsafe int tua(int softwareNr)
+    internal static unsafe int BedienSupportsSoftware(int softwareNr)
     {
         CParasoftApp* app;
 
@@ -504,12 +504,12 @@ internal partial class Module1
                 case 81:
                     return 1;
                 default:
-                    return rkn(app, 1, softwareNr) != 0 ? 1 : 0;
+                    return IsSoftwareNrInGroup(app, 1, softwareNr) != 0 ? 1 : 0;
             }
         }
         return 0;
     }
-    internal static unsafe void tub(CBedienDoc* this_, CDataExchange* pDX, int value, int valueAddress)
+    internal static unsafe void BedienDocValidateValue(CBedienDoc* this_, CDataExchange* pDX, int value, int valueAddress)
     {
         // Only values at addresses 276 (range 10..50) and 280 (range 0..30) are checked; all other
         // addresses pass unchecked.
@@ -518,172 +518,172 @@ internal partial class Module1
         else if (valueAddress == 280)
             DDV_MinMaxInt(pDX, value, 0, 30);
     }
-    internal static unsafe CObject* tuc()
+    internal static unsafe CObject* BedienPage1CreateObject()
     {
         // Each page factory allocates the page, runs its constructor, and frees the memory with
-        // qia if the constructor throws before rethrowing, so a failing constructor does not leak
+        // OperatorDelete if the constructor throws before rethrowing, so a failing constructor does not leak
         // the block.
         CBedienPage1* page = (CBedienPage1*)@new(360u);
         if (page == null)
             return null;
         try
         {
-            return (CObject*)tuf(page, 0u);
+            return (CObject*)BedienPage1Ctor(page, 0u);
         }
         catch
         {
-            qia(page);
+            OperatorDelete(page);
             throw;
         }
     }
-    internal static unsafe AFX_MSGMAP* tuj(CBedienPage1* this_)
+    internal static unsafe AFX_MSGMAP* BedienPage1GetMessageMap(CBedienPage1* this_)
     {
-        return tuk();
+        return BedienPage1GetThisMessageMap();
     }
-    internal static unsafe void tum(CBedienPage1* this_)
-    {
-        tul(this_);
-    }
-    internal static unsafe void tun(CBedienPage1* this_)
+    internal static unsafe void BedienPage1Handler1(CBedienPage1* this_)
     {
         tul(this_);
     }
-    internal static unsafe void tuo(CBedienPage1* this_)
+    internal static unsafe void BedienPage1Handler2(CBedienPage1* this_)
     {
         tul(this_);
     }
-    internal static unsafe void tup(CBedienPage1* this_)
+    internal static unsafe void BedienPage1Handler3(CBedienPage1* this_)
     {
         tul(this_);
     }
-    internal static unsafe void tuq(CBedienPage1* this_)
+    internal static unsafe void BedienPage1Handler4(CBedienPage1* this_)
     {
         tul(this_);
     }
-    internal static unsafe void tur(CBedienPage1* this_)
+    internal static unsafe void BedienPage1Handler5(CBedienPage1* this_)
+    {
+        tul(this_);
+    }
+    internal static unsafe void BedienPage1Handler6(CBedienPage1* this_)
     {
         tul(this_);
     }
     internal static unsafe int tut(CBedienPage1* this_)
     {
-        return aaqd((CPropertyPage*)this_);
+        return PropertyPageOnSetActive((CPropertyPage*)this_);
     }
-    internal static unsafe CObject* tuv()
+    internal static unsafe CObject* BedienPage2CreateObject()
     {
         CBedienPage2* page = (CBedienPage2*)@new(400u);
         if (page == null)
             return null;
         try
         {
-            return (CObject*)tuy(page, 0u);
+            return (CObject*)BedienPage2Ctor(page, 0u);
         }
         catch
         {
-            qia(page);
+            OperatorDelete(page);
             throw;
         }
     }
-    internal static unsafe AFX_MSGMAP* tvc(CBedienPage2* this_)
+    internal static unsafe AFX_MSGMAP* BedienPage2GetMessageMap(CBedienPage2* this_)
     {
-        return tvd();
+        return BedienPage2GetThisMessageMap();
     }
-    internal static unsafe void tvv(CBedienPage2* this_)
-    {
-        tvu(this_, 287);
-    }
-    internal static unsafe void tvw(CBedienPage2* this_)
+    internal static unsafe void BedienPage2Handler1(CBedienPage2* this_)
     {
         tvu(this_, 287);
     }
-    internal static unsafe void tvx(CBedienPage2* this_)
+    internal static unsafe void BedienPage2Handler2(CBedienPage2* this_)
     {
         tvu(this_, 287);
     }
-    internal static unsafe void tvy(CBedienPage2* this_)
+    internal static unsafe void BedienPage2Handler3(CBedienPage2* this_)
     {
         tvu(this_, 287);
     }
-    internal static unsafe CObject* twh()
+    internal static unsafe void BedienPage2Handler4(CBedienPage2* this_)
+    {
+        tvu(this_, 287);
+    }
+    internal static unsafe CObject* BedienPage3CreateObject()
     {
         CBedienPage3* page = (CBedienPage3*)@new(348u);
         if (page == null)
             return null;
         try
         {
-            return (CObject*)twk(page, 0u);
+            return (CObject*)BedienPage3Ctor(page, 0u);
         }
         catch
         {
-            qia(page);
+            OperatorDelete(page);
             throw;
         }
     }
-    internal static unsafe AFX_MSGMAP* two(CBedienPage3* this_)
+    internal static unsafe AFX_MSGMAP* BedienPage3GetMessageMap(CBedienPage3* this_)
     {
-        return twp();
+        return BedienPage3GetThisMessageMap();
     }
-    internal static unsafe void txb(CBedienPage3* this_)
-    {
-        txa(this_, 287);
-    }
-    internal static unsafe void txc(CBedienPage3* this_)
+    internal static unsafe void BedienPage3Handler1(CBedienPage3* this_)
     {
         txa(this_, 287);
     }
-    internal static unsafe void txd(CBedienPage3* this_)
+    internal static unsafe void BedienPage3Handler2(CBedienPage3* this_)
     {
         txa(this_, 287);
     }
-    internal static unsafe void txe(CBedienPage3* this_)
+    internal static unsafe void BedienPage3Handler3(CBedienPage3* this_)
     {
         txa(this_, 287);
     }
-    internal static unsafe void txf(CBedienPage3* this_)
+    internal static unsafe void BedienPage3Handler4(CBedienPage3* this_)
     {
         txa(this_, 287);
     }
-    internal static unsafe void txg(CBedienPage3* this_)
+    internal static unsafe void BedienPage3Handler5(CBedienPage3* this_)
     {
         txa(this_, 287);
     }
-    internal static unsafe void txh(CBedienPage3* this_)
+    internal static unsafe void BedienPage3Handler6(CBedienPage3* this_)
     {
         txa(this_, 287);
     }
-    internal static unsafe void txi(CBedienPage3* this_)
+    internal static unsafe void BedienPage3Handler7(CBedienPage3* this_)
     {
         txa(this_, 287);
     }
-    internal static unsafe int txk(CParaDoc* this_, byte hzk_nr)
+    internal static unsafe void BedienPage3Handler8(CBedienPage3* this_)
+    {
+        txa(this_, 287);
+    }
+    internal static unsafe int ParaDocGetHzkTableEntry(CParaDoc* this_, byte hzk_nr)
     {
         // Reads one int per hzk_nr from a table at offset 192; hzk_nr is not bounds-checked here.
         return *(int*)((IntPtr)this_ + hzk_nr * 4 + 192);
     }
-    internal static unsafe CObject* txl()
+    internal static unsafe CObject* BedienPage4CreateObject()
     {
         CBedienPage4* page = (CBedienPage4*)@new(848u);
         if (page == null)
             return null;
         try
         {
-            return (CObject*)txo(page, 0u);
+            return (CObject*)BedienPage4Ctor(page, 0u);
         }
         catch
         {
-            qia(page);
+            OperatorDelete(page);
             throw;
         }
     }
-    internal static unsafe AFX_MSGMAP* txs(CBedienPage4* this_)
+    internal static unsafe AFX_MSGMAP* BedienPage4GetMessageMap(CBedienPage4* this_)
     {
-        return txt();
+        return BedienPage4GetThisMessageMap();
     }
     /// <summary>
     /// Returns 1 when pos keeps switching time number schaltzeitnummer in order: not after any
     /// later time and not before any earlier time. The values are read from the six controls with
     /// message 0x468 and masked to their low byte.
     /// </summary>
-    internal static unsafe int tym(CBedienPage4* this_, int pos, int schaltzeitnummer)
+    internal static unsafe int BedienPage4IsPositionInOrder(CBedienPage4* this_, int pos, int schaltzeitnummer)
     {
         int time2 = SendMessageA(*(int*)((IntPtr)this_ + 336), 0x468u, 0u, 0) & 0xFF;
         int time4 = SendMessageA(*(int*)((IntPtr)this_ + 420), 0x468u, 0u, 0) & 0xFF;
@@ -739,84 +739,84 @@ internal partial class Module1
         }
         return 0;
     }
-    internal static unsafe CObject* tzd()
+    internal static unsafe CObject* KesselPage1CreateObject()
     {
         CKesselPage1* page = (CKesselPage1*)@new(328u);
         if (page == null)
             return null;
         try
         {
-            return (CObject*)tzg(page);
+            return (CObject*)KesselPage1Ctor(page);
         }
         catch
         {
-            qia(page);
+            OperatorDelete(page);
             throw;
         }
     }
-    internal static unsafe AFX_MSGMAP* uad(CKm1Doc* this_)
+    internal static unsafe AFX_MSGMAP* Km1DocGetMessageMap(CKm1Doc* this_)
     {
-        return uae();
+        return Km1DocGetThisMessageMap();
     }
     internal static unsafe void uag(CKm1Doc* this_)
     {
     }
     /// <summary>
     /// Software number 0 is never valid; 66 is always accepted, and every other number is checked
-    /// by rkn with group 5.
+    /// by IsSoftwareNrInGroup with group 5.
     /// </summary>
-    internal static unsafe int uai(int softwareNr)
+    internal static unsafe int Km1SupportsSoftware(int softwareNr)
     {
         CParasoftApp* app = *(CParasoftApp**)((IntPtr)AfxGetModuleState() + 4);
         if (softwareNr == 0)
             return 0;
         if (softwareNr == 66)
             return 1;
-        return rkn(app, 5, softwareNr) != 0 ? 1 : 0;
+        return IsSoftwareNrInGroup(app, 5, softwareNr) != 0 ? 1 : 0;
     }
-    internal static unsafe void uaq(CKm1View* this_, CDC* pDC)
+    internal static unsafe void Km1ViewOnDraw(CKm1View* this_, CDC* pDC)
     {
     }
-    internal static unsafe double uat(CCSNumEdit.IsGreater* this_)
+    internal static unsafe double NumEditIsGreaterGetValue(CCSNumEdit.IsGreater* this_)
     {
         return *(double*)((IntPtr)this_ + 8);
     }
-    internal static unsafe bool uau(CCSNumEdit.IsGreater* this_, double value)
+    internal static unsafe bool NumEditIsGreaterMatches(CCSNumEdit.IsGreater* this_, double value)
     {
         // The comparison is strict, so a value equal to the stored limit is rejected.
         return value > *(double*)((IntPtr)this_ + 8);
     }
-    internal static unsafe double uaw(CCSNumEdit.IsTrue* this_)
+    internal static unsafe double NumEditIsTrueGetValue(CCSNumEdit.IsTrue* this_)
     {
         return 0;
     }
-    internal static unsafe bool uax(CCSNumEdit.IsTrue* this_, double value)
+    internal static unsafe bool NumEditIsTrueMatches(CCSNumEdit.IsTrue* this_, double value)
     {
         return true;
     }
-    internal static unsafe bool uaz(CCSStaticOnOff.DDXToInt.IsEqual* this_, int value)
+    internal static unsafe bool StaticOnOffIsEqualMatches(CCSStaticOnOff.DDXToInt.IsEqual* this_, int value)
     {
         return value == *(int*)((IntPtr)this_ + 4);
     }
-    internal static unsafe CObject* uba()
+    internal static unsafe CObject* VarioAnzeigen1PageCreateObject()
     {
         CVarioAnzeigen1Page* page = (CVarioAnzeigen1Page*)@new(12384u);
         if (page == null)
             return null;
         try
         {
-            return (CObject*)ubd(page);
+            return (CObject*)VarioAnzeigen1PageCtor(page);
         }
         catch
         {
-            qia(page);
+            OperatorDelete(page);
             throw;
         }
     }
-    internal static unsafe void ubg(CVarioAnzeigen1Page* this_, CDataExchange* pDX)
+    internal static unsafe void VarioAnzeigen1PageDoDataExchange(CVarioAnzeigen1Page* this_, CDataExchange* pDX)
     {
         // Each control ID is bound to a member at a fixed offset in the page; the offsets must
-        // match the page layout, and rcq runs the base page exchange after all bindings.
+        // match the page layout, and ParaPageDoDataExchange runs the base page exchange after all bindings.
         DDX_Control(pDX, 2430, (CWnd*)((IntPtr)this_ + 608));
         DDX_Control(pDX, 2429, (CWnd*)((IntPtr)this_ + 1120));
         DDX_Control(pDX, 2427, (CWnd*)((IntPtr)this_ + 1632));
@@ -841,28 +841,28 @@ internal partial class Module1
         DDX_Control(pDX, 2424, (CWnd*)((IntPtr)this_ + 11360));
         DDX_Control(pDX, 2411, (CWnd*)((IntPtr)this_ + 11872));
         DDX_Control(pDX, 3836, (CWnd*)((IntPtr)this_ + 392));
-        rcq((CParaPage*)this_, pDX);
+        ParaPageDoDataExchange((CParaPage*)this_, pDX);
     }
-    internal static unsafe bool ubn(CCSStaticOnOff.DDXToInt.IsBitSet* this_, int value)
+    internal static unsafe bool StaticOnOffIsBitSetMatches(CCSStaticOnOff.DDXToInt.IsBitSet* this_, int value)
     {
         return (*(int*)((IntPtr)this_ + 4) & value) != 0;
     }
-    internal static unsafe CObject* ubo()
+    internal static unsafe CObject* VarioAnzeigen2PageCreateObject()
     {
         CVarioAnzeigen2Page* page = (CVarioAnzeigen2Page*)@new(11024u);
         if (page == null)
             return null;
         try
         {
-            return (CObject*)ubr(page);
+            return (CObject*)VarioAnzeigen2PageCtor(page);
         }
         catch
         {
-            qia(page);
+            OperatorDelete(page);
             throw;
         }
     }
-    internal static unsafe void ubu(CVarioAnzeigen2Page* this_, CDataExchange* pDX)
+    internal static unsafe void VarioAnzeigen2PageDoDataExchange(CVarioAnzeigen2Page* this_, CDataExchange* pDX)
     {
         DDX_Control(pDX, 3638, (CWnd*)((IntPtr)this_ + 3344));
         DDX_Control(pDX, 2415, (CWnd*)((IntPtr)this_ + 3856));
@@ -889,28 +889,28 @@ internal partial class Module1
         DDX_Control(pDX, 3556, (CWnd*)((IntPtr)this_ + 2520));
         DDX_Control(pDX, 3564, (CWnd*)((IntPtr)this_ + 2824));
         DDX_Control(pDX, 3639, (CWnd*)((IntPtr)this_ + 3128));
-        rcq((CParaPage*)this_, pDX);
+        ParaPageDoDataExchange((CParaPage*)this_, pDX);
     }
     internal static unsafe int ubz(CParaDoc* this_)
     {
         return *(int*)((IntPtr)this_ + 168);
     }
-    internal static unsafe CObject* uca()
+    internal static unsafe CObject* VarioBenutzerAnlagePageCreateObject()
     {
         CVarioBenutzerAnlagePage* page = (CVarioBenutzerAnlagePage*)@new(7016u);
         if (page == null)
             return null;
         try
         {
-            return (CObject*)ucd(page);
+            return (CObject*)VarioBenutzerAnlagePageCtor(page);
         }
         catch
         {
-            qia(page);
+            OperatorDelete(page);
             throw;
         }
     }
-    internal static unsafe void ucg(CVarioBenutzerAnlagePage* this_, CDataExchange* pDX)
+    internal static unsafe void VarioBenutzerAnlagePageDoDataExchange(CVarioBenutzerAnlagePage* this_, CDataExchange* pDX)
     {
         DDX_Control(pDX, 3598, (CWnd*)((IntPtr)this_ + 300));
         DDX_Control(pDX, 3652, (CWnd*)((IntPtr)this_ + 472));
@@ -927,20 +927,20 @@ internal partial class Module1
         DDX_Control(pDX, 2417, (CWnd*)((IntPtr)this_ + 5792));
         DDX_Control(pDX, 3651, (CWnd*)((IntPtr)this_ + 6304));
         DDX_Control(pDX, 3649, (CWnd*)((IntPtr)this_ + 6816));
-        rcq((CParaPage*)this_, pDX);
+        ParaPageDoDataExchange((CParaPage*)this_, pDX);
     }
-    internal static unsafe CObject* ucl()
+    internal static unsafe CObject* VarioBenutzerHZKundWWPageCreateObject()
     {
         CVarioBenutzerHZKundWWPage* page = (CVarioBenutzerHZKundWWPage*)@new(6920u);
         if (page == null)
             return null;
         try
         {
-            return (CObject*)uco(page);
+            return (CObject*)VarioBenutzerHZKundWWPageCtor(page);
         }
         catch
         {
-            qia(page);
+            OperatorDelete(page);
             throw;
         }
     }

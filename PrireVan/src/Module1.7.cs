@@ -38,8 +38,8 @@ internal partial class Module1 {
     DDX_Control(pDX, 3653, (CWnd*)((byte*)page + 6720));
 
     // Runs only after all of this page's controls are bound, so every control is attached before
-    // rcq gets the exchange.
-    rcq((CParaPage*)page, pDX);
+    // ParaPageDoDataExchange gets the exchange.
+    ParaPageDoDataExchange((CParaPage*)page, pDX);
   }
 
   /// <summary>
@@ -61,7 +61,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -80,7 +80,7 @@ internal partial class Module1 {
     DDX_Control(pDX, 3835, (CWnd*)((byte*)page + 1184));
     DDX_Control(pDX, 3832, (CWnd*)((byte*)page + 1696));
 
-    rcq((CParaPage*)page, pDX);
+    ParaPageDoDataExchange((CParaPage*)page, pDX);
   }
 
   /// <summary>
@@ -120,7 +120,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -161,7 +161,7 @@ internal partial class Module1 {
     DDX_Control(pDX, 3778, (CWnd*)((byte*)page + 11600));
     DDX_Control(pDX, 3780, (CWnd*)((byte*)page + 12112));
 
-    rcq((CParaPage*)page, pDX);
+    ParaPageDoDataExchange((CParaPage*)page, pDX);
   }
 
   /// <summary>
@@ -181,7 +181,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -213,7 +213,7 @@ internal partial class Module1 {
     DDX_Control(pDX, 3798, (CWnd*)((byte*)page + 9060));
     DDX_Control(pDX, 3820, (CWnd*)((byte*)page + 9256));
 
-    rcq((CParaPage*)page, pDX);
+    ParaPageDoDataExchange((CParaPage*)page, pDX);
   }
 
   /// <summary>
@@ -233,7 +233,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -270,7 +270,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -301,7 +301,7 @@ internal partial class Module1 {
     DDX_Control(pDX, 3750, (CWnd*)((byte*)page + 9520));
     DDX_Control(pDX, 3739, (CWnd*)((byte*)page + 10032));
 
-    rcq((CParaPage*)page, pDX);
+    ParaPageDoDataExchange((CParaPage*)page, pDX);
   }
 
   /// <summary>
@@ -320,7 +320,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -340,7 +340,7 @@ internal partial class Module1 {
     DDX_Control(pDX, 3678, (CWnd*)((byte*)page + 3552));
     DDX_Control(pDX, 3673, (CWnd*)((byte*)page + 3728));
 
-    rcq((CParaPage*)page, pDX);
+    ParaPageDoDataExchange((CParaPage*)page, pDX);
   }
 
   internal static unsafe CObject* VarioServicePageCreateObject() {
@@ -356,7 +356,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -388,7 +388,7 @@ internal partial class Module1 {
     DDX_Control(pDX, 2420, (CWnd*)((byte*)page + 5040));
     DDX_Control(pDX, 3844, (CWnd*)((byte*)page + 5224));
 
-    rcq((CParaPage*)page, pDX);
+    ParaPageDoDataExchange((CParaPage*)page, pDX);
   }
 
   /// <summary>
@@ -437,7 +437,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -466,7 +466,7 @@ internal partial class Module1 {
     DDX_Control(pDX, 2419, (CWnd*)((byte*)page + 7616));
     DDX_Control(pDX, 3647, (CWnd*)((byte*)page + 8128));
 
-    rcq((CParaPage*)page, pDX);
+    ParaPageDoDataExchange((CParaPage*)page, pDX);
   }
 
   /// <summary>
@@ -505,13 +505,13 @@ internal partial class Module1 {
     if (softwareNr == 0)
       return 0;
 
-    // 112 is always accepted without consulting rkn.
+    // 112 is always accepted without consulting IsSoftwareNrInGroup.
     if (softwareNr == 112)
       return 1;
 
-    // Every other number is checked by rkn against table 16. Any non-zero answer counts as
+    // Every other number is checked by IsSoftwareNrInGroup against table 16. Any non-zero answer counts as
     // supported.
-    if (rkn(app, 16, softwareNr) != 0)
+    if (IsSoftwareNrInGroup(app, 16, softwareNr) != 0)
       result = 1;
     else
       result = 0;
@@ -582,7 +582,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -604,7 +604,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -628,7 +628,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), doc);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), doc);
     }
     return (CObject*)result;
   }
@@ -659,7 +659,7 @@ internal partial class Module1 {
         return 1;
     }
 
-    if (rkn(app, 3, softwareNr) != 0)
+    if (IsSoftwareNrInGroup(app, 3, softwareNr) != 0)
       result = 1;
     else
       result = 0;
@@ -705,7 +705,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -723,7 +723,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -741,7 +741,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -823,7 +823,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -928,7 +928,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), page);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), page);
     }
     return (CObject*)result;
   }
@@ -1019,7 +1019,7 @@ internal partial class Module1 {
       constructed = true;
     } finally {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), doc);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), doc);
     }
     return (CObject*)result;
   }
@@ -1048,7 +1048,7 @@ internal partial class Module1 {
         return 1;
     }
 
-    if (rkn(app, 14, softwareNr) != 0)
+    if (IsSoftwareNrInGroup(app, 14, softwareNr) != 0)
       result = 1;
     else
       result = 0;

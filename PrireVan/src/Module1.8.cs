@@ -94,7 +94,7 @@ internal unsafe partial class Module1
      // A short read means the file ended before the count written in its header was satisfied. It
      // is raised as an end-of-file archive exception, code 3, so the caller never gets a partly
      // filled record.
-     if (CArchive_Read(ar, psz, nReads) != nReads)
+     if (ArchiveRead(ar, psz, nReads) != nReads)
      {
       AfxThrowArchiveException(endOfFile, null);
      }
@@ -130,7 +130,7 @@ internal unsafe partial class Module1
   // finds them already subclassed.
   DDX_Control(pDX, 2442, (CWnd*)((nint)_this + 300));
   DDX_Control(pDX, 3049, (CWnd*)((nint)_this + 1140));
-  CParaPage_DoDataExchange((CParaPage*)_this, pDX);
+  ParaPageDoDataExchange((CParaPage*)_this, pDX);
  }
  internal static unsafe void CWpm2FehlerlistePage_DDXToFehlercode_DoDataExchange(CWpm2FehlerlistePage.DDXToFehlercode* _this, CDataExchange* pDX)
  {
@@ -270,7 +270,7 @@ internal unsafe partial class Module1
   DDX_Control(pDX, 4607, (CWnd*)((nint)_this + 35632));
   DDX_Control(pDX, 4621, (CWnd*)((nint)_this + 36144));
   DDX_Control(pDX, 4635, (CWnd*)((nint)_this + 36656));
-  CParaPage_DoDataExchange((CParaPage*)_this, pDX);
+  ParaPageDoDataExchange((CParaPage*)_this, pDX);
  }
  internal static unsafe CObject* Wpm2InfoIwsPage_CreateObject()
  {
@@ -436,7 +436,7 @@ internal unsafe partial class Module1
   DDX_Control(pDX, 2521, (CWnd*)((nint)_this + 10184));
   // The base exchange has to run first so that the DDX bindings exist before GetDDXBase looks one
   // up.
-  CParaPage_DoDataExchange((CParaPage*)_this, pDX);
+  ParaPageDoDataExchange((CParaPage*)_this, pDX);
   CCSControl* vorlaufpumpeControl;
   if (cb_VORLAUFPUMPE != null)
   {

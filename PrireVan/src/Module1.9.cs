@@ -15,7 +15,7 @@ internal partial class Module1
   /// at 1596 is forced on and the button at 1164 is forced off. Each is sent a message only when
   /// its state actually differs.
   /// </summary>
-  internal static unsafe void uxm([In] CWpm2StartUp2Page* page)
+  internal static unsafe void Wpm2StartUp2PageSyncKueFunktionButtons([In] CWpm2StartUp2Page* page)
   {
     int itemData = 0;
     // CB_GETCURSEL returns -1 when nothing is selected. In that case itemData stays 0 and the
@@ -36,14 +36,14 @@ internal partial class Module1
       // is clear, both buttons keep their current state.
       if ((*(int*)((nint)page + 24220) & 2) > 0)
       {
-        tia((CCSRadioButton*) ((nint)page + 1596));
-        thz((CCSRadioButton*) ((nint)page + 1164));
+        RadioButtonUncheck((CCSRadioButton*) ((nint)page + 1596));
+        RadioButtonCheck((CCSRadioButton*) ((nint)page + 1164));
       }
     }
     else
     {
-      tia((CCSRadioButton*) ((nint)page + 1596));
-      tia((CCSRadioButton*) ((nint)page + 1164));
+      RadioButtonUncheck((CCSRadioButton*) ((nint)page + 1596));
+      RadioButtonUncheck((CCSRadioButton*) ((nint)page + 1164));
     }
     // This runs after every branch, so the radio box at 22728 is always synced with the button at
     // 1596.
@@ -52,10 +52,10 @@ internal partial class Module1
 
   /// <summary>
   /// Adds or removes the two combo entries according to the konfig bits. Bit 1 controls item 32160
-  /// and bit 4 controls item 32161. An entry is deleted only when srj finds it, because an index of
+  /// and bit 4 controls item 32161. An entry is deleted only when ComboBoxFindEntry finds it, because an index of
   /// -1 means it is not in the list.
   /// </summary>
-  internal static unsafe void uxn([In] CWpm2StartUp2Page* page, int konfig)
+  internal static unsafe void Wpm2StartUp2PageUpdateKueFunktionEntries([In] CWpm2StartUp2Page* page, int konfig)
   {
     CWpm2StartUp2Page* combo;
     int secondIndex;
@@ -68,13 +68,13 @@ internal partial class Module1
     if (hasFirst)
     {
       combo = (CWpm2StartUp2Page*) ((nint)page + 816);
-      sre((CCSComboBox*) combo, 32160);
+      ComboBoxAddEntry((CCSComboBox*) combo, 32160);
     }
     else
     {
       combo = (CWpm2StartUp2Page*) ((nint)page + 816);
       firstBox = (CCSComboBox*) combo;
-      firstIndex = srj(firstBox, 32160);
+      firstIndex = ComboBoxFindEntry(firstBox, 32160);
       if (firstIndex != -1)
         SendMessageA(*(int*)((nint)firstBox + 32), CB_DELETESTRING, (uint) firstIndex, 0);
     }
@@ -82,12 +82,12 @@ internal partial class Module1
     {
       // combo was assigned in both branches above, so both items always act on the same combo box
       // at offset 816.
-      sre((CCSComboBox*) combo, 32161);
+      ComboBoxAddEntry((CCSComboBox*) combo, 32161);
     }
     else
     {
       secondBox = (CCSComboBox*) combo;
-      secondIndex = srj(secondBox, 32161);
+      secondIndex = ComboBoxFindEntry(secondBox, 32161);
       if (secondIndex != -1)
         SendMessageA(*(int*)((nint)secondBox + 32), CB_DELETESTRING, (uint) secondIndex, 0);
     }
@@ -96,9 +96,9 @@ internal partial class Module1
   /// <summary>
   /// This and the other parameterless factories have the same shape. They allocate the object, and
   /// if allocation returns null they return null. If the constructor throws, the finally block
-  /// frees the raw memory through qia, because constructed is still false at that point.
+  /// frees the raw memory through OperatorDelete, because constructed is still false at that point.
   /// </summary>
-  internal static unsafe CObject* uxq ()
+  internal static unsafe CObject* Wpm2StartUp2PageIwsHTCreateObject ()
   {
     // 11992 is the byte size of the page object. It must match the class layout, or the
     // constructor will write past the end of the block.
@@ -109,7 +109,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = uxo(mem);
+        result = Wpm2StartUp2PageIwsHTCtor(mem);
         constructed = true;
       }
       else
@@ -121,7 +121,7 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
@@ -130,7 +130,7 @@ internal partial class Module1
   /// Binds each control ID to its member at a fixed offset. The offsets must stay in step with the
   /// class layout.
   /// </summary>
-  internal static unsafe void uxu ([In] CWpm2StartUp2PageIwsHT* page, [In] CDataExchange* pDX)
+  internal static unsafe void Wpm2StartUp2PageIwsHTDoDataExchange ([In] CWpm2StartUp2PageIwsHT* page, [In] CDataExchange* pDX)
   {
     DDX_Control(pDX, 2777, (CWnd*) ((nint)page + 300));
     DDX_Control(pDX, 2827, (CWnd*) ((nint)page + 1056));
@@ -167,25 +167,25 @@ internal partial class Module1
     DDX_Control(pDX, 2772, (CWnd*) ((nint)page + 11792));
     // The base page exchange runs before uxz and uya, so those two see controls that are already
     // bound.
-    rcq((CParaPage*) page, pDX);
+    ParaPageDoDataExchange((CParaPage*) page, pDX);
     uxz(page);
     uya(page);
   }
 
-  internal static unsafe AFX_MSGMAP* uxv ([In] CWpm2StartUp2PageIwsHT* page)
+  internal static unsafe AFX_MSGMAP* Wpm2StartUp2PageIwsHTGetMessageMap ([In] CWpm2StartUp2PageIwsHT* page)
   {
-    return uxw();
+    return Wpm2StartUp2PageIwsHTGetThisMessageMap();
   }
 
   /// <summary>
   /// Reads the control pointer stored at offset 72 of the exchange helper.
   /// </summary>
-  internal static unsafe CCSControl* uyd ([In] CWpm2StatusPage.DDXToIwsStatus* ddx)
+  internal static unsafe CCSControl* DDXToIwsStatusGetControl ([In] CWpm2StatusPage.DDXToIwsStatus* ddx)
   {
     return (CCSControl*) *(int*)((nint)ddx + 72);
   }
 
-  internal static unsafe CObject* uyf ()
+  internal static unsafe CObject* Wpm2StatusPageCreateObject ()
   {
     CWpm2StatusPage* mem = (CWpm2StatusPage*) @new(10496U);
     bool constructed = false;
@@ -194,7 +194,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = uyc(mem);
+        result = Wpm2StatusPageCtor(mem);
         constructed = true;
       }
       else
@@ -206,12 +206,12 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
 
-  internal static unsafe void uyr ([In] CWpm2StatusPage.DDXToIwsStatus* ddx, [In] CDataExchange* pDX)
+  internal static unsafe void DDXToIwsStatusDoDataExchange ([In] CWpm2StatusPage.DDXToIwsStatus* ddx, [In] CDataExchange* pDX)
   {
   }
 
@@ -220,20 +220,20 @@ internal partial class Module1
   /// then the elements. When loading, it reads the count, resizes the array to it and then reads
   /// the elements, so the count must come before the elements in both directions.
   /// </summary>
-  internal static unsafe void uyu ([In] pb* array, [In] CArchive* ar)
+  internal static unsafe void StatusDisplayArraySerialize ([In] pb* array, [In] CArchive* ar)
   {
     if ((*(int*)((nint)ar + 24) & 1) == 0)
     {
-      aaii(ar, (uint) *(int*)((nint)array + 8));
+      ArchiveWriteCount(ar, (uint) *(int*)((nint)array + 8));
     }
     else
     {
-      uint count = aaih(ar);
-      // The array has to be resized before uyx reads into its buffer. The buffer pointer at offset
+      uint count = ArchiveReadCount(ar);
+      // The array has to be resized before SerializeStatusDisplayPointers reads into its buffer. The buffer pointer at offset
       // 4 and the count at offset 8 are read only after this call.
-      uyw(array, (int) count, -1);
+      StatusDisplayArraySetSize(array, (int) count, -1);
     }
-    uyx(ar, (CCSStatusDisplay**) *(int*)((nint)array + 4), *(int*)((nint)array + 8));
+    SerializeStatusDisplayPointers(ar, (CCSStatusDisplay**) *(int*)((nint)array + 4), *(int*)((nint)array + 8));
   }
 
   /// <summary>
@@ -241,7 +241,7 @@ internal partial class Module1
   /// serialization. Throws if a non-zero count comes with a null buffer; a zero count with a null
   /// buffer does nothing.
   /// </summary>
-  internal static unsafe void uyx ([In] CArchive* ar, [In] CCSStatusDisplay** pElements, int nCount)
+  internal static unsafe void SerializeStatusDisplayPointers ([In] CArchive* ar, [In] CCSStatusDisplay** pElements, int nCount)
   {
     uint remainingRead;
     uint remainingWrite;
@@ -268,7 +268,7 @@ internal partial class Module1
             chunkWrite = remainingWrite;
           else
             chunkWrite = 536870911U;
-          aabh(ar, (void*) writePos, chunkWrite << 2);
+          ArchiveWrite(ar, (void*) writePos, chunkWrite << 2);
           remainingWrite = remainingWrite - chunkWrite;
           // Moves the position on by the number of bytes just written, which is four per element.
           writePos = (CCSStatusDisplay**) ((int)(chunkWrite << 2) + (nint)writePos);
@@ -291,7 +291,7 @@ internal partial class Module1
           uint size = chunkRead << 2;
           // A short read means the archive ended early, so it raises an archive exception with
           // cause 3 instead of leaving the array partly filled.
-          if (aabe(ar, (void*) readPos, size) != size)
+          if (ArchiveRead(ar, (void*) readPos, size) != size)
           {
             AfxThrowArchiveException(3, 0);
             break;
@@ -308,16 +308,16 @@ internal partial class Module1
   /// This always returns true, whatever the module type and bus identifier.
   /// </summary>
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool uzu ([In] CWpmIDoc* doc, byte modultype, byte buskennung)
+  internal static unsafe bool WpmIDocIsModuleSupported ([In] CWpmIDoc* doc, byte modultype, byte buskennung)
   {
     return true;
   }
 
   /// <summary>
   /// A softwareNr of 0 always returns 0 and 190 always returns 1. Any other number returns 1 only
-  /// when rkn finds it under list 19.
+  /// when IsSoftwareNrInGroup finds it under list 19.
   /// </summary>
-  internal static unsafe int uzv (int softwareNr)
+  internal static unsafe int WpmISupportsSoftware (int softwareNr)
   {
     CParasoftApp* app = (CParasoftApp*) *(int*)((nint)AfxGetModuleState() + 4);
     if (softwareNr == 0)
@@ -325,14 +325,14 @@ internal partial class Module1
     if (softwareNr == 190)
       return 1;
     int result;
-    if (rkn(app, 19, softwareNr) != 0)
+    if (IsSoftwareNrInGroup(app, 19, softwareNr) != 0)
       result = 1;
     else
       result = 0;
     return result;
   }
 
-  internal static unsafe CObject* uzy ()
+  internal static unsafe CObject* WpmIInfo1PageCreateObject ()
   {
     CWpmIInfo1Page* mem = (CWpmIInfo1Page*) @new(13960U);
     bool constructed = false;
@@ -341,7 +341,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = uzw(mem);
+        result = WpmIInfo1PageCtor(mem);
         constructed = true;
       }
       else
@@ -353,12 +353,12 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
 
-  internal static unsafe void vac ([In] CWpmIInfo1Page* page, [In] CDataExchange* pDX)
+  internal static unsafe void WpmIInfo1PageDoDataExchange ([In] CWpmIInfo1Page* page, [In] CDataExchange* pDX)
   {
     DDX_Control(pDX, 3199, (CWnd*) ((nint)page + 300));
     DDX_Control(pDX, 3197, (CWnd*) ((nint)page + 472));
@@ -390,11 +390,11 @@ internal partial class Module1
     DDX_Control(pDX, 3219, (CWnd*) ((nint)page + 12424));
     DDX_Control(pDX, 3221, (CWnd*) ((nint)page + 12936));
     DDX_Control(pDX, 3223, (CWnd*) ((nint)page + 13448));
-    rcq((CParaPage*) page, pDX);
+    ParaPageDoDataExchange((CParaPage*) page, pDX);
     vag(page, pDX);
   }
 
-  internal static unsafe CObject* vak ()
+  internal static unsafe CObject* WpmIInfo2PageCreateObject ()
   {
     CWpmIInfo2Page* mem = (CWpmIInfo2Page*) @new(2352U);
     bool constructed = false;
@@ -403,7 +403,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = vai(mem);
+        result = WpmIInfo2PageCtor(mem);
         constructed = true;
       }
       else
@@ -415,21 +415,21 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
 
-  internal static unsafe void vap ([In] CWpmIInfo2Page* page, [In] CDataExchange* pDX)
+  internal static unsafe void WpmIInfo2PageDoDataExchange ([In] CWpmIInfo2Page* page, [In] CDataExchange* pDX)
   {
     DDX_Control(pDX, 3249, (CWnd*) ((nint)page + 304));
     DDX_Control(pDX, 3247, (CWnd*) ((nint)page + 816));
     DDX_Control(pDX, 3256, (CWnd*) ((nint)page + 1328));
     DDX_Control(pDX, 3254, (CWnd*) ((nint)page + 1840));
-    rcq((CParaPage*) page, pDX);
+    ParaPageDoDataExchange((CParaPage*) page, pDX);
   }
 
-  internal static unsafe CObject* vax ()
+  internal static unsafe CObject* WpmIStartUp1PageCreateObject ()
   {
     CWpmIStartUp1Page* mem = (CWpmIStartUp1Page*) @new(18360U);
     bool constructed = false;
@@ -438,7 +438,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = vav(mem);
+        result = WpmIStartUp1PageCtor(mem);
         constructed = true;
       }
       else
@@ -450,14 +450,14 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
 
-  internal static unsafe AFX_MSGMAP* vbc ([In] CWpmIStartUp1Page* page)
+  internal static unsafe AFX_MSGMAP* WpmIStartUp1PageGetMessageMap ([In] CWpmIStartUp1Page* page)
   {
-    return vbd();
+    return WpmIStartUp1PageGetThisMessageMap();
   }
 
   /// <summary>
@@ -465,23 +465,23 @@ internal partial class Module1
   /// 18348, lowers the lower limits: the two edits at 3560 and 3048 get 5 to 25 and the edit at 992
   /// gets 0 to 10. In every other case the limits are 10 to 25 and 1 to 10.
   /// </summary>
-  internal static unsafe void vbj ([In] CWpmIStartUp1Page* page, int kuehlmodus)
+  internal static unsafe void WpmIStartUp1PageEnableLimitsKueModus ([In] CWpmIStartUp1Page* page, int kuehlmodus)
   {
     if ((byte) (kuehlmodus == 1 ? 1 : 0) != 0 && *(int*)((nint)page + 18348) >= 4)
     {
-      tde((CCSNumEdit*) ((nint)page + 3560), 5.0, 25.0);
-      tde((CCSNumEdit*) ((nint)page + 3048), 5.0, 25.0);
-      tde((CCSNumEdit*) ((nint)page + 992), 0.0, 10.0);
+      CCSNumEdit_SetRange((CCSNumEdit*) ((nint)page + 3560), 5.0, 25.0);
+      CCSNumEdit_SetRange((CCSNumEdit*) ((nint)page + 3048), 5.0, 25.0);
+      CCSNumEdit_SetRange((CCSNumEdit*) ((nint)page + 992), 0.0, 10.0);
     }
     else
     {
-      tde((CCSNumEdit*) ((nint)page + 3560), 10.0, 25.0);
-      tde((CCSNumEdit*) ((nint)page + 3048), 10.0, 25.0);
-      tde((CCSNumEdit*) ((nint)page + 992), 1.0, 10.0);
+      CCSNumEdit_SetRange((CCSNumEdit*) ((nint)page + 3560), 10.0, 25.0);
+      CCSNumEdit_SetRange((CCSNumEdit*) ((nint)page + 3048), 10.0, 25.0);
+      CCSNumEdit_SetRange((CCSNumEdit*) ((nint)page + 992), 1.0, 10.0);
     }
   }
 
-  internal static unsafe CObject* vbn ()
+  internal static unsafe CObject* WpmIStartUp2PageCreateObject ()
   {
     CWpmIStartUp2Page* mem = (CWpmIStartUp2Page*) @new(10272U);
     bool constructed = false;
@@ -490,7 +490,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = vbl(mem);
+        result = WpmIStartUp2PageCtor(mem);
         constructed = true;
       }
       else
@@ -502,7 +502,7 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
@@ -512,13 +512,13 @@ internal partial class Module1
   /// always returns true.
   /// </summary>
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool vbx ([In] CCSStaticOnOff.DDXToInt.AreAllBitsSet* check, int value)
+  internal static unsafe bool StaticOnOffAreAllBitsSetMatches ([In] CCSStaticOnOff.DDXToInt.AreAllBitsSet* check, int value)
   {
     int mask = *(int*)((nint)check + 4);
     return (mask & value) == mask;
   }
 
-  internal static unsafe CObject* vca ()
+  internal static unsafe CObject* WpmIStatusPageCreateObject ()
   {
     CWpmIStatusPage* mem = (CWpmIStatusPage*) @new(4648U);
     bool constructed = false;
@@ -527,7 +527,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = vby(mem);
+        result = WpmIStatusPageCtor(mem);
         constructed = true;
       }
       else
@@ -539,7 +539,7 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
@@ -548,7 +548,7 @@ internal partial class Module1
   /// Returns the address of the device collection embedded at offset 240 of the document. It is a
   /// pointer into doc, so it is valid only while doc lives.
   /// </summary>
-  internal static unsafe CMultiDevice* vcs ([In] CParaDoc* doc)
+  internal static unsafe CMultiDevice* ParaDocGetMultiDevice ([In] CParaDoc* doc)
   {
     return (CMultiDevice*)((nint)doc + 240);
   }
@@ -556,14 +556,14 @@ internal partial class Module1
   /// <summary>
   /// Stores the software number at offset 6884 of the dialog.
   /// </summary>
-  internal static unsafe void vct ([In] CHGSubDlgExt* dlg, int softwareNumber)
+  internal static unsafe void HGSubDlgExtSetSoftwareNr ([In] CHGSubDlgExt* dlg, int softwareNumber)
   {
     *(int*)((nint)dlg + 6884) = softwareNumber;
   }
 
   internal static unsafe void vcv ([In] CHGSubDlgExt* dlg) => vhc(dlg, 0);
 
-  internal static unsafe CObject* vdh ()
+  internal static unsafe CObject* CreateWRSAnlagenParameterBM ()
   {
     CWRSAnlagenParameterBM* mem = (CWRSAnlagenParameterBM*) @new(15528U);
     bool constructed = false;
@@ -572,7 +572,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = vdk(mem);
+        result = WRSAnlagenParameterBMCtor(mem);
         constructed = true;
       }
       else
@@ -584,12 +584,12 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
 
-  internal static unsafe void vdn ([In] CWRSAnlagenParameterBM* dlg, [In] CDataExchange* pDX)
+  internal static unsafe void WRSAnlagenParameterBMDoDataExchange ([In] CWRSAnlagenParameterBM* dlg, [In] CDataExchange* pDX)
   {
     DDX_Control(pDX, 4352, (CWnd*) ((nint)dlg + 300));
     DDX_Control(pDX, 4228, (CWnd*) ((nint)dlg + 1104));
@@ -650,28 +650,28 @@ internal partial class Module1
     // they run, the date field at 15520 is overwritten with the current time.
     if (*(byte*)((nint)dlg + 165) != 0)
     {
-      rcq((CParaPage*) dlg, pDX);
+      ParaPageDoDataExchange((CParaPage*) dlg, pDX);
       *(long*) ((nint)dlg + 15520) = _time64((long*)null);
     }
   }
 
-  internal static unsafe void vdr ([In] CWRSAnlagenParameterBM* dlg)
+  internal static unsafe void WRSAnlagenParameterBMLoadDateTime ([In] CWRSAnlagenParameterBM* dlg)
   {
     // Copies the stored time at 15520 into the date-time control before svf runs on the same
     // control.
-    abac((CDateTimeCtrl*) ((nint)dlg + 1760), (ATL.CTime*) ((nint)dlg + 15520));
+    DateTimeCtrlSetTime((CDateTimeCtrl*) ((nint)dlg + 1760), (ATL.CTime*) ((nint)dlg + 15520));
     svf((CCSDateTimeCtrl*) ((nint)dlg + 1760));
   }
 
   /// <summary>
   /// Stores the software number at offset 2676 of the dialog.
   /// </summary>
-  internal static unsafe void vdw ([In] CWRSZusatzdatenHG* dlg, int softwareNumber)
+  internal static unsafe void WRSZusatzdatenHGSetSoftwareNr ([In] CWRSZusatzdatenHG* dlg, int softwareNumber)
   {
     *(int*)((nint)dlg + 2676) = softwareNumber;
   }
 
-  internal static unsafe CObject* vdx ()
+  internal static unsafe CObject* CreateWRSAnzeigeHzk_GHR_GG3_GU3_Ver1 ()
   {
     CWRSAnzeigeHzk_GHR_GG3_GU3_Ver1* mem = (CWRSAnzeigeHzk_GHR_GG3_GU3_Ver1*) @new(24952U);
     bool constructed = false;
@@ -680,7 +680,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = vea(mem);
+        result = WRSAnzeigeHzk_GHR_GG3_GU3_Ver1Ctor(mem);
         constructed = true;
       }
       else
@@ -692,27 +692,27 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
 
-  internal static unsafe void vec ([In] CLines* wnd)
+  internal static unsafe void LinesDtor ([In] CLines* wnd)
   {
     aagu((CWnd*) wnd);
   }
 
-  internal static unsafe void ved ([In] CMixerClient* wnd)
+  internal static unsafe void MixerClientDtor ([In] CMixerClient* wnd)
   {
     aagu((CWnd*) wnd);
   }
 
-  internal static unsafe void vee ([In] CPumpClient* wnd)
+  internal static unsafe void PumpClientDtor ([In] CPumpClient* wnd)
   {
     aagu((CWnd*) wnd);
   }
 
-  internal static unsafe CObject* veq ()
+  internal static unsafe CObject* CreateWRSAnzeigeHzk_GHR_GG3_GU3_Ver2 ()
   {
     CWRSAnzeigeHzk_GHR_GG3_GU3_Ver2* mem = (CWRSAnzeigeHzk_GHR_GG3_GU3_Ver2*) @new(24768U);
     bool constructed = false;
@@ -721,7 +721,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = vet(mem);
+        result = WRSAnzeigeHzk_GHR_GG3_GU3_Ver2Ctor(mem);
         constructed = true;
       }
       else
@@ -733,7 +733,7 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
@@ -741,15 +741,15 @@ internal partial class Module1
   /// <summary>
   /// Each telegram dialog type returns a fixed device identifier of its own.
   /// </summary>
-  internal static unsafe uint vfc ([In] CHzkTelegrams* dlg) => 30735U;
+  internal static unsafe uint GetHzkTelegramsDialogId ([In] CHzkTelegrams* dlg) => 30735U;
 
-  internal static unsafe uint vfd ([In] CBM0Telegrams* dlg) => 360U;
+  internal static unsafe uint GetBM0TelegramsDialogId ([In] CBM0Telegrams* dlg) => 360U;
 
-  internal static unsafe uint vfe ([In] CAFBTelegrams* dlg) => 30736U;
+  internal static unsafe uint GetAFBTelegramsDialogId ([In] CAFBTelegrams* dlg) => 30736U;
 
-  internal static unsafe uint vff ([In] CAussentempTelegrams* dlg) => 30739U;
+  internal static unsafe uint GetAussentempTelegramsDialogId ([In] CAussentempTelegrams* dlg) => 30739U;
 
-  internal static unsafe uint vfg ([In] CHGSubDlgExt* dlg) => 30748U;
+  internal static unsafe uint GetHGSubDlgExtDialogId ([In] CHGSubDlgExt* dlg) => 30748U;
 
   internal static unsafe void vfh ([In] CHGSubDlgExt* dlg, [MarshalAs(UnmanagedType.U1)] bool flag)
   {
@@ -759,11 +759,11 @@ internal partial class Module1
   {
   }
 
-  internal static unsafe uint vfj ([In] CSpeicherSubDlg* dlg) => 30743U;
+  internal static unsafe uint GetSpeicherDialogId ([In] CSpeicherSubDlg* dlg) => 30743U;
 
-  internal static unsafe uint vfk ([In] CWaermetauscherSubDlg* dlg) => 30742U;
+  internal static unsafe uint GetWaermetauscherDialogId ([In] CWaermetauscherSubDlg* dlg) => 30742U;
 
-  internal static unsafe void vfr ([In] CHzkTelegrams* dlg, [In] CDataExchange* pDX)
+  internal static unsafe void HzkTelegramsDoDataExchange ([In] CHzkTelegrams* dlg, [In] CDataExchange* pDX)
   {
     DDX_Control(pDX, 1054, (CWnd*) ((nint)dlg + 248));
     DDX_Control(pDX, 1047, (CWnd*) ((nint)dlg + 760));
@@ -784,7 +784,7 @@ internal partial class Module1
   {
   }
 
-  internal static unsafe void vgv ([In] CAussentempTelegrams* dlg, [In] CDataExchange* pDX)
+  internal static unsafe void AussentempTelegramsDoDataExchange ([In] CAussentempTelegrams* dlg, [In] CDataExchange* pDX)
   {
     DDX_Control(pDX, 1075, (CWnd*) ((nint)dlg + 592));
     DDX_Control(pDX, 1076, (CWnd*) ((nint)dlg + 1104));
@@ -792,7 +792,7 @@ internal partial class Module1
     DDX_Control(pDX, 1074, (CWnd*) ((nint)dlg + 420));
   }
 
-  internal static unsafe void vhr ([In] CSpeicherSubDlg* dlg, [In] CDataExchange* pDX)
+  internal static unsafe void SpeicherSubDlgDoDataExchange ([In] CSpeicherSubDlg* dlg, [In] CDataExchange* pDX)
   {
     DDX_Control(pDX, 1078, (CWnd*) ((nint)dlg + 248));
     DDX_Control(pDX, 1079, (CWnd*) ((nint)dlg + 768));
@@ -809,7 +809,7 @@ internal partial class Module1
     DDX_Control(pDX, 1104, (CWnd*) ((nint)dlg + 2304));
   }
 
-  internal static unsafe void vib ([In] CWaermetauscherSubDlg* dlg, [In] CDataExchange* pDX)
+  internal static unsafe void WaermetauscherSubDlgDoDataExchange ([In] CWaermetauscherSubDlg* dlg, [In] CDataExchange* pDX)
   {
     DDX_Control(pDX, 1078, (CWnd*) ((nint)dlg + 248));
     DDX_Control(pDX, 1079, (CWnd*) ((nint)dlg + 936));
@@ -824,7 +824,7 @@ internal partial class Module1
     DDX_Control(pDX, 1121, (CWnd*) ((nint)dlg + 3152));
   }
 
-  internal static unsafe CObject* vif ()
+  internal static unsafe CObject* CreateWRSAnzeigeHzkKM351 ()
   {
     CWRSAnzeigeHzkKM351* mem = (CWRSAnzeigeHzkKM351*) @new(24952U);
     bool constructed = false;
@@ -833,7 +833,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = vii(mem);
+        result = WRSAnzeigeHzkKM351Ctor(mem);
         constructed = true;
       }
       else
@@ -845,7 +845,7 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
@@ -855,7 +855,7 @@ internal partial class Module1
   /// identifier at 12, and availability at 16. It returns the same pointer so the call can be
   /// chained.
   /// </summary>
-  internal static unsafe TelInfo* vis ([In] TelInfo* info, int telegrId, ModuleType modul, int busk, [MarshalAs(UnmanagedType.U1)] bool modulAvailable, int bitMask)
+  internal static unsafe TelInfo* TelInfoCtor ([In] TelInfo* info, int telegrId, ModuleType modul, int busk, [MarshalAs(UnmanagedType.U1)] bool modulAvailable, int bitMask)
   {
     *(int*)info = telegrId;
     *(int*)((nint)info + 4) = (int) modul;
@@ -865,7 +865,7 @@ internal partial class Module1
     return info;
   }
 
-  internal static unsafe CObject* vit ()
+  internal static unsafe CObject* CreateWRSAnzeigeHzkRxx ()
   {
     CWRSAnzeigeHzkRxx* mem = (CWRSAnzeigeHzkRxx*) @new(25000U);
     bool constructed = false;
@@ -874,7 +874,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = viw(mem);
+        result = WRSAnzeigeHzkRxxCtor(mem);
         constructed = true;
       }
       else
@@ -886,12 +886,12 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
 
-  internal static unsafe CObject* vjg ()
+  internal static unsafe CObject* CreateWRSAnzeigeHzkRxx2 ()
   {
     CWRSAnzeigeHzkRxx2* mem = (CWRSAnzeigeHzkRxx2*) @new(24768U);
     bool constructed = false;
@@ -900,7 +900,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = vjj(mem);
+        result = WRSAnzeigeHzkRxx2Ctor(mem);
         constructed = true;
       }
       else
@@ -912,7 +912,7 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
@@ -921,7 +921,7 @@ internal partial class Module1
   /// Returns true for exactly these five software numbers and false for all others.
   /// </summary>
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static bool vjt (int softwareNr)
+  internal static bool IsFixedListSoftwareNr (int softwareNr)
   {
     switch (softwareNr)
     {
@@ -936,7 +936,7 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe CObject* vju ()
+  internal static unsafe CObject* CreateWRSAnzeigeKaskade ()
   {
     CWRSAnzeigeKaskade* mem = (CWRSAnzeigeKaskade*) @new(10528U);
     bool constructed = false;
@@ -945,7 +945,7 @@ internal partial class Module1
     {
       if (mem != null)
       {
-        result = vjx(mem);
+        result = WRSAnzeigeKaskadeCtor(mem);
         constructed = true;
       }
       else
@@ -957,12 +957,12 @@ internal partial class Module1
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), (void*)mem);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)mem);
     }
     return (CObject*)result;
   }
 
-  internal static unsafe void vjz ([In] CKaskadeClient* wnd)
+  internal static unsafe void KaskadeClientDtor ([In] CKaskadeClient* wnd)
   {
     aagu((CWnd*) wnd);
   }

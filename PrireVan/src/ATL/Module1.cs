@@ -6,7 +6,7 @@ internal partial class Module1
 	/// Each DDX_Control pairs a dialog control ID with a member at a byte offset into the page, and
 	/// these offsets must match the native page layout. The spacing gives the member sizes: 512
 	/// bytes from 304 to 12080, 304 from 12680 to 13592, and 172 from 14320 to 19136. After all
-	/// controls are bound, rcq and then zqd receive the same exchange object.
+	/// controls are bound, ParaPageDoDataExchange and then zqd receive the same exchange object.
 	/// </summary>
 	internal unsafe static void BindInfoPageOneControls(CWpmMeInfo1Page* a, CDataExchange* pDX)
 	{
@@ -68,7 +68,7 @@ internal partial class Module1
 		DDX_Control(pDX, 4725, (CWnd*)((System.IntPtr)(void*)a + 18792));
 		DDX_Control(pDX, 4726, (CWnd*)((System.IntPtr)(void*)a + 18964));
 		DDX_Control(pDX, 3151, (CWnd*)((System.IntPtr)(void*)a + 19136));
-		rcq((CParaPage*)(void*)a, pDX);
+		ParaPageDoDataExchange((CParaPage*)(void*)a, pDX);
 		zqd(a, pDX);
 	}
 
@@ -88,7 +88,7 @@ internal partial class Module1
 		DDX_Control(pDX, 4489, (CWnd*)((System.IntPtr)(void*)a + 4400));
 		DDX_Control(pDX, 4490, (CWnd*)((System.IntPtr)(void*)a + 4912));
 		DDX_Control(pDX, 4491, (CWnd*)((System.IntPtr)(void*)a + 5424));
-		rcq((CParaPage*)(void*)a, pDX);
+		ParaPageDoDataExchange((CParaPage*)(void*)a, pDX);
 	}
 
 	/// <summary>
@@ -107,7 +107,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Allocates an 18168-byte block and constructs the page in it with zqs. The flag is set only
-	/// after zqs returns, so if it throws, the finally block hands the raw block and qia to the
+	/// after zqs returns, so if it throws, the finally block hands the raw block and OperatorDelete to the
 	/// unwind helper to free it. A failed allocation returns null instead of throwing.
 	/// </summary>
 	internal unsafe static CObject* CreateStartUpPageOne()
@@ -133,7 +133,7 @@ internal partial class Module1
 		{
 			if (!intPtr)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), ptr);
 			}
 		}
 	}
@@ -182,7 +182,7 @@ internal partial class Module1
 		DDX_Control(pDX, 2811, (CWnd*)((System.IntPtr)(void*)a + 12428));
 		DDX_Control(pDX, 2814, (CWnd*)((System.IntPtr)(void*)a + 12772));
 		DDX_Control(pDX, 2817, (CWnd*)((System.IntPtr)(void*)a + 12944));
-		rcq((CParaPage*)(void*)a, pDX);
+		ParaPageDoDataExchange((CParaPage*)(void*)a, pDX);
 	}
 
 	/// <summary>
@@ -212,7 +212,7 @@ internal partial class Module1
 		{
 			if (!intPtr)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), ptr);
 			}
 		}
 	}
@@ -239,7 +239,7 @@ internal partial class Module1
 		DDX_Control(pDX, 3291, (CWnd*)((System.IntPtr)(void*)a + 3680));
 		DDX_Control(pDX, 3264, (CWnd*)((System.IntPtr)(void*)a + 3984));
 		DDX_Control(pDX, 3260, (CWnd*)((System.IntPtr)(void*)a + 4288));
-		rcq((CParaPage*)(void*)a, pDX);
+		ParaPageDoDataExchange((CParaPage*)(void*)a, pDX);
 	}
 
 	/// <summary>
@@ -337,7 +337,7 @@ internal partial class Module1
 		{
 			if (!intPtr)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&qia), ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), ptr);
 			}
 		}
 		*(int*)((System.IntPtr)(void*)a + 308) = (int)view;
@@ -580,15 +580,15 @@ internal partial class Module1
 		CDocValue* ptr;
 		if (tgrnummer == 11)
 		{
-			ptr = qzl((DocTable*)((System.IntPtr)(void*)a + 156), 11, kennung, modultype);
+			ptr = FindDocTableValue((DocTable*)((System.IntPtr)(void*)a + 156), 11, kennung, modultype);
 		}
 		else if (tgrnummer == 4669)
 		{
-			ptr = qzl((DocTable*)((System.IntPtr)(void*)a + 456), 4669, kennung, modultype);
+			ptr = FindDocTableValue((DocTable*)((System.IntPtr)(void*)a + 456), 4669, kennung, modultype);
 		}
 		else
 		{
-			ptr = qzl((DocTable*)((System.IntPtr)(void*)a + 756), tgrnummer, kennung, modultype);
+			ptr = FindDocTableValue((DocTable*)((System.IntPtr)(void*)a + 756), tgrnummer, kennung, modultype);
 		}
 		if (ptr == null)
 		{
@@ -717,11 +717,11 @@ internal partial class Module1
 		CDocValue* ptr;
 		if (tgrnummer == 3256)
 		{
-			ptr = qzl((DocTable*)((System.IntPtr)(void*)a + 156), 3256, kennung, modultype);
+			ptr = FindDocTableValue((DocTable*)((System.IntPtr)(void*)a + 156), 3256, kennung, modultype);
 		}
 		else
 		{
-			ptr = qzl((DocTable*)((System.IntPtr)(void*)a + 456), tgrnummer, kennung, modultype);
+			ptr = FindDocTableValue((DocTable*)((System.IntPtr)(void*)a + 456), tgrnummer, kennung, modultype);
 		}
 		if (ptr == null)
 		{
@@ -751,7 +751,7 @@ namespace ATL
 		[System.Runtime.CompilerServices.SpecialName]
 		public unsafe static void DestroyValue(ValueHandle* a)
 		{
-			Module1.aabm(a);
+			Module1.StringDestroy(a);
 		}
 	}
 }
@@ -960,7 +960,7 @@ internal struct CWRSTimeInterval
 			[System.Runtime.CompilerServices.SpecialName]
 			public unsafe static void DestroyIntervalKey(IntervalKey* a)
 			{
-				Module1.aabm((ATL.ValueHandle*)(void*)a);
+				Module1.StringDestroy((ATL.ValueHandle*)(void*)a);
 			}
 		}
 	}
