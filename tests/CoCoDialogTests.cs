@@ -282,4 +282,21 @@ public class CoCoDialogTests : IDisposable
 		EntryDTO entry;
 		Assert.True(CoCoDTOServiceFactory.getInstance().getEntryDTO(out entry, 3).Error);
 	}
+
+	[Fact]
+	public void TheFileServiceKeepsADestinationAtItsIndexAndForgetsAnOldError()
+	{
+		CoCoDTOSerializeServiceImpl files = CoCoDTOSerializeServiceImpl.Instance;
+		string folder = StartupTests.NewFolder();
+		files.Load(Path.Combine(folder, "missing.xml"));
+		files.setSMSDestinationDTO(new SMSDestinationDTO { EMail = "alt@example.com" }, 0);
+		files.setSMSDestinationDTO(new SMSDestinationDTO { EMail = "neu@example.com" }, 0);
+		files.Save(Path.Combine(folder, "coco.xml"));
+		files.Load(Path.Combine(folder, "coco.xml"));
+
+		SMSDestinationDTO destination;
+		Assert.False(files.getSMSDestinationDTO(out destination, 0).Error);
+		Assert.Equal("neu@example.com", destination.EMail);
+		Assert.True(files.getSMSDestinationDTO(out destination, 1).Error);
+	}
 }

@@ -569,7 +569,7 @@ namespace CoCoDTOServiceImpl
 
 		/// <summary>
 		/// Shared status returned by the get and set methods that use the loaded object; after a
-		/// failed Load or Save it keeps carrying that error until replaced.
+		/// failed Load or Save it carries that error until a Load or Save succeeds.
 		/// </summary>
 		private CoCoDTOService.ServiceStatus serviceStatus = new CoCoDTOService.ServiceStatus();
 
@@ -600,6 +600,7 @@ namespace CoCoDTOServiceImpl
 			{
 				// On failure the previous object is kept and only the status changes.
 				coCoDTOObject = CoCoDTOObject.ReadFromFile(path);
+				serviceStatus = new CoCoDTOService.ServiceStatus();
 			}
 			catch (Exception e)
 			{
@@ -614,6 +615,7 @@ namespace CoCoDTOServiceImpl
 			{
 				// If nothing was loaded or set, coCoDTOObject is still null when passed here.
 				CoCoDTOObject.WriteToFile(coCoDTOObject, path);
+				serviceStatus = new CoCoDTOService.ServiceStatus();
 			}
 			catch (Exception e)
 			{
@@ -672,7 +674,10 @@ namespace CoCoDTOServiceImpl
 			{
 				return serviceStatus;
 			}
-			// The index is not range-checked; an index outside the stored list throws.
+			if (index < 0 || index >= coCoDTOObject.Sms.SmsDestinations.Count)
+			{
+				return new CoCoDTOService.ServiceStatus("invalid index");
+			}
 			dto = coCoDTOObject.Sms.SmsDestinations.ToArray()[index];
 			return serviceStatus;
 		}
@@ -683,9 +688,15 @@ namespace CoCoDTOServiceImpl
 			{
 				coCoDTOObject = new CoCoDTOObject();
 			}
-			// Appends rather than replacing at index, so repeated calls grow the list and index is
-			// ignored.
-			coCoDTOObject.Sms.SmsDestinations.Add(dto);
+			// The destination at index is replaced; an index past the stored list appends it.
+			if (index < coCoDTOObject.Sms.SmsDestinations.Count)
+			{
+				coCoDTOObject.Sms.SmsDestinations[index] = dto;
+			}
+			else
+			{
+				coCoDTOObject.Sms.SmsDestinations.Add(dto);
+			}
 			return serviceStatus;
 		}
 
