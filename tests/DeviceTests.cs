@@ -343,6 +343,8 @@ public class DeviceTests : IDisposable
 		// hours and on/off have no other unit
 		Assert.Null(Bus.Read("P_BETRIEBSSTUNDEN-T_BETRIEBSSTUNDEN-X-1").UnitConvertedValue);
 		Assert.Null(Bus.Read("P_PUMPE_EIN-T_PUMPE_EIN-X-7").UnitConvertedValue);
+		// the way back to the default unit
+		Assert.Equal(Declarations.Unit.C, Declarations.UnitUtil.GetMappedUnit(Declarations.Unit.F, false));
 
 		ApplicationStatus.IsFahrenheitSelected = false;
 		Assert.Null(Bus.Read("P_VORLAUFTEMP-T_VORLAUFTEMP-X-1").UnitConvertedValue);

@@ -142,8 +142,9 @@ namespace Declarations
         }
 
         /// <summary>
-        /// Returns null when the unit is null, when Fahrenheit is off, when toDisplayUnit is false,
-        /// or when no mapping exists. With Fahrenheit on, C gives F and F gives C.
+        /// Returns null when the unit is null, when Fahrenheit is off, or when no mapping exists.
+        /// With Fahrenheit on, C gives F and F gives C; with toDisplayUnit false only the way back
+        /// (F to C) is mapped.
         /// </summary>
         public static Unit? GetMappedUnit(Unit? unit, bool toDisplayUnit)
         {
@@ -154,14 +155,16 @@ namespace Declarations
                 // An empty display map means Celsius is active, so nothing is mapped.
                 if (mappedToDisplayUnits.Count > 0)
                 {
+                    Unit tmpUnit;
                     if (toDisplayUnit)
                     {
-                        Unit tmpUnit;
                         if (mappedToDisplayUnits.TryGetValue(unit.Value, out tmpUnit))
                             mappedUnit = tmpUnit;
                         else if (mappedToDefaultUnits.TryGetValue(unit.Value, out tmpUnit))
                             mappedUnit = tmpUnit;
                     }
+                    else if (mappedToDefaultUnits.TryGetValue(unit.Value, out tmpUnit))
+                        mappedUnit = tmpUnit;
                 }
             }
             return mappedUnit;
