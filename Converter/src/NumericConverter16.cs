@@ -201,12 +201,13 @@ namespace Converter
             byte[] result;
             if (this.ExtendedTelegramNumber != null)
             {
-                // Only bytes 0 and 1 are filled, so the last two bytes of the 4-byte buffer stay
-                // 0.
+                // An extended telegram carries two data bytes: its number takes the other two.
                 result = new byte[2];
             }
             else
             {
+                // Only bytes 0 and 1 are filled, so the last two bytes of the 4-byte buffer stay
+                // 0.
                 result = new byte[4];
             }
             // Big-endian high byte then low byte, e.g. -1 gives 0xFF 0xFF and 300 gives 0x01 0x2C.
