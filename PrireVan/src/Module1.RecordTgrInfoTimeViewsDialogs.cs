@@ -760,7 +760,7 @@ internal partial class Module1
         return GetPropertyPageRuntimeClass();
     }
 
-    internal static unsafe void ChildPropertyPageOnCancel(CChildPropertyPage* page)
+    internal static unsafe void ChildPropertyPageOnOK(CChildPropertyPage* page)
     {
         // The sheet button is pressed only when the count at offset 324 is positive.
         if (*(int*)((nint)page + 324) > 0)
@@ -768,7 +768,7 @@ internal partial class Module1
         PropertyPageOnOK((CPropertyPage*)page);
     }
 
-    internal static unsafe void ChildPropertyPageOnOK(CChildPropertyPage* page)
+    internal static unsafe void ChildPropertyPageOnCancel(CChildPropertyPage* page)
     {
         if (*(int*)((nint)page + 324) > 0)
             SendMessageA(*(int*)((nint)page + 168), 1137u, 5u, 0);

@@ -812,10 +812,10 @@ internal partial class Module1 {
         // its value is forced to 10.0; any other choice, or no selection, makes it editable again.
         int num = SendMessageA(*(int*)((nint)page + 6520 + 32), 327u, 0u, 0);
         if (num != -1 && SendMessageA(*(int*)((nint)page + 6520 + 32), 336u, (uint)num, 0) == 40426) {
-            SendMessageA(*(int*)((nint)page + 6040), 207u, 0u, 0);
+            SendMessageA(*(int*)((nint)page + 6040), 207u, 1u, 0);
             NumEditSetValue((CCSNumEdit*)((nint)page + 6008), 10.0, true);
         } else {
-            SendMessageA(*(int*)((nint)page + 6040), 207u, 1u, 0);
+            SendMessageA(*(int*)((nint)page + 6040), 207u, 0u, 0);
         }
     }
 
