@@ -156,13 +156,8 @@ namespace Declarations
                 if (mappedToDisplayUnits.Count > 0)
                 {
                     Unit tmpUnit;
-                    if (toDisplayUnit)
-                    {
-                        if (mappedToDisplayUnits.TryGetValue(unit.Value, out tmpUnit))
-                            mappedUnit = tmpUnit;
-                        else if (mappedToDefaultUnits.TryGetValue(unit.Value, out tmpUnit))
-                            mappedUnit = tmpUnit;
-                    }
+                    if (toDisplayUnit && mappedToDisplayUnits.TryGetValue(unit.Value, out tmpUnit))
+                        mappedUnit = tmpUnit;
                     else if (mappedToDefaultUnits.TryGetValue(unit.Value, out tmpUnit))
                         mappedUnit = tmpUnit;
                 }
